@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityScript.Lang;
+using Array = System.Array;
 
 [Serializable]
 public class FAMPVMultiplayerManager : MonoBehaviour

@@ -116,7 +116,7 @@ public void FixedUpdate () {
   	// The ray looks 0.55 ahead. A hit on the arena passes both checks below, so a running player
   	// brakes at 30+15 = 45 per second.
   	if (Physics.Raycast(RayTrans.transform.position,RayTrans.transform.forward, out Colidido, 0.55f)) {
-		if(Colidido.transform.gameObject == ColliderArena || (Colidido.transform.tag == "Terreno" && !GameObject.Find("ObjHit_"+NetView.viewID).GetComponent<TakeObjectP3>().Pegou)){
+		if(Colidido.transform.gameObject == ColliderArena || (Colidido.transform.tag == "Terreno" && !TakeObjectP3.Pegou)){
             	   if(!IsRunning) Atualspeed -= 15 * Time.fixedDeltaTime;;
 		   if(IsRunning) Atualspeed -= 30 * Time.fixedDeltaTime;
 		   HitWall = true; 
@@ -124,34 +124,34 @@ public void FixedUpdate () {
 			Jump = false;
             	} else HitWall = false; 
 		// While carrying, a wall only brakes and does not set HitWall.
-		if(Colidido.transform.gameObject == ColliderArena || (Colidido.transform.tag == "Terreno" && GameObject.Find("ObjHit_"+NetView.viewID).GetComponent<TakeObjectP3>().Pegou)){
+		if(Colidido.transform.gameObject == ColliderArena || (Colidido.transform.tag == "Terreno" && TakeObjectP3.Pegou)){
             	   Atualspeed -= 15 * Time.fixedDeltaTime;;
 		   Jump = false;
             	}
   	 } else HitWall = false;
 
-	 if(IsDown && !GameObject.Find("ObjHit_"+NetView.viewID).GetComponent<TakeObjectP3>().Pegou && EstaNoChao && !HitWall) {
+	 if(IsDown && !TakeObjectP3.Pegou && EstaNoChao && !HitWall) {
 		Atualspeed -= 30 * Time.fixedDeltaTime;
 	      	Player3Animations.AnimationEstado = 9;
         	}
          // Being down ends when carrying, airborne, at a wall, or once stamina is under 0.1.
-         if(GameObject.Find("ObjHit_"+NetView.viewID).GetComponent<TakeObjectP3>().Pegou || !EstaNoChao || HitWall || StaminaP3.AtualStamina < 0.1f) IsDown = false;
+         if(TakeObjectP3.Pegou || !EstaNoChao || HitWall || StaminaP3.AtualStamina < 0.1f) IsDown = false;
 
 
 
 
-	if(Jump && Atualspeed == 0 && EstaNoChao && !HitWall && !GameObject.Find("ObjHit_"+NetView.viewID).GetComponent<TakeObjectP3>().Pegou) Player3Animations.AnimationEstado = 7;
-	if(Jump && Atualspeed != 0 && EstaNoChao && !HitWall && !GameObject.Find("ObjHit_"+NetView.viewID).GetComponent<TakeObjectP3>().Pegou) Player3Animations.AnimationEstado = 8;
+	if(Jump && Atualspeed == 0 && EstaNoChao && !HitWall && !TakeObjectP3.Pegou) Player3Animations.AnimationEstado = 7;
+	if(Jump && Atualspeed != 0 && EstaNoChao && !HitWall && !TakeObjectP3.Pegou) Player3Animations.AnimationEstado = 8;
 	// The jump takes off about 0.3 s after the press, when JumpTime falls below 0.7. Upward
 	// velocity is then set every step until 141 resets JumpTime.
-	if(Jump && EstaNoChao && !HitWall && !GameObject.Find("ObjHit_"+NetView.viewID).GetComponent<TakeObjectP3>().Pegou) JumpTime -= 1 * Time.fixedDeltaTime;
+	if(Jump && EstaNoChao && !HitWall && !TakeObjectP3.Pegou) JumpTime -= 1 * Time.fixedDeltaTime;
 	
 	
-	if(JumpTime < 0.7f && !HitWall && !GameObject.Find("ObjHit_"+NetView.viewID).GetComponent<TakeObjectP3>().Pegou) {
+	if(JumpTime < 0.7f && !HitWall && !TakeObjectP3.Pegou) {
     	  	ThisRigidbody.velocity = new Vector3(ThisRigidbody.velocity.x, jumpSpeed, ThisRigidbody.velocity.z);
     	}
     	
-    	if(GameObject.Find("ObjHit_"+NetView.viewID).GetComponent<TakeObjectP3>().Pegou) Jump = false;
+    	if(TakeObjectP3.Pegou) Jump = false;
     	
     	if(!EstaNoChao || StaminaP3.AtualStamina < 3){
 		Jump = false;
@@ -171,7 +171,7 @@ public void FixedUpdate () {
 	   
 	    if(transform.position.y <= 5.92f && CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && IsRunning && !IsDown && !LifeP3.Respaw && !IsThrowObject && EstaNoChao) transform.rotation = Quaternion.Slerp(transform.rotation,Quaternion.Euler(z),2 * Time.deltaTime);
 	    if(transform.position.y <= 5.92f && CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && !IsRunning && !IsDown && !LifeP3.Respaw && Atualspeed >= 2 && !IsThrowObject && EstaNoChao) transform.rotation = Quaternion.Slerp(transform.rotation,Quaternion.Euler(z),8 * Time.deltaTime);
-	    if(transform.position.y <= 5.92f && CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && !IsRunning && !IsDown && !LifeP3.Respaw && Atualspeed >= 2 && !IsThrowObject && EstaNoChao && GameObject.Find("ObjHit_"+NetView.viewID).GetComponent<TakeObjectP3>().Pegou) transform.rotation = Quaternion.Slerp(transform.rotation,Quaternion.Euler(z),5 * Time.deltaTime);
+	    if(transform.position.y <= 5.92f && CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && !IsRunning && !IsDown && !LifeP3.Respaw && Atualspeed >= 2 && !IsThrowObject && EstaNoChao && TakeObjectP3.Pegou) transform.rotation = Quaternion.Slerp(transform.rotation,Quaternion.Euler(z),5 * Time.deltaTime);
 	    if(transform.position.y <= 5.92f && CanTurn && moveJoystick.position.x != 0 && moveJoystick.position.y != 0 && !IsRunning && !IsDown && !LifeP3.Respaw && Atualspeed < 2 && !IsThrowObject && EstaNoChao) transform.rotation = Quaternion.Slerp(transform.rotation,Quaternion.Euler(z),12 * Time.deltaTime);
 	    if(moveJoystick.position.x == 0 && moveJoystick.position.y == 0) transform.rotation = Quaternion.Euler(transform.rotation.eulerAngles.x, transform.rotation.eulerAngles.y, transform.rotation.eulerAngles.z);
             if(moveJoystick.position.x != 0 || moveJoystick.position.y != 0 && EstaNoChao && !IsDown) {
@@ -194,24 +194,24 @@ public void FixedUpdate () {
         // The clamps run after every speed change. They cap speed at 4, at the walking top of 2.1
         // unless running without carrying, and never below 0.
         if(Atualspeed > 4) Atualspeed = 4;
-        if(!IsRunning || GameObject.Find("ObjHit_"+NetView.viewID).GetComponent<TakeObjectP3>().Pegou) if(Atualspeed > 2.1f) Atualspeed = 2.1f;
+        if(!IsRunning || TakeObjectP3.Pegou) if(Atualspeed > 2.1f) Atualspeed = 2.1f;
         if(Atualspeed < 0) Atualspeed = 0;
         if(Atualspeed > 0) transform.Translate(0,0,Atualspeed * Time.fixedDeltaTime);
  
 	// The speed band selects the stamina mode: 0 is stopped, up to 2.1 is walking, above that is
 	// running. While jumping or in a contact animation, the previous mode stays.
 	if(Atualspeed > 0 && Atualspeed <= 2.1f && EstaNoChao && !Jump && !LifeP3.ContactAnim1 && !LifeP3.ContactAnim2){
-	     if(!GameObject.Find("ObjHit_"+NetView.viewID).GetComponent<TakeObjectP3>().Pegou && !IsTakeObjectP3 && !IsThrowObject) {
+	     if(!TakeObjectP3.Pegou && !IsTakeObjectP3 && !IsThrowObject) {
 		Player3Animations.AnimationEstado = 1;
 		IsStoppedStamina = false;
 		IsWalkingStamina = true;
 		IsRunningStamina = false;	
    	     }
-	     if(GameObject.Find("ObjHit_"+NetView.viewID).GetComponent<TakeObjectP3>().Pegou) { 
+	     if(TakeObjectP3.Pegou) { 
 		IsStoppedStamina = false;
 		IsWalkingStamina = true;
 		IsRunningStamina = false;	
-        	if(GameObject.Find("ObjHit_"+NetView.viewID).GetComponent<TakeObjectP3>().CanWalkWithObject) Player3Animations.AnimationEstado = 5;
+        	if(TakeObjectP3.CanWalkWithObject) Player3Animations.AnimationEstado = 5;
 	     }
 	}
  
@@ -219,15 +219,15 @@ public void FixedUpdate () {
 		IsStoppedStamina = true;
 		IsWalkingStamina = false;
 		IsRunningStamina = false;
-		if(!IsTakeObjectP3 && !GameObject.Find("ObjHit_"+NetView.viewID).GetComponent<TakeObjectP3>().Pegou && !IsThrowObject) Player3Animations.AnimationEstado = 0;
-	  	if(!IsTakeObjectP3 && GameObject.Find("ObjHit_"+NetView.viewID).GetComponent<TakeObjectP3>().Pegou && !IsThrowObject) Player3Animations.AnimationEstado = 25;
+		if(!IsTakeObjectP3 && !TakeObjectP3.Pegou && !IsThrowObject) Player3Animations.AnimationEstado = 0;
+	  	if(!IsTakeObjectP3 && TakeObjectP3.Pegou && !IsThrowObject) Player3Animations.AnimationEstado = 25;
 	}
 
-	if(Atualspeed > 2.1f && EstaNoChao && !Jump && !LifeP3.ContactAnim1 && !LifeP3.ContactAnim2  && !GameObject.Find("ObjHit_"+NetView.viewID).GetComponent<TakeObjectP3>().Pegou){
+	if(Atualspeed > 2.1f && EstaNoChao && !Jump && !LifeP3.ContactAnim1 && !LifeP3.ContactAnim2  && !TakeObjectP3.Pegou){
 		IsStoppedStamina = false;
 		IsWalkingStamina = false;
 		IsRunningStamina = true;
-		if(!GameObject.Find("ObjHit_"+NetView.viewID).GetComponent<TakeObjectP3>().Pegou && !IsTakeObjectP3 && !IsThrowObject) Player3Animations.AnimationEstado = 2;       
+		if(!TakeObjectP3.Pegou && !IsTakeObjectP3 && !IsThrowObject) Player3Animations.AnimationEstado = 2;       
 	
         }
    }

@@ -130,7 +130,7 @@ public virtual void FixedUpdate()
 		// 30 or 45 and always sets HitWall.
 		if (Physics.Raycast(RayTrans.transform.position, RayTrans.transform.forward, out Colidido, 0.55f))
 		{
-			if (Colidido.transform.gameObject == ColliderArena || (Colidido.transform.tag == "Terreno" && !TakeObjectPractice.Pegou))
+			if (Colidido.transform.gameObject == ColliderArena || (Colidido.transform.tag == "Terreno" && !Boo.Lang.Runtime.RuntimeServices.ToBool(TakeObjectPractice.Pegou)))
 			{
 				if (!IsRunning)
 				{
@@ -148,7 +148,7 @@ public virtual void FixedUpdate()
 			{
 				HitWall = false;
 			}
-			if (Colidido.transform.gameObject == ColliderArena || (Colidido.transform.tag == "Terreno" && TakeObjectPractice.Pegou))
+			if (Colidido.transform.gameObject == ColliderArena || (Colidido.transform.tag == "Terreno" && Boo.Lang.Runtime.RuntimeServices.ToBool(TakeObjectPractice.Pegou)))
 			{
 				Atualspeed -= 15 * Time.fixedDeltaTime;
 				Jump = false;
@@ -158,36 +158,36 @@ public virtual void FixedUpdate()
 		{
 			HitWall = false;
 		}
-		if (IsDown && !TakeObjectPractice.Pegou && EstaNoChao && !HitWall)
+		if (IsDown && !Boo.Lang.Runtime.RuntimeServices.ToBool(TakeObjectPractice.Pegou) && EstaNoChao && !HitWall)
 		{
 			Atualspeed -= 30 * Time.fixedDeltaTime;
 			PlayerAnimationsPractice.AnimationEstado = 9;
 		}
-		if (TakeObjectPractice.Pegou || !EstaNoChao || HitWall || !(StaminaP1Practice.AtualStamina >= 0.1f))
+		if (Boo.Lang.Runtime.RuntimeServices.ToBool(TakeObjectPractice.Pegou) || !EstaNoChao || HitWall || !(StaminaP1Practice.AtualStamina >= 0.1f))
 		{
 			IsDown = false;
 		}
-		if (Jump && Atualspeed == 0 && EstaNoChao && !HitWall && !TakeObjectPractice.Pegou)
+		if (Jump && Atualspeed == 0 && EstaNoChao && !HitWall && !Boo.Lang.Runtime.RuntimeServices.ToBool(TakeObjectPractice.Pegou))
 		{
 			PlayerAnimationsPractice.AnimationEstado = 7;
 		}
-		if (Jump && Atualspeed != 0 && EstaNoChao && !HitWall && !TakeObjectPractice.Pegou)
+		if (Jump && Atualspeed != 0 && EstaNoChao && !HitWall && !Boo.Lang.Runtime.RuntimeServices.ToBool(TakeObjectPractice.Pegou))
 		{
 			PlayerAnimationsPractice.AnimationEstado = 8;
 		}
 		// JumpTime falls by 1 per second while Jump is held on the ground. After 0.3 s it is below
 		// 0.7, and upward velocity is then set every step until JumpTime is reset.
-		if (Jump && EstaNoChao && !HitWall && !TakeObjectPractice.Pegou)
+		if (Jump && EstaNoChao && !HitWall && !Boo.Lang.Runtime.RuntimeServices.ToBool(TakeObjectPractice.Pegou))
 		{
 			JumpTime -= Time.fixedDeltaTime;
 		}
-		if (!(JumpTime >= 0.7f) && !HitWall && !TakeObjectPractice.Pegou)
+		if (!(JumpTime >= 0.7f) && !HitWall && !Boo.Lang.Runtime.RuntimeServices.ToBool(TakeObjectPractice.Pegou))
 		{
 			var velocity = ThisRigidbody.velocity;
 			velocity.y = jumpSpeed;
 			ThisRigidbody.velocity = velocity;
 		}
-		if (TakeObjectPractice.Pegou)
+		if (Boo.Lang.Runtime.RuntimeServices.ToBool(TakeObjectPractice.Pegou))
 		{
 			Jump = false;
 		}
@@ -224,7 +224,7 @@ public virtual void FixedUpdate()
 		{
 			transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(euler), 8 * Time.deltaTime);
 		}
-		if (!(transform.position.y > 5.92f) && CanTurn && (moveJoystick.position.x != 0 && moveJoystick.position.y != 0) && !IsRunning && !IsDown && !LifeP1IA.Respaw && !(Atualspeed < 2) && !IsThrowObject && EstaNoChao && TakeObjectPractice.Pegou)
+		if (!(transform.position.y > 5.92f) && CanTurn && (moveJoystick.position.x != 0 && moveJoystick.position.y != 0) && !IsRunning && !IsDown && !LifeP1IA.Respaw && !(Atualspeed < 2) && !IsThrowObject && EstaNoChao && Boo.Lang.Runtime.RuntimeServices.ToBool(TakeObjectPractice.Pegou))
 		{
 			transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(euler), 5 * Time.deltaTime);
 		}
@@ -286,7 +286,7 @@ public virtual void FixedUpdate()
 		{
 			Atualspeed = 4;
 		}
-		if (!IsRunning || TakeObjectPractice.Pegou)
+		if (!IsRunning || Boo.Lang.Runtime.RuntimeServices.ToBool(TakeObjectPractice.Pegou))
 		{
 			if (!(Atualspeed < 2.1f))
 			{
@@ -306,14 +306,14 @@ public virtual void FixedUpdate()
 		// one in the same step.
 		if (!(Atualspeed <= 0) && !(Atualspeed > 2.1f) && EstaNoChao && !Jump && !LifeP1IA.ContactAnim1 && !LifeP1IA.ContactAnim2)
 		{
-			if (!TakeObjectPractice.Pegou && !IsTakeObject && !IsThrowObject)
+			if (!Boo.Lang.Runtime.RuntimeServices.ToBool(TakeObjectPractice.Pegou) && !IsTakeObject && !IsThrowObject)
 			{
 				PlayerAnimationsPractice.AnimationEstado = 1;
 				IsStoppedStamina = false;
 				IsWalkingStamina = true;
 				IsRunningStamina = false;
 			}
-			if (TakeObjectPractice.Pegou)
+			if (Boo.Lang.Runtime.RuntimeServices.ToBool(TakeObjectPractice.Pegou))
 			{
 				IsStoppedStamina = false;
 				IsWalkingStamina = true;
@@ -334,12 +334,12 @@ public virtual void FixedUpdate()
 				PlayerAnimationsPractice.AnimationEstado = 0;
 			}
 		}
-		if (!(Atualspeed <= 2.1f) && EstaNoChao && !Jump && !LifeP1IA.ContactAnim1 && !LifeP1IA.ContactAnim2 && !TakeObjectPractice.Pegou)
+		if (!(Atualspeed <= 2.1f) && EstaNoChao && !Jump && !LifeP1IA.ContactAnim1 && !LifeP1IA.ContactAnim2 && !Boo.Lang.Runtime.RuntimeServices.ToBool(TakeObjectPractice.Pegou))
 		{
 			IsStoppedStamina = false;
 			IsWalkingStamina = false;
 			IsRunningStamina = true;
-			if (!TakeObjectPractice.Pegou && !IsTakeObject && !IsThrowObject)
+			if (!Boo.Lang.Runtime.RuntimeServices.ToBool(TakeObjectPractice.Pegou) && !IsTakeObject && !IsThrowObject)
 			{
 				PlayerAnimationsPractice.AnimationEstado = 2;
 			}

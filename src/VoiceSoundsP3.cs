@@ -341,3 +341,11 @@ this.Player3StopTimeCheckNoMine = NewPlayer3StopTimeCheckNoMine;
 public virtual void Main() {
 }
 } //OlympicRaceP3
+/// <summary>
+/// Player 3's voice: set to play the defense sound.
+/// </summary>
+[System.Serializable]
+public class VoiceSoundsP3 : UnityEngine.MonoBehaviour
+{
+public static bool EnableDefenseSoundGO;
+} //VoiceSoundsP3

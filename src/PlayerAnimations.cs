@@ -7,7 +7,7 @@ using System.Collections;
 /// parameters. States 11-14 and 16-20 fire once, then are ignored for two seconds.
 /// </summary>
 [Serializable]
-public class PlayerAnimationsOnline : MonoBehaviour
+public class PlayerAnimations : MonoBehaviour
 {
 	public NetworkView NetView;
 	/// <summary>

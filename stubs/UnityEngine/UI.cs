@@ -1,0 +1,72 @@
+// Stand-in for the Unity engine: the UI controls the scenes use. They keep what is set on them; nothing is drawn.
+namespace UnityEngine.UI
+{
+	public class Graphic : Behaviour
+	{
+		public Color color = Color.white;
+	}
+
+	public class Text : Graphic
+	{
+		public string text = "";
+		public int fontSize = 14;
+	}
+
+	public class Image : Graphic
+	{
+		public float fillAmount = 1f;
+	}
+
+	public class RawImage : Graphic
+	{
+		public Texture texture;
+	}
+
+	public class InputField : Behaviour
+	{
+		public enum ContentType { Standard, Autocorrected, IntegerNumber, DecimalNumber, Alphanumeric, Name, EmailAddress, Password, Pin, Custom }
+
+		string _text = "";
+		public ContentType contentType;
+		/// <summary>0 is no limit; typing stops at the limit.</summary>
+		public int characterLimit;
+
+		public string text
+		{
+			get { return _text; }
+			set { _text = value == null ? "" : characterLimit > 0 && value.Length > characterLimit ? value.Substring(0, characterLimit) : value; }
+		}
+	}
+
+	public class Toggle : Behaviour
+	{
+		public bool isOn;
+	}
+
+	public class Slider : Behaviour
+	{
+		public float value;
+	}
+
+	public class Shadow : Behaviour
+	{
+		public Color effectColor = new Color(0, 0, 0, 0.5f);
+	}
+
+	/// <summary>A button: the scene wires onClick to the handler it calls; the host presses it.</summary>
+	public class Button : Behaviour
+	{
+		public class ButtonClickedEvent
+		{
+			event System.Action listeners;
+			public void AddListener(System.Action call) { listeners += call; }
+			public void Invoke() { listeners?.Invoke(); }
+		}
+
+		public ButtonClickedEvent onClick = new ButtonClickedEvent();
+	}
+
+	public class Outline : Shadow { }
+	public class ScrollRect : Behaviour { }
+	public class GridLayoutGroup : Behaviour { }
+}

@@ -1,0 +1,60 @@
+// Test helpers: a fresh start of the game on the engine stand-in, and the player's hands.
+using System;
+using System.IO;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public static class Game
+{
+	/// <summary>A new start: no objects, the clock at 0, PlayerPrefs as given, the game's shared flags as at launch.</summary>
+	public static void Fresh(params (string key, object value)[] prefs)
+	{
+		Engine.Reset();
+		PlayerPrefs.DeleteAll();
+		foreach (var (key, value) in prefs)
+			if (value is int i) PlayerPrefs.SetInt(key, i); else PlayerPrefs.SetString(key, (string)value);
+		Database.UserActivated = 0;
+		Database.CheckVersionOnetime = false;
+		Database.DontCallReturnMyStatus = false;
+		LoadingScreenAndMyName.enterWithoutCadastro = false;
+		PlayerMovementIA.GoMoveIA = false;
+	}
+
+	public static void Open(string scene, Action build)
+	{
+		Engine.RegisterScene(scene, build);
+		Engine.LoadScene(scene);
+	}
+
+	public static T Find<T>(string name) { return GameObject.Find(name).GetComponent<T>(); }
+	public static string Text(string name) { return Find<Text>(name).text; }
+	public static void Type(string field, string text) { Find<InputField>(field).text = text; Engine.Run(0.1f); }
+
+	public static void Press(string button)
+	{
+		GameObject go = GameObject.Find(button);
+		Assert.True(go != null, button + " is not on screen");
+		go.GetComponent<Button>().onClick.Invoke();
+		Engine.Run(0.1f);
+	}
+
+	/// <summary>Runs the start program with these lines as the player's input; returns what it printed.</summary>
+	public static string RunStart(string input)
+	{
+		TextReader inBefore = Console.In;
+		TextWriter outBefore = Console.Out;
+		StringWriter output = new StringWriter();
+		try
+		{
+			Console.SetIn(new StringReader(input));
+			Console.SetOut(output);
+			Engine.Reset();
+			Program.Main();
+		}
+		finally { Console.SetIn(inBefore); Console.SetOut(outBefore); }
+		return output.ToString();
+	}
+}
