@@ -1,0 +1,131 @@
+// The menus' and small scripts' jobs, through the game's scripts as their scenes join them.
+using System;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class MenuTests
+{
+	static GameObject Node(string name, params Type[] components)
+	{
+		GameObject go = new GameObject(name);
+		foreach (Type t in components) go.AddComponent(t);
+		return go;
+	}
+
+	static Texture Tex(string name) { return new Texture { name = name }; }
+
+	/// <summary>The camera every menu script plays its clicks on.</summary>
+	static AudioSource MainCamera()
+	{
+		GameObject cam = Node("Main Camera", typeof(AudioSource));
+		cam.tag = "MainCamera";
+		return cam.GetComponent<AudioSource>();
+	}
+
+	static Vector3 At(string name) { return GameObject.Find(name).transform.localPosition; }
+
+	/// <summary>BattleBash's online options: the object and map pictures with an arrow on each side.</summary>
+	static void ObjectsAndMaps()
+	{
+		MainCamera();
+		RawImage objeto = Node("ObjetoImage", typeof(RawImage)).GetComponent<RawImage>();
+		RawImage mapa = Node("MapaImage", typeof(RawImage)).GetComponent<RawImage>();
+		GameObject[] arrows = new[] { "SetaEsquerdaObjetos", "SetaDireitaObjetos", "SetaEsquerdaMapa", "SetaDireitaMapa" }
+			.Select(n => Node(n, typeof(Button), typeof(ObjectsMenuSelect))).ToArray();
+		foreach (GameObject arrow in arrows)
+		{
+			ObjectsMenuSelect s = arrow.GetComponent<ObjectsMenuSelect>();
+			s.SetaEsquerdaObjetosGO = arrows[0]; s.SetaDireitaObjetosGO = arrows[1];
+			s.SetaEsquerdaMapaGO = arrows[2]; s.SetaDireitaMapaGO = arrows[3];
+			s.ObjetoTexture = objeto; s.MapaTexture = mapa;
+			s.BolaPraiaTexture = Tex("BolaPraia"); s.DadoTexture = Tex("Dado"); s.BoxTexture = Tex("Box");
+			s.Round0Texture = Tex("Round0"); s.Round1Texture = Tex("Round1"); s.Round3Texture = Tex("Round3");
+			s.Round4Texture = Tex("Round4"); s.Round5Texture = Tex("Round5");
+			s.ClickSound = new AudioClip();
+			arrow.GetComponent<Button>().onClick.AddListener(s.OnClick);
+		}
+	}
+
+	[Fact]
+	public void ArrowsStepThroughObjectsAndMapsHideAtTheEndsAndSaveTheChoice()
+	{
+		Game.Fresh(("SelectedMap", 3));
+		Game.Open("BattleBash", ObjectsAndMaps);
+		Engine.Run(0.1f);
+		Assert.Equal("BolaPraia", Game.Find<RawImage>("ObjetoImage").texture.name);
+		Assert.Equal("Round4", Game.Find<RawImage>("MapaImage").texture.name);
+		Assert.Null(GameObject.Find("SetaEsquerdaObjetos"));
+
+		Game.Press("SetaDireitaObjetos");
+		Game.Press("SetaDireitaObjetos");
+		Assert.Equal("Box", Game.Find<RawImage>("ObjetoImage").texture.name);
+		Assert.Null(GameObject.Find("SetaDireitaObjetos"));
+		Game.Press("SetaDireitaMapa");
+		Assert.Equal("Round5", Game.Find<RawImage>("MapaImage").texture.name);
+		Assert.Null(GameObject.Find("SetaDireitaMapa"));
+		Assert.Equal((2, 4), (PlayerPrefs.GetInt("SelectedObjects"), PlayerPrefs.GetInt("SelectedMap")));
+
+		for (int i = 0; i < 4; i++) Game.Press("SetaEsquerdaMapa");
+		Assert.Equal("Round0", Game.Find<RawImage>("MapaImage").texture.name);
+		Assert.Null(GameObject.Find("SetaEsquerdaMapa"));
+		Assert.Equal(0, ObjectsMenuSelect.Mapa);
+		Assert.Equal(0, PlayerPrefs.GetInt("SelectedMap"));
+		Assert.Equal(7, GameObject.FindWithTag("MainCamera").GetComponent<AudioSource>().playCount);
+	}
+
+	static ButtonsMenuPositionControl Slider(string name, Vector3 rest, int positionSet, bool gameplay = false, bool options = false)
+	{
+		ButtonsMenuPositionControl b = Node(name, typeof(ButtonsMenuPositionControl)).GetComponent<ButtonsMenuPositionControl>();
+		b.transform.localPosition = rest;
+		b.PositionSet = positionSet;
+		b.ThisIsButtonsOfGameplay = gameplay;
+		b.ThisIsOptionsScreen = options;
+		return b;
+	}
+
+	[Fact]
+	public void MenuButtonsSlideOutForAMatchToOptionsAndBackAndSwapForLeftHands()
+	{
+		Game.Fresh();
+		GameOffLineControl control = null;
+		Game.Open("BattleBash", () =>
+		{
+			Slider("MultiplayerButtonGO", new Vector3(100, 50, 0), 1);
+			Slider("OptionsGO", Vector3.zero, 3, options: true);
+			Slider("LeftJoystickBackGround", new Vector3(-256.7f, -129.3f, 0), 2, gameplay: true);
+			Slider("RunningButton", new Vector3(257.1901f, -129, 0), 1, gameplay: true);
+			// Only the controls toggle's handler of the match controller takes part here.
+			control = Node("GameOffLineControl", typeof(GameOffLineControl)).GetComponent<GameOffLineControl>();
+			control.enabled = false;
+			control.ControllerModeText = Node("ControllerModeText", typeof(Text)).GetComponent<Text>();
+			control.LeftJoystickGO = Node("LeftJoystick");
+			control.LeftJoystickRightGO = Node("LeftJoystickRight");
+			control.LeftJoystickBackGroundGO = GameObject.Find("LeftJoystickBackGround");
+			control.RunningButtonGO = GameObject.Find("RunningButton");
+		});
+		Engine.Run(2f);
+		Assert.Equal(100, At("MultiplayerButtonGO").x, 1);
+		Assert.Equal(-1000, At("LeftJoystickBackGround").x, 1);
+
+		ButtonsMenuPositionControl.ShowOptiosScreen = true;
+		Engine.Run(2f);
+		Assert.Equal(0, At("OptionsGO").y, 1);
+		ButtonsMenuPositionControl.ShowOptiosScreen = false;
+		Engine.Run(2f);
+		Assert.True(At("OptionsGO").y > 400);
+
+		ButtonsMenuPositionControl.ThrowButtons = true;
+		Engine.Run(2f);
+		Assert.Equal(1000, At("MultiplayerButtonGO").x, 1);
+		Assert.Equal(-256.7f, At("LeftJoystickBackGround").x, 1);
+		Assert.Equal(257.19f, At("RunningButton").x, 1);
+
+		control.UpdateControllerMode();
+		Engine.Run(2f);
+		Assert.Equal(256.7f, At("LeftJoystickBackGround").x, 1);
+		Assert.Equal(-257.19f, At("RunningButton").x, 1);
+		Assert.Equal(1, PlayerPrefs.GetInt("ControllerModeConfig"));
+	}
+}
