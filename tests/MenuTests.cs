@@ -128,4 +128,74 @@ public class MenuTests
 		Assert.Equal(-257.19f, At("RunningButton").x, 1);
 		Assert.Equal(1, PlayerPrefs.GetInt("ControllerModeConfig"));
 	}
+
+	[Fact]
+	public void PrincipalMenuBallIsFreeOrHeldAndItsDamageClearsBelowSpeed10()
+	{
+		Game.Fresh();
+		BallsCheckStatusPrincipalMenu balls = null;
+		Game.Open("BattleBash", () =>
+		{
+			balls = Node("BallsCheckStatus", typeof(BallsCheckStatusPrincipalMenu)).GetComponent<BallsCheckStatusPrincipalMenu>();
+			foreach (string n in new[] { "", "2", "3", "4", "5", "6", "7", "8" })
+			{
+				GameObject ball = Node("BolaPraia" + n, typeof(SphereCollider), typeof(Rigidbody));
+				typeof(BallsCheckStatusPrincipalMenu).GetField("BolaPraia" + n + "GO").SetValue(balls, ball);
+				typeof(BallsCheckStatusPrincipalMenu).GetField("BolaPraia" + n + "Rig").SetValue(balls, ball.GetComponent<Rigidbody>());
+			}
+		});
+		BallsCheckStatusPrincipalMenu.BolaPraia2CauseDanos = true;
+		Engine.Run(0.1f);
+		Assert.True(balls.BolaPraiaEstaDisponivel);
+		Assert.False(BallsCheckStatusPrincipalMenu.BolaPraia2CauseDanos);
+
+		Transform hand = Node("Mao").transform;
+		GameObject.Find("BolaPraia").transform.SetParent(hand);
+		Engine.Run(0.1f);
+		Assert.False(balls.BolaPraiaEstaDisponivel);
+
+		GameObject.Find("BolaPraia").transform.SetParent(null);
+		Rigidbody rig = GameObject.Find("BolaPraia").GetComponent<Rigidbody>();
+		rig.velocity = new Vector3(0, 0, 15);
+		BallsCheckStatusPrincipalMenu.BolaPraiaCauseDanos = true;
+		Engine.Run(0.1f);
+		Assert.True(balls.BolaPraiaEstaDisponivel);
+		Assert.True(BallsCheckStatusPrincipalMenu.BolaPraiaCauseDanos);
+		rig.velocity = new Vector3(0, 0, 6);
+		Engine.Run(0.05f);
+		Assert.False(BallsCheckStatusPrincipalMenu.BolaPraiaCauseDanos);
+	}
+
+	[Fact]
+	public void BattleBashLabelsReadInTheChosenLanguageAndSwitch()
+	{
+		Game.Fresh(("UserSelectedLanguage", 2));
+		string[] names = { "MultiplayerButtonGO", "ObjetosText", "MapText", "ResultadosTextGO", "LabeAccuracyToggle", "NaoTextGO" };
+		Game.Open("BattleBash", () => { foreach (string n in names) Node(n, typeof(Text), typeof(TranslatedTexts)); });
+		Engine.Run(0.1f);
+		Assert.Equal(new[] { "Multijugador", "Objetos", "Mapa", "Resultados", "precision", "No" }, names.Select(Game.Text));
+
+		foreach (TranslatedTexts t in names.Select(Game.Find<TranslatedTexts>)) { t.SelectedLanguage = 1; t.UpdateLanguage(); }
+		Assert.Equal(new[] { "Multiplayer", "Objects", "Maps", "Results", "Accuracy", "No" }, names.Select(Game.Text));
+	}
+
+	[Fact]
+	public void LoadingCharactersWearTheSameKit()
+	{
+		Game.Fresh(("AutoLogin", 1));
+		Texture[] kits = Enumerable.Range(0, 22).Select(i => Tex("Kit" + i)).ToArray();
+		Game.Open("LoadingScreenMP", () =>
+		{
+			foreach (string n in new[] { "Ninja1", "Ninja2", "Ninja3" })
+			{
+				KitRandomLoadingScreen kit = Node(n, typeof(SkinnedMeshRenderer), typeof(KitRandomLoadingScreen)).GetComponent<KitRandomLoadingScreen>();
+				for (int i = 0; i <= 21; i++) typeof(KitRandomLoadingScreen).GetField("Kit" + i + "OlympicRace").SetValue(kit, kits[i]);
+			}
+		});
+		Engine.Run(0.1f);
+		Texture worn = Game.Find<Renderer>("Ninja1").material.mainTexture;
+		Assert.NotNull(worn);
+		foreach (string n in new[] { "Ninja1", "Ninja2", "Ninja3" })
+			Assert.All(Game.Find<Renderer>(n).materials, m => Assert.Same(worn, m.mainTexture));
+	}
 }
