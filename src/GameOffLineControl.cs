@@ -341,6 +341,7 @@ public class GameOffLineControl : MonoBehaviour
 	}
 
 	public virtual System.Collections.IEnumerator Start() {
+		SelectedLanguage = PlayerPrefs.GetInt ("UserSelectedLanguage");
 		if (PlayerPrefs.GetInt("IAsAmount") == 0) {
 			IAAmount = 1;
 		} else {
@@ -389,8 +390,6 @@ public class GameOffLineControl : MonoBehaviour
 		updateAfterStart = true;
 		StartCoroutine_Auto(PlayHornSound());
 		CameraSource = GameObject.FindGameObjectWithTag("MainCamera").GetComponent<AudioSource>();
-		
-		SelectedLanguage = PlayerPrefs.GetInt ("UserSelectedLanguage");
 		
 		BolaPraiaGO = GameObject.Find("BolaPraia");
 		BolaPraia2GO = GameObject.Find ("BolaPraia2");
