@@ -666,9 +666,9 @@ public class TakeObjectP2IA : MonoBehaviour
 				if (Physics.Raycast(RayTrans.transform.position, RayTrans.transform.forward, out Colidido, 0.35f))
 				{
 					// A ball is only taken if it is not yet claimed, not currently flagged as
-					// causing damage, and the checks on PlayerMovement.IsDown and respawn pass.
+					// causing damage, and the checks on Player2MovementIA.IsDown and respawn pass.
 					// Claiming sets TemDono so other takers skip it.
-					if (Colidido.transform.gameObject == BolaPraiaGO && Pegou == false && BallsCheckStatusPractice.BolaPraiaCauseDanos == false && BallsCheckStatusPractice.BolaPraiaTemDono == false && PlayerMovement.IsDown == false && LifeP2IA.Respaw == false)  // heading
+					if (Colidido.transform.gameObject == BolaPraiaGO && Pegou == false && BallsCheckStatusPractice.BolaPraiaCauseDanos == false && BallsCheckStatusPractice.BolaPraiaTemDono == false && Player2MovementIA.IsDown == false && LifeP2IA.Respaw == false)  // heading
 					{
 						Player2MovementIA.IsTakeObjectP2 = true;
 						BallsCheckStatusPractice.BolaPraiaTemDono = true;
@@ -683,7 +683,7 @@ public class TakeObjectP2IA : MonoBehaviour
 						OlheBolaPraiaBool = true;
 					}
 
-					if (Colidido.transform.gameObject == BolaPraia2GO && Pegou == false && BallsCheckStatusPractice.BolaPraia2CauseDanos == false && BallsCheckStatusPractice.BolaPraia2TemDono == false && PlayerMovement.IsDown == false && LifeP2IA.Respaw == false)  // heading
+					if (Colidido.transform.gameObject == BolaPraia2GO && Pegou == false && BallsCheckStatusPractice.BolaPraia2CauseDanos == false && BallsCheckStatusPractice.BolaPraia2TemDono == false && Player2MovementIA.IsDown == false && LifeP2IA.Respaw == false)  // heading
 					{
 						Player2MovementIA.IsTakeObjectP2 = true;
 						BallsCheckStatusPractice.BolaPraia2TemDono = true;
@@ -694,7 +694,7 @@ public class TakeObjectP2IA : MonoBehaviour
 						OlheBolaPraia2Bool = true;
 					}
 
-					if (Colidido.transform.gameObject == BolaPraia3GO && Pegou == false && BallsCheckStatusPractice.BolaPraia3CauseDanos == false && BallsCheckStatusPractice.BolaPraia3TemDono == false && PlayerMovement.IsDown == false && LifeP2IA.Respaw == false)  // heading
+					if (Colidido.transform.gameObject == BolaPraia3GO && Pegou == false && BallsCheckStatusPractice.BolaPraia3CauseDanos == false && BallsCheckStatusPractice.BolaPraia3TemDono == false && Player2MovementIA.IsDown == false && LifeP2IA.Respaw == false)  // heading
 					{
 						Player2MovementIA.IsTakeObjectP2 = true;
 						BallsCheckStatusPractice.BolaPraia3TemDono = true;
@@ -705,7 +705,7 @@ public class TakeObjectP2IA : MonoBehaviour
 						OlheBolaPraia3Bool = true;
 					}
 				
-					if (Colidido.transform.gameObject == BolaPraia4GO && Pegou == false && BallsCheckStatusPractice.BolaPraia4CauseDanos == false && BallsCheckStatusPractice.BolaPraia4TemDono == false && PlayerMovement.IsDown == false && LifeP2IA.Respaw == false)  // heading
+					if (Colidido.transform.gameObject == BolaPraia4GO && Pegou == false && BallsCheckStatusPractice.BolaPraia4CauseDanos == false && BallsCheckStatusPractice.BolaPraia4TemDono == false && Player2MovementIA.IsDown == false && LifeP2IA.Respaw == false)  // heading
 					{
 						Player2MovementIA.IsTakeObjectP2 = true;
 						BallsCheckStatusPractice.BolaPraia4TemDono = true;
@@ -716,7 +716,7 @@ public class TakeObjectP2IA : MonoBehaviour
 						OlheBolaPraia4Bool = true;
 					}
 				
-					if (Colidido.transform.gameObject == BolaPraia5GO && Pegou == false && BallsCheckStatusPractice.BolaPraia5CauseDanos == false && BallsCheckStatusPractice.BolaPraia5TemDono == false && PlayerMovement.IsDown == false && LifeP2IA.Respaw == false)  // heading
+					if (Colidido.transform.gameObject == BolaPraia5GO && Pegou == false && BallsCheckStatusPractice.BolaPraia5CauseDanos == false && BallsCheckStatusPractice.BolaPraia5TemDono == false && Player2MovementIA.IsDown == false && LifeP2IA.Respaw == false)  // heading
 					{
 						Player2MovementIA.IsTakeObjectP2 = true;
 						BallsCheckStatusPractice.BolaPraia5TemDono = true;
@@ -727,7 +727,7 @@ public class TakeObjectP2IA : MonoBehaviour
 						OlheBolaPraia5Bool = true;
 					}
 				
-					if (Colidido.transform.gameObject == BolaPraia6GO && Pegou == false && BallsCheckStatusPractice.BolaPraia6CauseDanos == false && BallsCheckStatusPractice.BolaPraia6TemDono == false && PlayerMovement.IsDown == false && LifeP2IA.Respaw == false)  // heading
+					if (Colidido.transform.gameObject == BolaPraia6GO && Pegou == false && BallsCheckStatusPractice.BolaPraia6CauseDanos == false && BallsCheckStatusPractice.BolaPraia6TemDono == false && Player2MovementIA.IsDown == false && LifeP2IA.Respaw == false)  // heading
 					{
 						Player2MovementIA.IsTakeObjectP2 = true;
 						BallsCheckStatusPractice.BolaPraia6TemDono = true;
@@ -738,7 +738,7 @@ public class TakeObjectP2IA : MonoBehaviour
 						OlheBolaPraia6Bool = true;
 					}
 				
-					if (Colidido.transform.gameObject == BolaPraia7GO && Pegou == false && BallsCheckStatusPractice.BolaPraia7CauseDanos == false && BallsCheckStatusPractice.BolaPraia7TemDono == false && PlayerMovement.IsDown == false && LifeP2IA.Respaw == false)  // heading
+					if (Colidido.transform.gameObject == BolaPraia7GO && Pegou == false && BallsCheckStatusPractice.BolaPraia7CauseDanos == false && BallsCheckStatusPractice.BolaPraia7TemDono == false && Player2MovementIA.IsDown == false && LifeP2IA.Respaw == false)  // heading
 					{
 						Player2MovementIA.IsTakeObjectP2 = true;
 						BallsCheckStatusPractice.BolaPraia7TemDono = true;
@@ -749,7 +749,7 @@ public class TakeObjectP2IA : MonoBehaviour
 						OlheBolaPraia7Bool = true;
 					}
 				
-					if (Colidido.transform.gameObject == BolaPraia8GO && Pegou == false && BallsCheckStatusPractice.BolaPraia8CauseDanos == false && BallsCheckStatusPractice.BolaPraia8TemDono == false && PlayerMovement.IsDown == false && LifeP2IA.Respaw == false)  // heading
+					if (Colidido.transform.gameObject == BolaPraia8GO && Pegou == false && BallsCheckStatusPractice.BolaPraia8CauseDanos == false && BallsCheckStatusPractice.BolaPraia8TemDono == false && Player2MovementIA.IsDown == false && LifeP2IA.Respaw == false)  // heading
 					{
 						Player2MovementIA.IsTakeObjectP2 = true;
 						BallsCheckStatusPractice.BolaPraia8TemDono = true;

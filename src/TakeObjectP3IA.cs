@@ -444,7 +444,7 @@ public class TakeObjectP3IA : MonoBehaviour {
 				if(CanTakeAgain==true && Physics.Raycast (RayTrans.transform.position, RayTrans.transform.forward, out Colidido, 0.35f)){
 					//se o ray colidir nas bolas e fora esse player soltar objeto que a ultima bola não existe mais e ninguem estiver pegando a bola entao pode pegar a bola
 					if(Colidido.transform.gameObject==BolaPraiaGO && Pegou == false && BallsCheckStatusPractice.BolaPraiaCauseDanos==false 
-					   && BallsCheckStatusPractice.BolaPraiaTemDono==false && PlayerMovement.IsDown == false && LifeP3IA.Respaw == false){
+					   && BallsCheckStatusPractice.BolaPraiaTemDono==false && Player3MovementIA.IsDown == false && LifeP3IA.Respaw == false){
 						Player3MovementIA.IsTakeObjectP3=true;
 						BallsCheckStatusPractice.BolaPraiaTemDono = true;
 						StartCoroutine(PegueObjetoCoroutine());
@@ -456,7 +456,7 @@ public class TakeObjectP3IA : MonoBehaviour {
 						OlheBolaPraiaBool = true;
 					}
 					if(Colidido.transform.gameObject==BolaPraia2GO && Pegou == false && BallsCheckStatusPractice.BolaPraia2CauseDanos==false 
-					   && BallsCheckStatusPractice.BolaPraia2TemDono==false && PlayerMovement.IsDown == false && LifeP3IA.Respaw == false){
+					   && BallsCheckStatusPractice.BolaPraia2TemDono==false && Player3MovementIA.IsDown == false && LifeP3IA.Respaw == false){
 						Player3MovementIA.IsTakeObjectP3=true;
 						BallsCheckStatusPractice.BolaPraia2TemDono = true;
 						StartCoroutine(PegueObjetoCoroutine());
@@ -466,7 +466,7 @@ public class TakeObjectP3IA : MonoBehaviour {
 						OlheBolaPraia2Bool = true;
 					}
 					if(Colidido.transform.gameObject==BolaPraia3GO && Pegou == false && BallsCheckStatusPractice.BolaPraia3CauseDanos==false 
-					   && BallsCheckStatusPractice.BolaPraia3TemDono==false && PlayerMovement.IsDown == false && LifeP3IA.Respaw == false){
+					   && BallsCheckStatusPractice.BolaPraia3TemDono==false && Player3MovementIA.IsDown == false && LifeP3IA.Respaw == false){
 						Player3MovementIA.IsTakeObjectP3=true;
 						BallsCheckStatusPractice.BolaPraia3TemDono = true;
 						StartCoroutine(PegueObjetoCoroutine());
@@ -476,7 +476,7 @@ public class TakeObjectP3IA : MonoBehaviour {
 						OlheBolaPraia3Bool = true;
 					}
 					if(Colidido.transform.gameObject==BolaPraia4GO && Pegou == false && BallsCheckStatusPractice.BolaPraia4CauseDanos==false
-					   && BallsCheckStatusPractice.BolaPraia4TemDono==false && PlayerMovement.IsDown == false && LifeP3IA.Respaw == false){
+					   && BallsCheckStatusPractice.BolaPraia4TemDono==false && Player3MovementIA.IsDown == false && LifeP3IA.Respaw == false){
 						Player3MovementIA.IsTakeObjectP3=true;
 						BallsCheckStatusPractice.BolaPraia4TemDono = true;
 						StartCoroutine(PegueObjetoCoroutine());
@@ -486,7 +486,7 @@ public class TakeObjectP3IA : MonoBehaviour {
 						OlheBolaPraia4Bool = true;
 					}
 					if(Colidido.transform.gameObject==BolaPraia5GO && Pegou == false && BallsCheckStatusPractice.BolaPraia5CauseDanos==false 
-					   && BallsCheckStatusPractice.BolaPraia5TemDono==false && PlayerMovement.IsDown == false && LifeP3IA.Respaw == false){
+					   && BallsCheckStatusPractice.BolaPraia5TemDono==false && Player3MovementIA.IsDown == false && LifeP3IA.Respaw == false){
 						Player3MovementIA.IsTakeObjectP3=true;
 						BallsCheckStatusPractice.BolaPraia5TemDono = true;
 						StartCoroutine(PegueObjetoCoroutine());
@@ -496,7 +496,7 @@ public class TakeObjectP3IA : MonoBehaviour {
 						OlheBolaPraia5Bool = true;
 					}
 					if(Colidido.transform.gameObject==BolaPraia6GO && Pegou == false && BallsCheckStatusPractice.BolaPraia6CauseDanos==false 
-					   && BallsCheckStatusPractice.BolaPraia6TemDono==false && PlayerMovement.IsDown == false && LifeP3IA.Respaw == false){
+					   && BallsCheckStatusPractice.BolaPraia6TemDono==false && Player3MovementIA.IsDown == false && LifeP3IA.Respaw == false){
 						Player3MovementIA.IsTakeObjectP3=true;
 						BallsCheckStatusPractice.BolaPraia6TemDono = true;
 						StartCoroutine(PegueObjetoCoroutine());
@@ -506,7 +506,7 @@ public class TakeObjectP3IA : MonoBehaviour {
 						OlheBolaPraia6Bool = true;
 					}
 					if(Colidido.transform.gameObject==BolaPraia7GO && Pegou == false && BallsCheckStatusPractice.BolaPraia7CauseDanos==false 
-					   && BallsCheckStatusPractice.BolaPraia7TemDono==false && PlayerMovement.IsDown == false && LifeP3IA.Respaw == false){
+					   && BallsCheckStatusPractice.BolaPraia7TemDono==false && Player3MovementIA.IsDown == false && LifeP3IA.Respaw == false){
 						Player3MovementIA.IsTakeObjectP3=true;
 						BallsCheckStatusPractice.BolaPraia7TemDono = true;
 						StartCoroutine(PegueObjetoCoroutine());
@@ -516,7 +516,7 @@ public class TakeObjectP3IA : MonoBehaviour {
 						OlheBolaPraia7Bool = true;
 					}
 					if(Colidido.transform.gameObject==BolaPraia8GO && Pegou == false && BallsCheckStatusPractice.BolaPraia8CauseDanos==false 
-					   && BallsCheckStatusPractice.BolaPraia8TemDono==false && PlayerMovement.IsDown == false && LifeP3IA.Respaw == false){
+					   && BallsCheckStatusPractice.BolaPraia8TemDono==false && Player3MovementIA.IsDown == false && LifeP3IA.Respaw == false){
 						Player3MovementIA.IsTakeObjectP3=true;
 						BallsCheckStatusPractice.BolaPraia8TemDono = true;
 						StartCoroutine(PegueObjetoCoroutine());

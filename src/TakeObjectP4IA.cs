@@ -302,7 +302,7 @@ public class TakeObjectP4IA : MonoBehaviour
 				// && binds tighter than ||, so each block fires when the current target ball has
 				// risen above 0.9 in height, or whenever that ball has any parent at all, whether
 				// or not it is the current target. A parented ball is held by someone, so the AI
-				// is moved to the next ball in a fixed cycle: 1→5, 2→8, 3→6, 4→1, 5→2, 6→4, 7→8,
+				// is moved to the next ball in a fixed cycle: 1→5, 2→7, 3→6, 4→1, 5→2, 6→4, 7→8,
 				// 8→3.
 				if (PegueBolaPraiaIA && BolaPraiaGO.transform.position.y > 0.9f ||  (BolaPraiaGO.transform.parent != (Transform) null))
 				{
@@ -326,8 +326,8 @@ public class TakeObjectP4IA : MonoBehaviour
 					PegueBolaPraia4IA = false;
 					PegueBolaPraia5IA = false;
 					PegueBolaPraia6IA = false;
-					PegueBolaPraia7IA = false;
-					PegueBolaPraia8IA = true;
+					PegueBolaPraia7IA = true;
+					PegueBolaPraia8IA = false;
 				}
 				if (PegueBolaPraia3IA && BolaPraia3GO.transform.position.y > 0.9f ||  BolaPraia3GO.transform.parent != (Transform) null)
 				{
@@ -619,10 +619,10 @@ public class TakeObjectP4IA : MonoBehaviour
 				if (CanTakeAgain && Physics.Raycast(RayTrans.transform.position, RayTrans.transform.forward, out Colidido, 0.35f))
 				{
 					// A ball can be taken only if this AI holds nothing, the ball is not currently
-					// dangerous, no one owns it, PlayerMovement.IsDown is false, and no respawn is
+					// dangerous, no one owns it, Player4MovementIA.IsDown is false, and no respawn is
 					// in progress. Ownership is claimed at once so other players cannot grab the
 					// same ball in the meantime.
-					if (Colidido.transform.gameObject == BolaPraiaGO && !Pegou && !BallsCheckStatusPractice.BolaPraiaCauseDanos && !BallsCheckStatusPractice.BolaPraiaTemDono && !PlayerMovement.IsDown && !LifeP4IA.Respaw)
+					if (Colidido.transform.gameObject == BolaPraiaGO && !Pegou && !BallsCheckStatusPractice.BolaPraiaCauseDanos && !BallsCheckStatusPractice.BolaPraiaTemDono && !Player4MovementIA.IsDown && !LifeP4IA.Respaw)
 					{
 						Player4MovementIA.IsTakeObjectP4 = true;
 						BallsCheckStatusPractice.BolaPraiaTemDono = true;
@@ -636,7 +636,7 @@ public class TakeObjectP4IA : MonoBehaviour
 						// PegueObjetoCoroutine will finish for this ball.
 						OlheBolaPraiaBool = true;
 					}
-					if (Colidido.transform.gameObject == BolaPraia2GO && !Pegou && !BallsCheckStatusPractice.BolaPraia2CauseDanos && !BallsCheckStatusPractice.BolaPraia2TemDono && !PlayerMovement.IsDown && !LifeP4IA.Respaw)
+					if (Colidido.transform.gameObject == BolaPraia2GO && !Pegou && !BallsCheckStatusPractice.BolaPraia2CauseDanos && !BallsCheckStatusPractice.BolaPraia2TemDono && !Player4MovementIA.IsDown && !LifeP4IA.Respaw)
 					{
 						Player4MovementIA.IsTakeObjectP4 = true;
 						BallsCheckStatusPractice.BolaPraia2TemDono = true;
@@ -646,7 +646,7 @@ public class TakeObjectP4IA : MonoBehaviour
 						BolaPraia2Rig.drag = 10f;
 						OlheBolaPraia2Bool = true;
 					}
-					if (Colidido.transform.gameObject == BolaPraia3GO && !Pegou && !BallsCheckStatusPractice.BolaPraia3CauseDanos && !BallsCheckStatusPractice.BolaPraia3TemDono && !PlayerMovement.IsDown && !LifeP4IA.Respaw)
+					if (Colidido.transform.gameObject == BolaPraia3GO && !Pegou && !BallsCheckStatusPractice.BolaPraia3CauseDanos && !BallsCheckStatusPractice.BolaPraia3TemDono && !Player4MovementIA.IsDown && !LifeP4IA.Respaw)
 					{
 						Player4MovementIA.IsTakeObjectP4 = true;
 						BallsCheckStatusPractice.BolaPraia3TemDono = true;
@@ -656,7 +656,7 @@ public class TakeObjectP4IA : MonoBehaviour
 						BolaPraia3Rig.drag = 10f;
 						OlheBolaPraia3Bool = true;
 					}
-					if (Colidido.transform.gameObject == BolaPraia4GO && !Pegou && !BallsCheckStatusPractice.BolaPraia4CauseDanos && !BallsCheckStatusPractice.BolaPraia4TemDono && !PlayerMovement.IsDown && !LifeP4IA.Respaw)
+					if (Colidido.transform.gameObject == BolaPraia4GO && !Pegou && !BallsCheckStatusPractice.BolaPraia4CauseDanos && !BallsCheckStatusPractice.BolaPraia4TemDono && !Player4MovementIA.IsDown && !LifeP4IA.Respaw)
 					{
 						Player4MovementIA.IsTakeObjectP4 = true;
 						BallsCheckStatusPractice.BolaPraia4TemDono = true;
@@ -666,7 +666,7 @@ public class TakeObjectP4IA : MonoBehaviour
 						BolaPraia4Rig.drag = 10f;
 						OlheBolaPraia4Bool = true;
 					}
-					if (Colidido.transform.gameObject == BolaPraia5GO && !Pegou && !BallsCheckStatusPractice.BolaPraia5CauseDanos && !BallsCheckStatusPractice.BolaPraia5TemDono && !PlayerMovement.IsDown && !LifeP4IA.Respaw)
+					if (Colidido.transform.gameObject == BolaPraia5GO && !Pegou && !BallsCheckStatusPractice.BolaPraia5CauseDanos && !BallsCheckStatusPractice.BolaPraia5TemDono && !Player4MovementIA.IsDown && !LifeP4IA.Respaw)
 					{
 						Player4MovementIA.IsTakeObjectP4 = true;
 						BallsCheckStatusPractice.BolaPraia5TemDono = true;
@@ -676,7 +676,7 @@ public class TakeObjectP4IA : MonoBehaviour
 						BolaPraia5Rig.drag = 10f;
 						OlheBolaPraia5Bool = true;
 					}
-					if (Colidido.transform.gameObject == BolaPraia6GO && !Pegou && !BallsCheckStatusPractice.BolaPraia6CauseDanos && !BallsCheckStatusPractice.BolaPraia6TemDono && !PlayerMovement.IsDown && !LifeP4IA.Respaw)
+					if (Colidido.transform.gameObject == BolaPraia6GO && !Pegou && !BallsCheckStatusPractice.BolaPraia6CauseDanos && !BallsCheckStatusPractice.BolaPraia6TemDono && !Player4MovementIA.IsDown && !LifeP4IA.Respaw)
 					{
 						Player4MovementIA.IsTakeObjectP4 = true;
 						BallsCheckStatusPractice.BolaPraia6TemDono = true;
@@ -686,7 +686,7 @@ public class TakeObjectP4IA : MonoBehaviour
 						BolaPraia6Rig.drag = 10f;
 						OlheBolaPraia6Bool = true;
 					}
-					if (Colidido.transform.gameObject == BolaPraia7GO && !Pegou && !BallsCheckStatusPractice.BolaPraia7CauseDanos && !BallsCheckStatusPractice.BolaPraia7TemDono && !PlayerMovement.IsDown && !LifeP4IA.Respaw)
+					if (Colidido.transform.gameObject == BolaPraia7GO && !Pegou && !BallsCheckStatusPractice.BolaPraia7CauseDanos && !BallsCheckStatusPractice.BolaPraia7TemDono && !Player4MovementIA.IsDown && !LifeP4IA.Respaw)
 					{
 						Player4MovementIA.IsTakeObjectP4 = true;
 						BallsCheckStatusPractice.BolaPraia7TemDono = true;
@@ -696,7 +696,7 @@ public class TakeObjectP4IA : MonoBehaviour
 						BolaPraia7Rig.drag = 10f;
 						OlheBolaPraia7Bool = true;
 					}
-					if (Colidido.transform.gameObject == BolaPraia8GO && !Pegou && !BallsCheckStatusPractice.BolaPraia8CauseDanos && !BallsCheckStatusPractice.BolaPraia8TemDono && !PlayerMovement.IsDown && !LifeP4IA.Respaw)
+					if (Colidido.transform.gameObject == BolaPraia8GO && !Pegou && !BallsCheckStatusPractice.BolaPraia8CauseDanos && !BallsCheckStatusPractice.BolaPraia8TemDono && !Player4MovementIA.IsDown && !LifeP4IA.Respaw)
 					{
 						Player4MovementIA.IsTakeObjectP4 = true;
 						BallsCheckStatusPractice.BolaPraia8TemDono = true;

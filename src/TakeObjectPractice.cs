@@ -1276,10 +1276,9 @@ public class TakeObjectPractice : MonoBehaviour {
 			// Constraints are released before the velocity is set. Under FreezeAll the ball would
 			// not move.
 			BolaPraiaRig.constraints =RigidbodyConstraints.None;
-			// Throw speed grows with stamina: 100 gives 100*10/100+20 = 30, 50 gives 25, 0 gives
-			// the floor of 20. If AtualStamina is an integer type the division truncates, so 55
-			// gives 25, not 25.5.
-			BolaPraiaRig.velocity= MaoDireitaLanca.transform.forward*(StaminaP1.AtualStamina*10/100 +20);
+			// Throw speed grows with player 1's offline stamina: 100 gives 100*10/100+20 = 30, 50
+			// gives 25, 0 gives the floor of 20.
+			BolaPraiaRig.velocity= MaoDireitaLanca.transform.forward*(StaminaP1Practice.AtualStamina*10/100 +20);
 			// The Player1Throwed flag, CheckContact and BackupDistances are set here so the ball's
 			// status and the game control know that this player threw it.
 			BallsCheckStatusPractice.Player1ThrowedBolaPraia =true;
@@ -1311,7 +1310,7 @@ public class TakeObjectPractice : MonoBehaviour {
 		if (PegouBolaPraia2) {
 			BolaPraia2Rig.freezeRotation =false;
 			BolaPraia2Rig.constraints =RigidbodyConstraints.None;
-			BolaPraia2Rig.velocity= MaoDireitaLanca.transform.forward*(StaminaP1.AtualStamina*10/100 +20);
+			BolaPraia2Rig.velocity= MaoDireitaLanca.transform.forward*(StaminaP1Practice.AtualStamina*10/100 +20);
 			BallsCheckStatusPractice.Player1ThrowedBolaPraia2 =true;
 			BolaPraia2GO.GetComponent<BallBattleBashStatus>().CheckContact =true;
 			GameControlOfflineGO.GetComponent<GameOffLineControl>().BackupDistances =true;
@@ -1334,7 +1333,7 @@ public class TakeObjectPractice : MonoBehaviour {
 		if (PegouBolaPraia3 ) {
 			BolaPraia3Rig.freezeRotation =false;
 			BolaPraia3Rig.constraints =RigidbodyConstraints.None;
-			BolaPraia3Rig.velocity= MaoDireitaLanca.transform.forward*(StaminaP1.AtualStamina*10/100 +20);
+			BolaPraia3Rig.velocity= MaoDireitaLanca.transform.forward*(StaminaP1Practice.AtualStamina*10/100 +20);
 			BallsCheckStatusPractice.Player1ThrowedBolaPraia3 =true;
 			BolaPraia3GO.GetComponent<BallBattleBashStatus>().CheckContact =true;
 			GameControlOfflineGO.GetComponent<GameOffLineControl>().BackupDistances =true;
@@ -1357,7 +1356,7 @@ public class TakeObjectPractice : MonoBehaviour {
 		if (PegouBolaPraia4 ) {
 			BolaPraia4Rig.freezeRotation =false;
 			BolaPraia4Rig.constraints =RigidbodyConstraints.None;
-			BolaPraia4Rig.velocity= MaoDireitaLanca.transform.forward*(StaminaP1.AtualStamina*10/100 +20);
+			BolaPraia4Rig.velocity= MaoDireitaLanca.transform.forward*(StaminaP1Practice.AtualStamina*10/100 +20);
 			BallsCheckStatusPractice.Player1ThrowedBolaPraia4 =true;
 			BolaPraia4GO.GetComponent<BallBattleBashStatus>().CheckContact =true;
 			GameControlOfflineGO.GetComponent<GameOffLineControl>().BackupDistances =true;
@@ -1380,7 +1379,7 @@ public class TakeObjectPractice : MonoBehaviour {
 		if (PegouBolaPraia5){
 			BolaPraia5Rig.freezeRotation =false;
 			BolaPraia5Rig.constraints =RigidbodyConstraints.None;
-			BolaPraia5Rig.velocity= MaoDireitaLanca.transform.forward*(StaminaP1.AtualStamina*10/100 +20);
+			BolaPraia5Rig.velocity= MaoDireitaLanca.transform.forward*(StaminaP1Practice.AtualStamina*10/100 +20);
 			BallsCheckStatusPractice.Player1ThrowedBolaPraia5 =true;
 			BolaPraia5GO.GetComponent<BallBattleBashStatus>().CheckContact =true;
 			GameControlOfflineGO.GetComponent<GameOffLineControl>().BackupDistances =true;
@@ -1403,7 +1402,7 @@ public class TakeObjectPractice : MonoBehaviour {
 		if (PegouBolaPraia6) {
 			BolaPraia6Rig.freezeRotation =false;
 			BolaPraia6Rig.constraints =RigidbodyConstraints.None;
-			BolaPraia6Rig.velocity= MaoDireitaLanca.transform.forward*(StaminaP1.AtualStamina*10/100 +20);
+			BolaPraia6Rig.velocity= MaoDireitaLanca.transform.forward*(StaminaP1Practice.AtualStamina*10/100 +20);
 			BallsCheckStatusPractice.Player1ThrowedBolaPraia6 =true;
 			BolaPraia6GO.GetComponent<BallBattleBashStatus>().CheckContact =true;
 			GameControlOfflineGO.GetComponent<GameOffLineControl>().BackupDistances =true;
@@ -1426,7 +1425,7 @@ public class TakeObjectPractice : MonoBehaviour {
 		if (PegouBolaPraia7 ) {
 			BolaPraia7Rig.freezeRotation =false;
 			BolaPraia7Rig.constraints =RigidbodyConstraints.None;
-			BolaPraia7Rig.velocity= MaoDireitaLanca.transform.forward*(StaminaP1.AtualStamina*10/100 +20);
+			BolaPraia7Rig.velocity= MaoDireitaLanca.transform.forward*(StaminaP1Practice.AtualStamina*10/100 +20);
 			BallsCheckStatusPractice.Player1ThrowedBolaPraia7 =true;
 			BolaPraia7GO.GetComponent<BallBattleBashStatus>().CheckContact =true;
 			GameControlOfflineGO.GetComponent<GameOffLineControl>().BackupDistances =true;
@@ -1449,7 +1448,7 @@ public class TakeObjectPractice : MonoBehaviour {
 		if (PegouBolaPraia8) {
 			BolaPraia8Rig.freezeRotation =false;
 			BolaPraia8Rig.constraints =RigidbodyConstraints.None;
-			BolaPraia8Rig.velocity= MaoDireitaLanca.transform.forward*(StaminaP1.AtualStamina*10/100 +20);
+			BolaPraia8Rig.velocity= MaoDireitaLanca.transform.forward*(StaminaP1Practice.AtualStamina*10/100 +20);
 			BallsCheckStatusPractice.Player1ThrowedBolaPraia8 =true;
 			BolaPraia8GO.GetComponent<BallBattleBashStatus>().CheckContact =true;
 			GameControlOfflineGO.GetComponent<GameOffLineControl>().BackupDistances =true;

@@ -1,4 +1,5 @@
-// Stand-in for the Unity engine: the Animator keeps its parameters; nothing is animated.
+// Stand-in for the Unity engine: the Animator keeps its parameters; nothing is animated. Its current state
+// is the one the last trigger named, for one second of simulated time, then idle.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -17,8 +18,11 @@ namespace UnityEngine
 
 		public void SetBool(string name, bool value) { bools[name] = value; }
 		public bool GetBool(string name) { return bools.TryGetValue(name, out bool b) && b; }
-		public void SetTrigger(string name) { triggers.Add(name); }
+		string state;
+		float stateSince;
+
+		public void SetTrigger(string name) { triggers.Add(name); state = name; stateSince = Time.time; }
 		public void ResetTrigger(string name) { triggers.Remove(name); }
-		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { return new AnimatorStateInfo { nameHash = StringToHash("Base.Idle") }; }
+		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { return new AnimatorStateInfo { nameHash = StringToHash("Base." + (state != null && Time.time - stateSince < 1f ? state : "Idle")) }; }
 	}
 }

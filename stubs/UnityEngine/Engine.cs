@@ -39,6 +39,7 @@ namespace UnityEngine
 			objects.Clear(); behaviours.Clear(); toDestroy.Clear(); sceneOrder.Clear(); scenes.Clear(); events.Clear();
 			pendingScene = null; fixedAccumulator = 0; quitRequested = false; Event = null; FixedStep = null;
 			Time.Reset(); Input.Reset(); Application.loadedLevelName = ""; Application.loadedLevel = 0;
+			Physics.Reset();
 		}
 
 		public static void Record(string what)
@@ -109,6 +110,7 @@ namespace UnityEngine
 				float dt = Time.deltaTime;
 				Time.deltaTime = Time.fixedDeltaTime;
 				foreach (MonoBehaviour mb in Live()) Call(mb, "FixedUpdate");
+				Physics.Step();
 				FixedStep?.Invoke();
 				Time.deltaTime = dt;
 			}

@@ -1,5 +1,7 @@
 // Stand-in for the Unity engine: physics kept small. Colliders have world bounds (box size and centre,
-// sphere radius, else the object's scale); Raycast hits them; rigidbodies hold their settings.
+// sphere radius, else the object's scale); Raycast hits them. Each fixed step a rigidbody moves by its
+// velocity (gravity, drag, frozen axes; none when kinematic) and stops against colliders that have no
+// rigidbody; overlaps of a trigger with another collider send OnTriggerEnter / Stay / Exit.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,6 +19,13 @@ namespace UnityEngine
 		public bool Intersects(Bounds b)
 		{
 			return min.x <= b.max.x && max.x >= b.min.x && min.y <= b.max.y && max.y >= b.min.y && min.z <= b.max.z && max.z >= b.min.z;
+		}
+
+		/// <summary>The point lies inside, not on the surface: a ray from there does not see this collider.</summary>
+		internal bool Holds(Vector3 p)
+		{
+			const float e = 1e-3f;
+			return p.x > min.x + e && p.x < max.x - e && p.y > min.y + e && p.y < max.y - e && p.z > min.z + e && p.z < max.z - e;
 		}
 
 		/// <summary>Distance along the ray to the box, or -1 when the ray misses it.</summary>
@@ -110,6 +119,69 @@ namespace UnityEngine
 	{
 		public static Vector3 gravity = new Vector3(0, -9.81f, 0);
 		internal static readonly HashSet<(Collider, Collider)> ignored = new HashSet<(Collider, Collider)>();
+		static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
+
+		internal static void Reset() { ignored.Clear(); touching.Clear(); }
+
+		static Rigidbody Attached(Collider c)
+		{
+			for (Transform t = c.transform; t != null; t = t.parent) { Rigidbody rb = t.gameObject.GetComponent<Rigidbody>(); if (rb) return rb; }
+			return null;
+		}
+
+		/// <summary>One fixed step: bodies move, then triggers report what they overlap.</summary>
+		internal static void Step()
+		{
+			float dt = Time.fixedDeltaTime;
+			List<Collider> all = new List<Collider>();
+			foreach (GameObject go in Engine.objects.ToArray())
+				if (go.activeInHierarchy) foreach (Collider c in go.GetComponents<Collider>()) if (c.enabled) all.Add(c);
+			List<Collider> still = all.Where(c => !c.isTrigger && Attached(c) == null).ToList();
+			foreach (Rigidbody rb in all.Select(c => c.GetComponent<Rigidbody>()).Where(r => r && !r.isKinematic).Distinct().ToList())
+			{
+				RigidbodyConstraints f = rb.constraints;
+				Vector3 v = rb.velocity;
+				if (rb.useGravity) v += gravity * dt;
+				v *= Mathf.Clamp01(1 - rb.drag * dt);
+				if ((f & RigidbodyConstraints.FreezePositionX) != 0) v.x = 0;
+				if ((f & RigidbodyConstraints.FreezePositionY) != 0) v.y = 0;
+				if ((f & RigidbodyConstraints.FreezePositionZ) != 0) v.z = 0;
+				rb.transform.position += v * dt;
+				foreach (Collider own in rb.GetComponents<Collider>())
+					foreach (Collider wall in still)
+					{
+						if (own.isTrigger || !own.enabled || ignored.Contains((own, wall))) continue;
+						Bounds a = own.bounds, b = wall.bounds;
+						if (!a.Intersects(b)) continue;
+						// out along the axis of least overlap; the speed into the wall stops
+						Vector3 over = new Vector3(Math.Min(a.max.x - b.min.x, b.max.x - a.min.x), Math.Min(a.max.y - b.min.y, b.max.y - a.min.y), Math.Min(a.max.z - b.min.z, b.max.z - a.min.z));
+						Vector3 axis = over.x <= over.y && over.x <= over.z ? Vector3.right : over.y <= over.z ? Vector3.up : Vector3.forward;
+						float side = Vector3.Dot(a.center - b.center, axis) < 0 ? -1 : 1;
+						rb.transform.position += axis * (side * Vector3.Dot(over, axis));
+						if (Vector3.Dot(v, axis) * side < 0) v -= axis * Vector3.Dot(v, axis);
+					}
+				rb.velocity = v;
+			}
+			HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)>();
+			Bounds[] bounds = all.Select(c => c.bounds).ToArray();
+			Rigidbody[] bodies = all.Select(Attached).ToArray();
+			for (int i = 0; i < all.Count; i++)
+				for (int j = i + 1; j < all.Count; j++)
+				{
+					if (!all[i].isTrigger && !all[j].isTrigger || bodies[i] == null && bodies[j] == null || bodies[i] == bodies[j]) continue;
+					if (!ignored.Contains((all[i], all[j])) && bounds[i].Intersects(bounds[j])) now.Add((all[i], all[j]));
+				}
+			foreach (var (a, b) in now) Tell(a, b, touching.Contains((a, b)) || touching.Contains((b, a)) ? "OnTriggerStay" : "OnTriggerEnter");
+			foreach (var (a, b) in touching)
+				if (!now.Contains((a, b)) && !now.Contains((b, a)) && a && b) Tell(a, b, "OnTriggerExit");
+			touching = now;
+		}
+
+		static void Tell(Collider a, Collider b, string message)
+		{
+			foreach (MonoBehaviour mb in a.GetComponents<MonoBehaviour>()) if (a && b) Engine.Call(mb, message, b);
+			foreach (MonoBehaviour mb in b.GetComponents<MonoBehaviour>()) if (a && b) Engine.Call(mb, message, a);
+		}
 
 		public static void IgnoreCollision(Collider collider1, Collider collider2) { IgnoreCollision(collider1, collider2, true); }
 		public static void IgnoreCollision(Collider collider1, Collider collider2, bool ignore)
@@ -123,7 +195,7 @@ namespace UnityEngine
 			return Raycast(origin, direction, out RaycastHit hit, maxDistance);
 		}
 
-		/// <summary>The nearest enabled, non-trigger collider whose bounds the ray meets within maxDistance.</summary>
+		/// <summary>The nearest enabled, non-trigger collider whose bounds the ray meets within maxDistance (not one it starts inside).</summary>
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance)
 		{
 			hitInfo = new RaycastHit();
@@ -134,7 +206,7 @@ namespace UnityEngine
 				if (!go.activeInHierarchy) continue;
 				foreach (Collider c in go.GetComponents<Collider>())
 				{
-					if (!c.enabled || c.isTrigger) continue;
+					if (!c.enabled || c.isTrigger || c.bounds.Holds(origin)) continue;
 					float t = c.bounds.Ray(origin, dir);
 					if (t < 0 || t > maxDistance || t >= best) continue;
 					best = t;
