@@ -198,4 +198,102 @@ public class MenuTests
 		foreach (string n in new[] { "Ninja1", "Ninja2", "Ninja3" })
 			Assert.All(Game.Find<Renderer>(n).materials, m => Assert.Same(worn, m.mainTexture));
 	}
+
+	[Fact]
+	public void TimeTextPulsesATextTypesItselfOutAndAButtonClicks()
+	{
+		Game.Fresh();
+		Game.Open("BattleBash", () =>
+		{
+			MainCamera();
+			TextScaleEffect pulse = Node("TimeRoundText", typeof(Text), typeof(TextScaleEffect)).GetComponent<TextScaleEffect>();
+			pulse.TextStartEffect = true; pulse.MaxScale = 1.2f; pulse.Speed = 2;
+			pulse.enabled = false;
+			Node("DicaText", typeof(Text), typeof(TextShowEffect)).GetComponent<TextShowEffect>().TimeDelay = 0.1f;
+			Game.Find<Text>("DicaText").text = "Ola!";
+			SoundClickEffect click = Node("OkButton", typeof(Button), typeof(SoundClickEffect)).GetComponent<SoundClickEffect>();
+			click.Click2Sound = new AudioClip { name = "Click2" };
+			click.GetComponent<Button>().onClick.AddListener(click.OnClick);
+		});
+		Engine.Run(0.15f);
+		Assert.Equal("O", Game.Text("DicaText"));
+		Game.Find<TextScaleEffect>("TimeRoundText").enabled = true;
+		float most = 0, least = 9;
+		for (int f = 0; f < 30; f++)
+		{
+			Engine.Frame();
+			float x = GameObject.Find("TimeRoundText").transform.localScale.x;
+			most = Math.Max(most, x);
+			if (most >= 1.2f) least = Math.Min(least, x);
+		}
+		Assert.InRange(most, 1.2f, 1.25f);
+		Assert.InRange(least, 0.95f, 1.05f);
+		Assert.Equal("Ola!", Game.Text("DicaText"));
+
+		Game.Press("OkButton");
+		Assert.Equal("Click2", GameObject.FindWithTag("MainCamera").GetComponent<AudioSource>().lastPlayed.name);
+	}
+
+	[Fact]
+	public void PromoAnimationsStartTogetherAndTheFireShows3sLater()
+	{
+		Game.Fresh();
+		Game.Open("Promo", () =>
+		{
+			PromoControl promo = Node("PromoControl", typeof(PromoControl)).GetComponent<PromoControl>();
+			promo.Player1Animator = Node("Player1", typeof(Animator)).GetComponent<Animator>();
+			promo.Player2Animator = Node("Player2", typeof(Animator)).GetComponent<Animator>();
+			promo.FireEffectGO = Node("FireEffect");
+			promo.FireEffectGO.SetActive(false);
+		});
+		Engine.Run(0.1f);
+		Assert.Equal(Animator.StringToHash("Base.DABOnCanhao"), Game.Find<Animator>("Player1").GetCurrentAnimatorStateInfo(0).nameHash);
+		Assert.True(Game.Find<Animator>("Player2").GetBool("Walking") && Game.Find<Animator>("Player2").GetBool("Running"));
+		Engine.Run(2.8f);
+		Assert.Null(GameObject.Find("FireEffect"));
+		Engine.Run(0.2f);
+		Assert.NotNull(GameObject.Find("FireEffect"));
+	}
+
+	[Fact]
+	public void CubeMapGivesTheMaterialsTheReflectionAndTheBallBurnsOnlyOnMap4()
+	{
+		Game.Fresh();
+		Texture reflexo = Tex("Reflexo"), normal = Tex("Normal"), fogo = Tex("Fogo");
+		Material[] shared = { new Material(), new Material() };
+		Action build = () =>
+		{
+			CubeMap cube = Node("CubeMap", typeof(CubeMap)).GetComponent<CubeMap>();
+			cube.cubeMAP = shared; cube.cubeMapTexReflexive = reflexo;
+			BallTexture ball = Node("BolaPraia", typeof(MeshRenderer), typeof(BallTexture)).GetComponent<BallTexture>();
+			ball.NormalTexture = normal; ball.FireBallTexture = fogo;
+		};
+		Game.Open("BattleBashMultiPlayer4", build);
+		Engine.Run(0.1f);
+		Assert.All(shared, m => Assert.Same(reflexo, m.GetTexture("_Cube")));
+		Assert.Same(fogo, Game.Find<Renderer>("BolaPraia").material.mainTexture);
+
+		Game.Open("BattleBashMultiPlayer2", build);
+		Engine.Run(0.1f);
+		Assert.Same(normal, Game.Find<Renderer>("BolaPraia").material.mainTexture);
+	}
+
+	[Fact]
+	public void OutOfRangeOrMissingSettingsFallBackToTheFirstChoice()
+	{
+		Game.Fresh(("SelectedObjects", 3), ("SelectedMap", 5), ("UserSelectedLanguage", 3));
+		Texture kit0 = Tex("Kit0");
+		Game.Open("BattleBash", () =>
+		{
+			ObjectsAndMaps();
+			Node("MapText", typeof(Text), typeof(TranslatedTexts)).GetComponent<Text>().text = "Mapa?";
+			Node("Ninja2", typeof(SkinnedMeshRenderer), typeof(KitRandomLoadingScreen)).GetComponent<KitRandomLoadingScreen>().Kit0OlympicRace = kit0;
+		});
+		Engine.Run(0.1f);
+		Assert.Equal("BolaPraia", Game.Find<RawImage>("ObjetoImage").texture.name);
+		Assert.Equal("Round0", Game.Find<RawImage>("MapaImage").texture.name);
+		Assert.Equal((0, 0), (PlayerPrefs.GetInt("SelectedObjects"), PlayerPrefs.GetInt("SelectedMap")));
+		Assert.Equal("Mapa?", Game.Text("MapText"));
+		Assert.Same(kit0, Game.Find<Renderer>("Ninja2").materials[1].mainTexture);
+	}
 }
