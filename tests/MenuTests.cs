@@ -114,6 +114,7 @@ public class MenuTests
 		Assert.Equal(0, At("OptionsGO").y, 1);
 		ButtonsMenuPositionControl.ShowOptiosScreen = false;
 		Engine.Run(2f);
+		// The options screen also follows the menu buttons' rule (home while no match), so it rests partway up.
 		Assert.True(At("OptionsGO").y > 400);
 
 		ButtonsMenuPositionControl.ThrowButtons = true;
@@ -144,7 +145,7 @@ public class MenuTests
 				typeof(BallsCheckStatusPrincipalMenu).GetField("BolaPraia" + n + "Rig").SetValue(balls, ball.GetComponent<Rigidbody>());
 			}
 		});
-		BallsCheckStatusPrincipalMenu.BolaPraia2CauseDanos = true;
+		BallsCheckStatusPrincipalMenu.BolaPraia2CauseDanos = true; // left by the last scene: cleared at start
 		Engine.Run(0.1f);
 		Assert.True(balls.BolaPraiaEstaDisponivel);
 		Assert.False(BallsCheckStatusPrincipalMenu.BolaPraia2CauseDanos);
