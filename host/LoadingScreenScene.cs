@@ -61,6 +61,8 @@ public static class LoadingScreenScene
 		GameObject database = Node("Database", null);
 		LoadingScreenAndMyName menu = principal.AddComponent<LoadingScreenAndMyName>();
 		Database db = database.AddComponent<Database>();
+		database.AddComponent<CreateActivationCode>();
+		principal.AddComponent<LoginWithFacebook>();
 
 		menu.EventSystemGO = eventSystem;
 		menu.ShowPosition = Vector3.zero;
@@ -88,9 +90,9 @@ public static class LoadingScreenScene
 		Label("Nome", create);
 		Field("InputFieldName", "PlaceholderNome", create);
 		Label("Senha", create);
-		Field("InputFieldSenha", "PlaceholderSenha", create, InputField.ContentType.Password);
+		Field("InputFieldSenha", "PlaceholderSenha", create, InputField.ContentType.Password).onValueChanged.AddListener(t => db.CheckPasswordAndConfirmPassword());
 		Label("RepetirSenha", create);
-		Field("InputFieldRepetirSenha", "PlaceholderRepetirSenha", create, InputField.ContentType.Password);
+		Field("InputFieldRepetirSenha", "PlaceholderRepetirSenha", create, InputField.ContentType.Password).onValueChanged.AddListener(t => db.CheckPasswordAndConfirmPassword());
 		Label("Email", create);
 		Field("InputFieldEmail", "PlaceholderEmail", create, InputField.ContentType.EmailAddress);
 		Node("MsgforUserCreateUser", create, typeof(Text));
@@ -110,7 +112,7 @@ public static class LoadingScreenScene
 		db.AutoLoginText = Node("AutoLoginText", menu.AutoLoginGO.transform, typeof(Text)).GetComponent<Text>();
 
 		menu.SendEmailGO = Panel("SendEmailPanel", canvas);
-		db.EmailSendGO = Node("EmailSendGO", menu.SendEmailGO.transform);
+		db.EmailSendGO = Node("EmailSendGO", menu.SendEmailGO.transform, typeof(SendEmail));
 		db.EmailSendGO.SetActive(false);
 
 		Transform code = (menu.TypeCodeGO = Panel("TypeCodePanel", canvas)).transform;
@@ -124,7 +126,7 @@ public static class LoadingScreenScene
 		Field("InputFieldEmailRecovery", "PlaceholderForgotPassword", forget, InputField.ContentType.EmailAddress);
 		ButtonNode("OkButtonForgetPassword", forget, db.CallResetPassword);
 		ButtonNode("CloseForgetPassword", forget, menu.CloseForgetPassword);
-		db.SendEmailRecoveryGO = Node("SendEmailRecoveryGO", forget);
+		db.SendEmailRecoveryGO = Node("SendEmailRecoveryGO", forget, typeof(SendEmail));
 		db.SendEmailRecoveryGO.SetActive(false);
 
 		Transform warning = (menu.EmailWarningGO = Panel("EmailWarningPanel", canvas)).transform;

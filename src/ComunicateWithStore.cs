@@ -21,4 +21,11 @@ public class ComunicateWithStore : MonoBehaviour
 	public static bool OLYKIT19OwnedBool;
 	public static bool OLYKIT20OwnedBool;
 	public static bool OLYKIT21OwnedBool;
+
+	/// <summary>Asks the store to sell a product (KitPlayerMenu's Buy: "OLYKIT" and the kit number). The store
+	/// answers not bought, so no OwnedBool changes.</summary>
+	public static bool BuyProduct(string productId)
+	{
+		return false;
+	}
 }

@@ -332,8 +332,8 @@ public class Database : MonoBehaviour
 				PlayerPoints = int.Parse(PlayerStatus[0]);
 				PlayerThroweds = int.Parse(PlayerStatus[1]);
 				PlayerDoneTimes = int.Parse(PlayerStatus[2]);
-				PlayerWins = int.Parse(PlayerStatus[3]);
-				PlayerRounds = int.Parse(PlayerStatus[4]);
+				PlayerRounds = int.Parse(PlayerStatus[3]);
+				PlayerWins = int.Parse(PlayerStatus[4]);
 				if (PlayerThroweds > 0)
 				{
 					PorcentagemAcertos = (100 * PlayerDoneTimes) / PlayerThroweds;

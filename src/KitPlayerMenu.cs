@@ -495,6 +495,31 @@ public class KitPlayerMenu : MonoBehaviour
         }
     }
 
+    // The arrows and the Use and Buy buttons. FixedUpdate shows or hides them for the kit on view
+    // (KitOlympicRace), hiding the arrow at each end (0 and 21).
+    public virtual void NextKit()
+    {
+        KitOlympicRace++;
+        ChangeTextureOlympicRace();
+    }
+
+    public virtual void PreviousKit()
+    {
+        KitOlympicRace--;
+        ChangeTextureOlympicRace();
+    }
+
+    public virtual void UseKit()
+    {
+        KitOlympicRaceSelected = KitOlympicRace;
+        SendKitNumber();
+    }
+
+    public virtual void BuyKit()
+    {
+        ComunicateWithStore.BuyProduct("OLYKIT" + KitOlympicRace);
+    }
+
     public virtual void SendKitNumber()
     {
         StartCoroutine(SendKitNumber2());

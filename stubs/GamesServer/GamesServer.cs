@@ -11,8 +11,10 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Text.Json;
+using System.Threading;
 using System.Web;
 
 public class User
@@ -47,10 +49,10 @@ public class Room
 
 public static class GamesServer
 {
-	static List<User> users = new List<User>();
-	static List<Room> rooms = new List<Room>();
+	public static List<User> users = new List<User>();
+	public static List<Room> rooms = new List<Room>();
 	static string dataFile;
-	static string version;
+	public static string version = "2.7";
 
 	public static void Main()
 	{
@@ -65,6 +67,25 @@ public static class GamesServer
 		listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
 		listener.Start();
 		Console.WriteLine("GamesServer listening on 127.0.0.1:" + port);
+		Serve(listener);
+	}
+
+	/// <summary>Starts the server inside this process (the tests do) on a free port; returns "127.0.0.1:port".</summary>
+	public static string Start()
+	{
+		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+		probe.Start();
+		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+		probe.Stop();
+		HttpListener listener = new HttpListener();
+		listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+		listener.Start();
+		new Thread(() => Serve(listener)) { IsBackground = true }.Start();
+		return "127.0.0.1:" + port;
+	}
+
+	static void Serve(HttpListener listener)
+	{
 		while (true)
 		{
 			HttpListenerContext context = listener.GetContext();

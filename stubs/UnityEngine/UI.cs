@@ -26,15 +26,29 @@ namespace UnityEngine.UI
 	{
 		public enum ContentType { Standard, Autocorrected, IntegerNumber, DecimalNumber, Alphanumeric, Name, EmailAddress, Password, Pin, Custom }
 
+		public class OnChangeEvent
+		{
+			event System.Action<string> listeners;
+			public void AddListener(System.Action<string> call) { listeners += call; }
+			public void Invoke(string text) { listeners?.Invoke(text); }
+		}
+
 		string _text = "";
 		public ContentType contentType;
 		/// <summary>0 is no limit; typing stops at the limit.</summary>
 		public int characterLimit;
+		/// <summary>The scene wires it to the handlers a change of the text calls.</summary>
+		public OnChangeEvent onValueChanged = new OnChangeEvent();
 
 		public string text
 		{
 			get { return _text; }
-			set { _text = value == null ? "" : characterLimit > 0 && value.Length > characterLimit ? value.Substring(0, characterLimit) : value; }
+			set
+			{
+				string old = _text;
+				_text = value == null ? "" : characterLimit > 0 && value.Length > characterLimit ? value.Substring(0, characterLimit) : value;
+				if (_text != old) onValueChanged.Invoke(_text);
+			}
 		}
 	}
 
