@@ -70,8 +70,7 @@ public static class BattleBashScene
 		return Control;
 	}
 
-	/// <summary>Floor and walls (one collider object, "FightArenaRound0"), the camera, and the ball return:
-	/// a trigger over the arena and three throw-in points on its edge.</summary>
+	/// <summary>Floor and walls (one collider object, "FightArenaRound0") and the camera.</summary>
 	public static GameObject Arena()
 	{
 		GameObject arena = Node("FightArenaRound0", null, Vector3.zero);
@@ -82,11 +81,6 @@ public static class BattleBashScene
 			Box(arena, new Vector3(0, Floor + 1.5f, side * (Half + 0.5f)), new Vector3(2 * Half + 2, 3, 1));
 		}
 		if (!GameObject.FindWithTag("MainCamera")) Node("Main Camera", null, new Vector3(0, 12, -14), typeof(Camera), typeof(AudioSource)).tag = "MainCamera";
-		GameObject area = Node("ReturnBallsToArena", null, new Vector3(0, Floor + 2.5f, 0));
-		Box(area, Vector3.zero, new Vector3(2 * Half, 5, 2 * Half), true);
-		ReturnBallsToArenaPractice r = area.AddComponent<ReturnBallsToArenaPractice>();
-		r.StrengThrow = 10;
-		r.ReturnPoint1 = ThrowIn(1, 90); r.ReturnPoint2 = ThrowIn(2, 210); r.ReturnPoint3 = ThrowIn(3, 330);
 		return arena;
 	}
 
@@ -94,11 +88,12 @@ public static class BattleBashScene
 	{
 		Transform t = Node("ReturnPoint" + i, null, Vector3.zero).transform;
 		t.eulerAngles = new Vector3(0, yaw, 0);
-		t.position = new Vector3(0, Floor + 3, 0) - t.forward * Half;
+		t.position = new Vector3(0, Floor + 4, 0) - t.forward * (Half + 1.5f);
 		return t;
 	}
 
-	/// <summary>The eight beach balls on a ring of radius 3, and the object that keeps their status.</summary>
+	/// <summary>The eight beach balls on a ring of radius 3, the object that keeps their status, and the ball
+	/// return: a trigger over the arena and three throw-in points past its walls.</summary>
 	public static GameObject[] Balls()
 	{
 		GameObject[] balls = new GameObject[8];
@@ -112,6 +107,11 @@ public static class BattleBashScene
 			Inspector(b, new Dictionary<string, object> { ["PlayerAudioSource"] = b.GetComponent<AudioSource>() });
 		}
 		Node("BallsCheckStatus", null, Vector3.zero, typeof(BallsCheckStatusPractice));
+		GameObject area = Node("ReturnBallsToArena", null, new Vector3(0, Floor + 2.5f, 0));
+		Box(area, Vector3.zero, new Vector3(2 * Half, 5, 2 * Half), true);
+		ReturnBallsToArenaPractice r = area.AddComponent<ReturnBallsToArenaPractice>();
+		r.StrengThrow = 10;
+		r.ReturnPoint1 = ThrowIn(1, 90); r.ReturnPoint2 = ThrowIn(2, 210); r.ReturnPoint3 = ThrowIn(3, 330);
 		return balls;
 	}
 

@@ -21,6 +21,7 @@ public static class Game
 		Database.DontCallReturnMyStatus = false;
 		LoadingScreenAndMyName.enterWithoutCadastro = false;
 		PlayerMovementIA.GoMoveIA = false;
+		LifeP1IA.Respaw = LifeP1IA.ContactAnim1 = LifeP1IA.ContactAnim2 = false;
 	}
 
 	public static void Open(string scene, Action build)
