@@ -6,9 +6,12 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class AccountTests
+public class AccountTests : IDisposable
 {
 	const string Activated = "jknn1kn23n974jfkjkuoi93u8hu";
+
+	/// <summary>Other tests start without a server, as a fresh process does.</summary>
+	public void Dispose() { Environment.SetEnvironmentVariable("GAMES_SERVER", null); }
 
 	static void OpenFirstScene(params User[] users)
 	{
