@@ -199,7 +199,7 @@ public class BattleBashTests
 	public void TheAutoWalkerWalksByItselfAndStopsAtTheWall()
 	{
 		Game.Fresh();
-		PlayerMovementIA.GoMoveIA = true;
+		PlayerMovementIA.GoMoveIA = true; // as "Play without an account" leaves it
 		Game.Open("BattleBash", () => { Arena(); P1 = Player(1, new Vector3(-6, Floor, -5), 90, typeof(PlayerMovementIA), typeof(PlayerAnimationsPractice)); });
 		Engine.Run(2);
 		Assert.True(P1.transform.position.x > -3);

@@ -134,10 +134,16 @@ namespace UnityEngine
 		{
 			float dt = Time.fixedDeltaTime;
 			List<Collider> all = new List<Collider>();
+			List<Rigidbody> moving = new List<Rigidbody>();
 			foreach (GameObject go in Engine.objects.ToArray())
-				if (go.activeInHierarchy) foreach (Collider c in go.GetComponents<Collider>()) if (c.enabled) all.Add(c);
+				if (go.activeInHierarchy)
+				{
+					foreach (Collider c in go.GetComponents<Collider>()) if (c.enabled) all.Add(c);
+					Rigidbody body = go.GetComponent<Rigidbody>();
+					if (body && !body.isKinematic) moving.Add(body);
+				}
 			List<Collider> still = all.Where(c => !c.isTrigger && Attached(c) == null).ToList();
-			foreach (Rigidbody rb in all.Select(c => c.GetComponent<Rigidbody>()).Where(r => r && !r.isKinematic).Distinct().ToList())
+			foreach (Rigidbody rb in moving)
 			{
 				RigidbodyConstraints f = rb.constraints;
 				Vector3 v = rb.velocity;
@@ -172,8 +178,9 @@ namespace UnityEngine
 					if (!ignored.Contains((all[i], all[j])) && bounds[i].Intersects(bounds[j])) now.Add((all[i], all[j]));
 				}
 			foreach (var (a, b) in now) Tell(a, b, touching.Contains((a, b)) || touching.Contains((b, a)) ? "OnTriggerStay" : "OnTriggerEnter");
+			HashSet<Collider> live = new HashSet<Collider>(all);
 			foreach (var (a, b) in touching)
-				if (!now.Contains((a, b)) && !now.Contains((b, a)) && a && b) Tell(a, b, "OnTriggerExit");
+				if (!now.Contains((a, b)) && !now.Contains((b, a)) && live.Contains(a) && live.Contains(b)) Tell(a, b, "OnTriggerExit");
 			touching = now;
 		}
 
