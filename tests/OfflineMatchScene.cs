@@ -1,6 +1,6 @@
 // Does Unity's part for the match flow of scene BattleBash: GameOffLineControl on "GameControlOffline"
 // and what it is wired to (menu, labels, buttons, countdown, results, pause overlay, ad object), the
-// camera, the music, the water and the sounding props; balls, dolls and players come plain.
+// camera, the music, the sand dolls, the river and a box; the arena, balls and players come from BattleBashScene.
 using System;
 using UnityEngine;
 using UnityEngine.UI;
@@ -9,6 +9,8 @@ public static class OfflineMatchScene
 {
 	public const string Name = "BattleBash";
 	public static GameOffLineControl Control;
+	/// <summary>Where the sand dolls stand: doll 2 on the line from player 1's corner through the ring's balls 8 and 4.</summary>
+	public static readonly Vector3[] Dolls = { new Vector3(-6, BattleBashScene.Floor, -2), new Vector3(-3.5f, BattleBashScene.Floor, 3.5f), new Vector3(-6, BattleBashScene.Floor, 0), new Vector3(-6, BattleBashScene.Floor, 2), new Vector3(-6, BattleBashScene.Floor, 4) };
 
 	static GameObject Node(string name, Transform parent, params Type[] components) { return LoadingScreenScene.Node(name, parent, components); }
 	static Text Text(string name, Transform parent) { return Node(name, parent, typeof(Text)).GetComponent<Text>(); }
@@ -90,28 +92,26 @@ public static class OfflineMatchScene
 		look.CameraLookPointEndGame = Node("CameraLookPointEndGame", cam.transform).transform;
 		foreach (string track in new[] { "MusicsBeforeIntro", "MusicsIntro", "MusicsBattle", "MusicsFinish" }) Node(track, null, typeof(AudioSource));
 
-		FAWaterEffect water = Node("Rio", null, typeof(BoxCollider), typeof(FAWaterEffect)).GetComponent<FAWaterEffect>();
-		for (int i = 1; i <= 10; i++)
-			typeof(FAWaterEffect).GetField(i == 1 ? "WaterEffectGO" : "WaterEffect" + i + "GO").SetValue(water, Hidden(Node("WaterEffect" + i, null)));
-		Node("Caixa", null, typeof(AudioSource), typeof(BoxCollider), typeof(BoxSound));
-
+		BattleBashScene.Arena();
+		foreach (GameObject ball in BattleBashScene.Balls()) ball.AddComponent<BallSound>();
+		GameObject[] players = BattleBashScene.Players(3);
+		c.PlayerP1 = players[0]; c.PlayerP2 = players[1]; c.PlayerP3 = players[2]; c.PlayerP4 = players[3];
+		c.Player1Anim = players[0].GetComponent<Animator>(); c.Player2Anim = players[1].GetComponent<Animator>();
+		c.Player3Anim = players[2].GetComponent<Animator>(); c.Player4Anim = players[3].GetComponent<Animator>();
+		for (int i = 1; i <= 3; i++) players[i].SetActive(false);
+		players[0].GetComponent<PlayerMovementPractice>().moveJoystick = BattleBashScene.Stick;
 		c.objectsGameMode0 = new GameObject[5];
 		for (int i = 1; i <= 5; i++)
 		{
-			c.objectsGameMode0[i - 1] = Node(i == 1 ? "BonecoPancada" : "BonecoPancada" + i, null, typeof(AudioSource), typeof(BoxCollider), typeof(MetalSound));
-			c.objectsGameMode0[i - 1].transform.position = new Vector3(-6, 0, -6 + 3 * (i - 1));
+			GameObject doll = c.objectsGameMode0[i - 1] = BattleBashScene.Node(i == 1 ? "BonecoPancada" : "BonecoPancada" + i, null, Dolls[i - 1], typeof(AudioSource), typeof(MetalSound));
+			doll.AddComponent<BoxCollider>().size = new Vector3(0.6f, 4, 0.6f);
 		}
-		c.PlayerP1 = Node("PlayerP1(Clone)", null, typeof(Animator), typeof(AudioSource));
-		for (int i = 1; i <= 8; i++)
-			Node(i == 1 ? "BolaPraia" : "BolaPraia" + i, null, typeof(Rigidbody), typeof(SphereCollider), typeof(AudioSource), typeof(BallSound), typeof(BallBattleBashStatus))
-				.GetComponent<BallBattleBashStatus>().PlayerAudioSource = c.PlayerP1.GetComponent<AudioSource>();
-		c.Player1Anim = c.PlayerP1.GetComponent<Animator>();
-		c.PlayerP2 = Hidden(Node("PlayerP2(Clone)", null, typeof(Animator)));
-		c.Player2Anim = c.PlayerP2.GetComponent<Animator>();
-		c.PlayerP3 = Hidden(Node("PlayerP3(Clone)", null, typeof(Animator)));
-		c.Player3Anim = c.PlayerP3.GetComponent<Animator>();
-		c.PlayerP4 = Hidden(Node("PlayerP4(Clone)", null, typeof(Animator)));
-		c.Player4Anim = c.PlayerP4.GetComponent<Animator>();
+		GameObject river = BattleBashScene.Node("Rio", null, new Vector3(0, BattleBashScene.Floor - 1, BattleBashScene.Half + 4), typeof(FAWaterEffect));
+		river.AddComponent<BoxCollider>().size = new Vector3(40, 1, 6);
+		river.GetComponent<BoxCollider>().isTrigger = true;
+		for (int i = 1; i <= 10; i++)
+			typeof(FAWaterEffect).GetField(i == 1 ? "WaterEffectGO" : "WaterEffect" + i + "GO").SetValue(river.GetComponent<FAWaterEffect>(), Hidden(Node("WaterEffect" + i, null)));
+		Node("Caixa", null, typeof(AudioSource), typeof(BoxSound));
 		host.SetActive(true);
 	}
 }

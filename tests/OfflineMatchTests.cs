@@ -69,6 +69,86 @@ public class OfflineMatchTests
 		Assert.False(GameObject.Find("BonecoPancada"));
 	}
 
+	/// <summary>Player 1 walks on into the first free ball ahead, turns to the given heading and throws it.</summary>
+	static void PickUpAndThrow(float yaw)
+	{
+		BattleBashScene.Stick.position = new Vector2(0, 1);
+		Assert.True(Engine.RunUntil(() => (bool)TakeObjectPractice.Pegou, 6));
+		BattleBashScene.Stick.position = Vector2.zero;
+		Engine.Run(0.5f);
+		C.PlayerP1.transform.eulerAngles = new Vector3(0, yaw, 0);
+		BattleBashScene.Button(1).OnClick();
+		Engine.Run(2);
+	}
+
+	[Fact]
+	public void PracticeScoresDistanceTimesStreakTillAGroundHitAndEndsAfterTwoMinutes()
+	{
+		Open(("GameMode", 1), ("UserSelectedLanguage", 1));
+		Play();
+		Assert.Equal("1:59", Game.Text("TimeRound"));
+		PickUpAndThrow(315);
+		Assert.Equal("9Pts x 1", C.Poins3DTextMesh.text);
+		PickUpAndThrow(315);
+		Assert.Equal("3Pts x 2", C.Poins3DTextMesh.text);
+		Assert.Equal("Points: 15", Game.Text("PlayerPoints"));
+		Assert.Equal("Consecutive: 2x", Game.Text("Consecutive"));
+		C.PlayerP1.transform.LookAt(GameObject.Find("BolaPraia3").transform.position);
+		PickUpAndThrow(90);
+		Assert.Equal("Consecutive: 0x", Game.Text("Consecutive"));
+		Assert.Equal("1:46", Game.Text("TimeRound"));
+		Assert.False(C.TextScaleEffectTimeRound.enabled);
+		Engine.RunUntil(() => C.TimeRound < 28.9f, 80);
+		Assert.True(C.TextScaleEffectTimeRound.enabled);
+		Assert.True(Engine.RunUntil(() => GameObject.Find("Resultados"), 35));
+		Assert.Equal("0:00", Game.Text("TimeRound"));
+		Assert.Equal(1, GameObject.Find("Main Camera").GetComponent<AudioSource>().playCount);
+		Engine.Run(1);
+		Assert.Equal("Points: 14.50Pts", Game.Text("PointsResult"));
+		Assert.Equal("Throw balls: 3", Game.Text("ThrowsResult"));
+		Assert.Equal("Hits: 2", Game.Text("HitsResult"));
+		Assert.Equal("Accuray: 66.00", Game.Text("AccuracyResult"));
+		Assert.Equal(1, C.ResultadosGO.transform.localScale.x, 1);
+	}
+
+	static AudioSource Music(string name) { return GameObject.Find(name).GetComponent<AudioSource>(); }
+	static float FromCamera(Vector3 shot) { return Vector3.Distance(GameObject.Find("Main Camera").transform.position, shot); }
+
+	[Fact]
+	public void CameraAndMusicFollowTheMatchFromMenuToEnd()
+	{
+		Open(("GameMode", 1));
+		Assert.True(FromCamera(new Vector3(8.24f, 1.29f, -0.38f)) < 0.2f);
+		Assert.True(Music("MusicsBeforeIntro").isPlaying);
+		Game.Press("PlayButton");
+		Assert.True(Music("MusicsIntro").isPlaying && !Music("MusicsBeforeIntro").isPlaying);
+		Engine.Run(4);
+		Assert.True(Music("MusicsBattle").isPlaying && !Music("MusicsIntro").isPlaying);
+		Assert.True(FromCamera(new Vector3(13.2f, 8.4f, 0)) < 0.2f);
+		BattleBashScene.Stick.position = new Vector2(0, 1);
+		Assert.True(Engine.RunUntil(() => (bool)TakeObjectPractice.Pegou, 6));
+		BattleBashScene.Stick.position = Vector2.zero;
+		Engine.Run(3);
+		Assert.True(FromCamera(new Vector3(9.72f, 3.63f, 0)) < 0.2f);
+		BattleBashScene.Button(1).OnClick();
+		Input.SetKey(KeyCode.Escape, true);
+		Engine.Run(0.1f);
+		Input.SetKey(KeyCode.Escape, false);
+		Game.Press("CameraButton4");
+		Game.Press("ResumeButton");
+		Engine.Run(3);
+		Assert.True(FromCamera(new Vector3(6, 14, 0)) < 0.2f);
+		Assert.Equal(1, Music("MusicsBattle").pitch, 2);
+		Engine.RunUntil(() => C.TimeRound < 9, 120);
+		Assert.Equal(1.5f, Music("MusicsBattle").pitch, 1);
+		Assert.True(Engine.RunUntil(() => C.GameOffLineEnded, 10));
+		Assert.True(Music("MusicsBattle").pitch < 1.5f);
+		Assert.True(Engine.RunUntil(() => Music("MusicsFinish").isPlaying, 3));
+		Assert.True(Music("MusicsBattle").pitch <= 0 && !Music("MusicsBattle").isPlaying);
+		Engine.Run(4);
+		Assert.True(FromCamera(new Vector3(3.48f, 1, 0)) < 0.2f);
+	}
+
 	[Fact]
 	public void EscapePausesTheMatchAndResumeGoesOn()
 	{
