@@ -223,4 +223,20 @@ public class BattleBashTests
 		Assert.True(ai.PegueBolaPraia7IA);
 		Assert.False(ai.PegueBolaPraia2IA || ai.PegueBolaPraia8IA);
 	}
+
+	[Fact]
+	public void AnAIPlayerHitAtTenLifeDiesAndLeaves()
+	{
+		Game.Fresh();
+		Open(ais: 3);
+		GameObject[] ais = { GameObject.Find("PlayerP2(Clone)"), GameObject.Find("PlayerP3(Clone)"), GameObject.Find("PlayerP4(Clone)") };
+		System.Reflection.FieldInfo[] life = { typeof(LifeP2IA).GetField("AtualLife"), typeof(LifeP3IA).GetField("AtualLife"), typeof(LifeP4IA).GetField("AtualLife") };
+		for (int i = 0; i < 3; i++)
+		{
+			life[i].SetValue(null, 10f);
+			ThrowAt(ais[i], 2 + i);
+			Assert.Equal(0f, life[i].GetValue(null));
+		}
+		Assert.True(Engine.RunUntil(() => ais.All(ai => !ai), 10));
+	}
 }
