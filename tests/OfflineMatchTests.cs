@@ -111,6 +111,80 @@ public class OfflineMatchTests
 		Assert.Equal(1, C.ResultadosGO.transform.localScale.x, 1);
 	}
 
+	/// <summary>Player 1 takes a free ball: set a step from it on the arena's inner side, facing it, and walks
+	/// into it; then it stands 3 away from the target, turns to its chest and throws.</summary>
+	static void FetchAndThrowAt(GameObject target)
+	{
+		Transform p1 = C.PlayerP1.transform, ball = null;
+		foreach (GameObject b in Engine.Objects)
+			if (b.name.StartsWith("BolaPraia") && b.transform.parent == null && b.transform.position.y < BattleBashScene.Floor + 0.5f
+				&& b.GetComponent<Rigidbody>().velocity.magnitude < 0.1f && (ball == null || b.transform.position.magnitude < ball.position.magnitude)) ball = b.transform;
+		Vector3 inward = new Vector3(-ball.position.x, 0, -ball.position.z).normalized;
+		p1.position = new Vector3(ball.position.x, BattleBashScene.Floor, ball.position.z) + inward;
+		p1.LookAt(new Vector3(ball.position.x, BattleBashScene.Floor, ball.position.z));
+		BattleBashScene.Stick.position = new Vector2(0, 1);
+		Assert.True(Engine.RunUntil(() => (bool)TakeObjectPractice.Pegou, 3));
+		BattleBashScene.Stick.position = Vector2.zero;
+		Engine.Run(0.5f);
+		Vector3 chest = target.transform.Find("chest").position;
+		p1.position = target.transform.position + (p1.position - target.transform.position).normalized * 3;
+		p1.LookAt(new Vector3(chest.x, p1.position.y, chest.z));
+		BattleBashScene.Button(1).OnClick();
+		Engine.Run(0.5f);
+	}
+
+	[Fact]
+	public void AgainstTheAIPlayerOnesHitsScoreAndTheLastOneStandingWins()
+	{
+		Open(("UserSelectedLanguage", 1), ("PlayerName", "marina"));
+		Play();
+		FetchAndThrowAt(C.PlayerP2);
+		Assert.Equal(100, C.PlayerPoints);
+		Engine.Run(2.5f);
+		LifeP2IA.AtualLife = 10;
+		FetchAndThrowAt(C.PlayerP2);
+		Assert.Equal(200, C.PlayerPoints);
+		Assert.True(Engine.RunUntil(() => C.GameOffLineEnded, 12));
+		Assert.True(C.Player1Win);
+		Assert.True(Engine.RunUntil(() => GameObject.Find("Resultados"), 4));
+		Engine.Run(0.5f);
+		Assert.Equal("Points: 200.00Pts", Game.Text("PointsResult"));
+		Assert.Equal("Throw balls: 2", Game.Text("ThrowsResult"));
+		Assert.Equal("Hits: 2", Game.Text("HitsResult"));
+		Assert.Equal("marina Won :)", Game.Text("AccuracyResult"));
+	}
+
+	[Fact]
+	public void ContactSoundsKeepTheirCoolDownsAndTheRiverSplashesWhereABallFallsIn()
+	{
+		Open(("GameMode", 1));
+		Collider player = C.PlayerP1.GetComponent<Collider>(), ball = GameObject.Find("BolaPraia").GetComponent<Collider>();
+		AudioSource ballSound = ball.GetComponent<AudioSource>(), dollSound = GameObject.Find("BonecoPancada").GetComponent<AudioSource>(), boxSound = GameObject.Find("Caixa").GetComponent<AudioSource>();
+		int before = ballSound.playCount;
+		for (int i = 0; i < 2; i++)
+		{
+			Engine.Call(ball.GetComponent<BallSound>(), "OnTriggerEnter", player);
+			Engine.Call(GameObject.Find("Caixa").GetComponent<BoxSound>(), "OnTriggerEnter", player);
+			Engine.Call(dollSound.GetComponent<MetalSound>(), "OnTriggerEnter", ball);
+			Engine.Run(0.2f);
+		}
+		Assert.Equal(before + 2, ballSound.playCount);
+		Assert.Equal(2, boxSound.playCount);
+		Assert.Equal(1, dollSound.playCount);
+		Engine.Run(0.3f);
+		Engine.Call(dollSound.GetComponent<MetalSound>(), "OnTriggerEnter", ball);
+		Assert.Equal(2, dollSound.playCount);
+
+		Engine.Run(2.5f);
+		GameObject ball3 = GameObject.Find("BolaPraia3");
+		ball3.transform.position = new Vector3(1, BattleBashScene.Floor + 2, BattleBashScene.Half + 4);
+		Assert.True(Engine.RunUntil(() => GameObject.Find("WaterEffect5"), 1));
+		Assert.Equal(1, GameObject.Find("WaterEffect5").transform.position.x, 3);
+		Assert.False(GameObject.Find("WaterEffect3"));
+		Engine.Run(5.1f);
+		Assert.False(GameObject.Find("WaterEffect5"));
+	}
+
 	static AudioSource Music(string name) { return GameObject.Find(name).GetComponent<AudioSource>(); }
 	static float FromCamera(Vector3 shot) { return Vector3.Distance(GameObject.Find("Main Camera").transform.position, shot); }
 
