@@ -250,6 +250,7 @@ public class OfflineMatchTests
 		Open(("GameMode", 1));
 		Play();
 		Engine.Run(124);
+		Assert.Equal("Precisao: 0.00", Game.Text("AccuracyResult"));
 		int ads = Ads.shown;
 		Game.Press("RestartButton");
 		Assert.Equal(2, Engine.events.FindAll(e => e == "scene BattleBash loaded").Count);
@@ -263,5 +264,39 @@ public class OfflineMatchTests
 		Assert.True(Engine.RunUntil(() => C.GameOffLineStarted, 6));
 		Assert.False(C.PrincipalMenu.activeSelf);
 		Assert.True(GameObject.Find("MusicsBattle").GetComponent<AudioSource>().isPlaying);
+	}
+
+	[Fact]
+	public void ALeftHandedPlayersSavedControlsAreSetAtStartAndItsStickWalks()
+	{
+		Open(("ControllerModeConfig", 1), ("UserSelectedLanguage", 2), ("GameMode", 1));
+		Assert.Equal("Controles: zurdo", Game.Text("ControllerModeText"));
+		Assert.False(C.ToggleControllerMode.isOn);
+		Assert.True(C.LeftJoystickRightGO.activeSelf && !C.LeftJoystickGO.activeSelf);
+		Play();
+		Assert.Equal(256.7f, C.LeftJoystickBackGroundGO.transform.localPosition.x, 1);
+		C.LeftJoystickRightGO.GetComponent<Joystick>().position = new Vector2(0, 1);
+		Engine.Run(1);
+		Assert.Equal(2.1f, C.PlayerP1.GetComponent<PlayerMovementPractice>().Atualspeed);
+	}
+
+	[Fact]
+	public void AsPlayerOnesLifeRunsLowTheMusicHurriesAndWhenHeFallsTheAIWins()
+	{
+		Open(("UserSelectedLanguage", 1));
+		Play();
+		Assert.False(C.TimeRoundText.enabled);
+		LifeP1IA.AtualLife = 25;
+		Engine.Run(1);
+		Assert.Equal(1.2f, Music("MusicsBattle").pitch, 1);
+		LifeP1IA.AtualLife = 10;
+		Engine.Run(1);
+		Assert.Equal(1.5f, Music("MusicsBattle").pitch, 1);
+		Assert.Equal(1, GameObject.Find("Main Camera").GetComponent<AudioSource>().playCount);
+		Assert.True(Engine.RunUntil(() => C.GameOffLineEnded, 30));
+		Assert.True(C.Player2Win && !C.Player1Win);
+		Assert.Equal("Player2 Won :)", C.PlayerAccuracyFinishText.text);
+		Assert.True(Engine.RunUntil(() => GameObject.Find("Resultados"), 4));
+		Assert.Equal("Points: 0.00Pts", Game.Text("PointsResult"));
 	}
 }
