@@ -1,5 +1,4 @@
 // The offline match's flow in scene BattleBash, through GameOffLineControl and the scripts around it.
-using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -38,8 +37,7 @@ public class OfflineMatchTests
 		Game.Press("ControllerModeButton");
 		Assert.Equal("Controls: left-handed", Game.Text("ControllerModeText"));
 		Assert.Equal(1, PlayerPrefs.GetInt("ControllerModeConfig"));
-		Assert.False(C.LeftJoystickGO.activeSelf);
-		Assert.True(C.LeftJoystickRightGO.activeSelf);
+		Assert.True(C.LeftJoystickRightGO.activeSelf && !C.LeftJoystickGO.activeSelf);
 		Play();
 		Assert.Equal(256.7f, C.LeftJoystickBackGroundGO.transform.localPosition.x, 1);
 		Assert.Equal(-257.19f, C.RunningButtonGO.transform.localPosition.x, 1);
@@ -52,21 +50,18 @@ public class OfflineMatchTests
 		Game.Press("PlayButton");
 		Assert.False(C.PrincipalMenu.activeSelf);
 		Assert.False(C.MyPrincipalMenuUI.GetComponent<PrincipalMenu>().enabled);
-		List<string> shown = new List<string>();
-		while (!C.GameOffLineStarted && Time.time < 10)
+		foreach (string count in new[] { "3", "2", "1" })
 		{
-			Engine.Frame();
-			GameObject count = GameObject.Find("TimeForStartText");
-			if (count && (shown.Count == 0 || shown[shown.Count - 1] != count.GetComponent<UnityEngine.UI.Text>().text))
-				shown.Add(count.GetComponent<UnityEngine.UI.Text>().text);
+			Engine.Run(1);
+			Assert.Equal(count, Game.Text("TimeForStartText"));
 		}
-		Assert.Equal(new[] { "3", "2", "1" }, shown);
+		Assert.Equal(0, C.HornSource.playCount);
+		Assert.True(Engine.RunUntil(() => C.GameOffLineStarted, 1));
+		Assert.False(GameObject.Find("TimeForStartText"));
 		Engine.Run(2);
 		Assert.Equal(1, C.HornSource.playCount);
 		Assert.Equal(new Vector3(5.5f, -0.64f, -5.5f).ToString(), C.PlayerP1.transform.position.ToString());
-		Assert.True(C.PlayerP2.activeSelf && C.PlayerP3.activeSelf);
-		Assert.True(C.PlayerP4 == null);
-		Assert.False(GameObject.Find("BonecoPancada"));
+		Assert.True(C.PlayerP2.activeSelf && C.PlayerP3.activeSelf && C.PlayerP4 == null && !GameObject.Find("BonecoPancada"));
 	}
 
 	/// <summary>Player 1 walks on into the first free ball ahead, turns to the given heading and throws it.</summary>
@@ -159,25 +154,19 @@ public class OfflineMatchTests
 	{
 		Open(("GameMode", 1));
 		Collider player = C.PlayerP1.GetComponent<Collider>(), ball = GameObject.Find("BolaPraia").GetComponent<Collider>();
-		AudioSource ballSound = ball.GetComponent<AudioSource>(), dollSound = GameObject.Find("BonecoPancada").GetComponent<AudioSource>(), boxSound = GameObject.Find("Caixa").GetComponent<AudioSource>();
-		int before = ballSound.playCount;
-		for (int i = 0; i < 2; i++)
+		int before = ball.GetComponent<AudioSource>().playCount;
+		for (int i = 0; i < 8; i++)
 		{
 			Engine.Call(ball.GetComponent<BallSound>(), "OnTriggerEnter", player);
-			Engine.Call(GameObject.Find("Caixa").GetComponent<BoxSound>(), "OnTriggerEnter", player);
-			Engine.Call(dollSound.GetComponent<MetalSound>(), "OnTriggerEnter", ball);
-			Engine.Run(0.2f);
+			Engine.Call(Game.Find<BoxSound>("Caixa"), "OnTriggerEnter", player);
+			Engine.Call(Game.Find<MetalSound>("BonecoPancada"), "OnTriggerEnter", ball);
+			if (i % 2 == 1) Engine.Run(0.2f);
 		}
-		Assert.Equal(before + 2, ballSound.playCount);
-		Assert.Equal(2, boxSound.playCount);
-		Assert.Equal(1, dollSound.playCount);
-		Engine.Run(0.3f);
-		Engine.Call(dollSound.GetComponent<MetalSound>(), "OnTriggerEnter", ball);
-		Assert.Equal(2, dollSound.playCount);
-
-		Engine.Run(2.5f);
-		GameObject ball3 = GameObject.Find("BolaPraia3");
-		ball3.transform.position = new Vector3(1, BattleBashScene.Floor + 2, BattleBashScene.Half + 4);
+		Assert.Equal(before + 4, ball.GetComponent<AudioSource>().playCount);
+		Assert.Equal(4, Game.Find<AudioSource>("Caixa").playCount);
+		Assert.Equal(2, Game.Find<AudioSource>("BonecoPancada").playCount);
+		Engine.Run(2);
+		GameObject.Find("BolaPraia3").transform.position = new Vector3(1, BattleBashScene.Floor + 2, BattleBashScene.Half + 4);
 		Assert.True(Engine.RunUntil(() => GameObject.Find("WaterEffect5"), 1));
 		Assert.Equal(1, GameObject.Find("WaterEffect5").transform.position.x, 3);
 		Assert.False(GameObject.Find("WaterEffect3"));
