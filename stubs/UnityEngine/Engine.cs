@@ -336,9 +336,7 @@ namespace UnityEngine
 			{
 				case null: return false;
 				case WaitForSeconds _: return Time.time < waitUntil;
-				case WaitForSecondsRealtime _: return Time.unscaledTime < waitUntil;
 				case WaitUntil u: return !u.predicate();
-				case WaitWhile w: return w.predicate();
 				case WWW www: return !www.isDone;
 				case AsyncOperation op: return !op.isDone;
 				case Coroutine co: return !co.done;
@@ -359,8 +357,7 @@ namespace UnityEngine
 				if (y is IEnumerator nested) { stack.Push(nested); continue; }
 				waitingOn = y;
 				if (y is WaitForSeconds s) waitUntil = Time.time + s.seconds;
-				if (y is WaitForSecondsRealtime r) waitUntil = Time.unscaledTime + r.seconds;
-				if (y is WaitUntil || y is WaitWhile || y is Coroutine) { if (!Waiting()) { waitingOn = null; continue; } }
+				if (y is WaitUntil || y is Coroutine) { if (!Waiting()) { waitingOn = null; continue; } }
 				return;
 			}
 			Stop();
@@ -373,25 +370,10 @@ namespace UnityEngine
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
 
-	public sealed class WaitForSecondsRealtime : YieldInstruction
-	{
-		internal readonly float seconds;
-		public WaitForSecondsRealtime(float seconds) { this.seconds = seconds; }
-	}
-
-	public sealed class WaitForFixedUpdate : YieldInstruction { }
-	public sealed class WaitForEndOfFrame : YieldInstruction { }
-
 	public sealed class WaitUntil : YieldInstruction
 	{
 		internal readonly Func<bool> predicate;
 		public WaitUntil(Func<bool> predicate) { this.predicate = predicate; }
-	}
-
-	public sealed class WaitWhile : YieldInstruction
-	{
-		internal readonly Func<bool> predicate;
-		public WaitWhile(Func<bool> predicate) { this.predicate = predicate; }
 	}
 
 	public class AsyncOperation : YieldInstruction

@@ -30,7 +30,6 @@ namespace UnityEngine
 
 		public static void Destroy(Object obj) { Destroy(obj, 0f); }
 		public static void Destroy(Object obj, float t) { if (obj) Engine.ScheduleDestroy(obj, t); }
-		public static void DestroyImmediate(Object obj) { if (obj) Engine.DestroyNow(obj); }
 		public static void DontDestroyOnLoad(Object target)
 		{
 			GameObject go = target is Component c ? c.gameObject : target as GameObject;
@@ -41,14 +40,6 @@ namespace UnityEngine
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Engine.Clone(original, position, rotation); }
 		public static T Instantiate<T>(T original) where T : Object { return (T)Engine.Clone(original, null, null); }
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Engine.Clone(original, position, rotation); }
-
-		public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
-		public static Object FindObjectOfType(Type type)
-		{
-			foreach (GameObject go in Engine.objects)
-				if (go.activeInHierarchy) { Component c = go.GetComponent(type); if (c) return c; }
-			return null;
-		}
 	}
 
 	public sealed class GameObject : Object
@@ -85,8 +76,6 @@ namespace UnityEngine
 			if (before != activeInHierarchy) Engine.HierarchyActivityChanged(this, !before);
 		}
 
-		public bool CompareTag(string tag) { return this.tag == tag; }
-
 		internal void Attach(Component c)
 		{
 			c.gameObjectField = this;
@@ -118,19 +107,6 @@ namespace UnityEngine
 		public Component GetComponent(string type) { return components.FirstOrDefault(c => !c.destroyed && c.GetType().Name == type); }
 		public Component[] GetComponents(Type type) { return components.Where(c => !c.destroyed && type.IsInstanceOfType(c)).ToArray(); }
 		public T[] GetComponents<T>() { return components.Where(c => !c.destroyed && c is T).Cast<T>().ToArray(); }
-		public T GetComponentInChildren<T>() { return (T)(object)GetComponentsInChildren(typeof(T)).FirstOrDefault(); }
-		public Component[] GetComponentsInChildren(Type type)
-		{
-			List<Component> found = new List<Component>(GetComponents(type));
-			foreach (Transform child in transform) found.AddRange(child.gameObject.GetComponentsInChildren(type));
-			return found.ToArray();
-		}
-
-		public void SendMessage(string methodName) { SendMessage(methodName, null); }
-		public void SendMessage(string methodName, object value)
-		{
-			foreach (Component c in components.ToArray()) if (c is MonoBehaviour mb) Engine.Call(mb, methodName, value == null ? new object[0] : new[] { value });
-		}
 
 		public static GameObject Find(string name)
 		{
@@ -165,14 +141,11 @@ namespace UnityEngine
 		/// <summary>The old name of gameObject.active.</summary>
 		public bool active { get { return gameObject.active; } set { gameObject.active = value; } }
 
-		public bool CompareTag(string tag) { return gameObject.tag == tag; }
 		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
 		public Component GetComponent(string type) { return gameObject.GetComponent(type); }
 		public Component[] GetComponents(Type type) { return gameObject.GetComponents(type); }
 		public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
-		public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
-		public void SendMessage(string methodName, object value = null) { gameObject.SendMessage(methodName, value); }
 	}
 
 	public class Behaviour : Component
@@ -189,8 +162,6 @@ namespace UnityEngine
 				if (this is MonoBehaviour mb && gameObject.activeInHierarchy) Engine.EnabledChanged(mb, value);
 			}
 		}
-
-		public bool isActiveAndEnabled { get { return _enabled && gameObject.activeInHierarchy; } }
 	}
 
 	public class MonoBehaviour : Behaviour

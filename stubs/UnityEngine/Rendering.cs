@@ -5,7 +5,6 @@ using System.Linq;
 namespace UnityEngine
 {
 	public class Texture : Object { }
-	public class Texture2D : Texture { }
 	public class Mesh : Object { }
 
 	public class Shader : Object
@@ -32,7 +31,6 @@ namespace UnityEngine
 		/// <summary>This renderer's own materials: the scene gives it two slots, as the characters' meshes have.</summary>
 		public Material[] materials = { new Material(), new Material() };
 		public Material material { get { return materials[0]; } set { materials[0] = value; } }
-		public Material sharedMaterial { get { return materials[0]; } set { materials[0] = value; } }
 	}
 
 	public class MeshRenderer : Renderer { }

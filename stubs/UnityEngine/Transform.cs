@@ -77,7 +77,6 @@ namespace UnityEngine
 			Vector3 p = Quaternion.Inverse(rotation) * (point - position), s = lossyScale;
 			return new Vector3(s.x == 0 ? 0 : p.x / s.x, s.y == 0 ? 0 : p.y / s.y, s.z == 0 ? 0 : p.z / s.z);
 		}
-		public Vector3 TransformDirection(Vector3 direction) { return rotation * direction; }
 
 		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
 		public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
