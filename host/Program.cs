@@ -1,7 +1,10 @@
-// The start: runs scene LoadingScreen on the engine stand-in, prints what a player would see change, and
-// takes the player's actions from standard input, one a line:
+// The start: runs scene LoadingScreen on the engine stand-in, then the scenes it leads to (BattleBash), prints
+// what a player would see change, and takes the player's actions from standard input, one a line:
 //   type FIELD TEXT    type into a field      press BUTTON   press a button (as the scene's button does)
 //   key KEY            press a key (Escape)   wait SECONDS   let the game run   end
+//   stick X Y          push player 1's stick (held until the next stick line; stick 0 0 lets go)
+//   touch N            tap touch button N (1 throw, 2 run, 3 jump, 4 crouch); hold N / release N keep it down
+//   toggle NAME        tap a toggle           swipe left|right   swipe the principal menu to the next page
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,12 +14,15 @@ using UnityEngine.UI;
 public static class Program
 {
 	static readonly Dictionary<string, string> shown = new Dictionary<string, string>();
+	/// <summary>Set when a scene has just loaded: its objects are looked at once their scripts have started.</summary>
+	static bool settle;
 
 	public static int Main()
 	{
 		shown.Clear();
-		Engine.Event += e => Say(e);
+		Engine.Event += e => { if (e.StartsWith("scene ")) { shown.Clear(); settle = true; } Say(e); };
 		LoadingScreenScene.Register();
+		BattleBashScene.Register();
 		Engine.LoadScene(LoadingScreenScene.Name);
 		Run(1f);
 		string line;
@@ -44,6 +50,34 @@ public static class Program
 					Run(Engine.frameTime);
 					Input.SetKey(key, false);
 					break;
+				case "stick":
+					float[] xy = words.Skip(1).SelectMany(w => w.Split(' ')).Select(w => float.TryParse(w, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float v) ? v : 0f).ToArray();
+					foreach (string name in new[] { "LeftJoystick", "LeftJoystickRight" })
+						if (GameObject.Find(name)?.GetComponent<Joystick>() is Joystick stick) stick.position = new Vector2(xy.Length > 0 ? xy[0] : 0, xy.Length > 1 ? xy[1] : 0);
+					Run(Engine.frameTime);
+					break;
+				case "touch":
+				case "hold":
+				case "release":
+					FATouchButtonsPractice touch = words.Length > 1 ? GameObject.Find("TouchButton" + words[1])?.GetComponent<FATouchButtonsPractice>() : null;
+					if (touch == null) { Say("no touch button " + (words.Length > 1 ? words[1] : "")); break; }
+					if (words[0] != "release") touch.OnPointerDown();
+					if (words[0] == "touch") touch.OnClick();
+					if (words[0] != "hold") touch.OnPointerUp();
+					Run(Engine.frameTime);
+					break;
+				case "toggle":
+					Toggle toggle = words.Length > 1 ? GameObject.Find(words[1])?.GetComponent<Toggle>() : null;
+					if (toggle == null) { Say("no toggle " + (words.Length > 1 ? words[1] : "")); break; }
+					toggle.isOn = toggle.group != null || !toggle.isOn;
+					Run(0.1f);
+					break;
+				case "swipe":
+					SwipeMenuControl swipe = GameObject.Find("MyPrincipalMenuUI")?.GetComponent<SwipeMenuControl>();
+					if (swipe == null || words.Length < 2 || words[1] != "left" && words[1] != "right") { Say("no swipe " + (words.Length > 1 ? words[1] : "")); break; }
+					if (words[1] == "left") swipe.SwipeLeft(); else swipe.SwipeRight();
+					Run(0.1f);
+					break;
 				case "wait":
 					Run(words.Length > 1 && float.TryParse(words[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float s) ? s : 1f);
 					break;
@@ -69,15 +103,24 @@ public static class Program
 
 	static void Say(string what) { Console.WriteLine("[" + Time.unscaledTime.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + "s] " + what); }
 
-	/// <summary>Prints what changed on screen: texts and fields, panels sliding in or out, buttons shown or hidden.</summary>
+	static readonly Func<float>[] lives = { () => LifeP1IA.AtualLife, () => LifeP2IA.AtualLife, () => LifeP3IA.AtualLife, () => LifeP4IA.AtualLife };
+
+	/// <summary>Prints what changed on screen: texts and fields, panels sliding or growing in or out, buttons shown
+	/// or hidden, and in the arena each player's life, death and leaving.</summary>
 	static void Look()
 	{
+		if (settle) { settle = false; return; }
 		Dictionary<string, string> now = new Dictionary<string, string>();
 		foreach (GameObject go in Engine.Objects.ToArray())
 		{
 			if (!go.activeInHierarchy) continue;
 			string path = Path(go.transform);
-			if (go.name.EndsWith("Panel") && go.transform.localPosition.magnitude < 5f) now["panel " + path] = "in";
+			if (go.name.EndsWith("Panel") && In(go.transform)) now["panel " + path] = "in";
+			if (go.name.StartsWith("PlayerP") && go.name.EndsWith("(Clone)") && go.transform.parent == null && go.name.Length == 15)
+			{
+				float life = lives[go.name[7] - '1']();
+				now["player " + go.name.Substring(0, 8)] = "life " + life + (life <= 0 ? ", dead" : "");
+			}
 			if (!OnScreen(go.transform)) continue;
 			if (go.GetComponent<Text>() is Text t && t.enabled && t.text != "") now["text " + path] = "\"" + t.text.Replace("\n", "\\n") + "\"";
 			if (go.GetComponent<InputField>() is InputField f && f.text != "") now["field " + path] = "\"" + f.text + "\"";
@@ -88,14 +131,17 @@ public static class Program
 			shown.Remove(gone.Key);
 			string panel = gone.Key.Substring(gone.Key.IndexOf(' ') + 1).Split('/')[0];
 			if (!gone.Key.StartsWith("panel") && panel.EndsWith("Panel") && !now.ContainsKey("panel " + panel)) continue;
-			Say(gone.Key + (gone.Key.StartsWith("panel") ? " out" : gone.Key.StartsWith("button") ? " hidden" : " cleared"));
+			Say(gone.Key + (gone.Key.StartsWith("panel") ? " out" : gone.Key.StartsWith("button") ? " hidden" : gone.Key.StartsWith("player") ? " left the arena" : " cleared"));
 		}
 		foreach (KeyValuePair<string, string> p in now)
 			if (!shown.TryGetValue(p.Key, out string old) || old != p.Value) { shown[p.Key] = p.Value; Say(p.Key + " " + p.Value); }
 	}
 
 	/// <summary>Outside a panel, or inside panels that have slid in.</summary>
-	static bool OnScreen(Transform t) { return t == null || (!t.name.EndsWith("Panel") || t.localPosition.magnitude < 5f) && OnScreen(t.parent); }
+	static bool OnScreen(Transform t) { return t == null || (!t.name.EndsWith("Panel") || In(t)) && OnScreen(t.parent); }
+
+	/// <summary>A panel is in when it has slid to its spot and grown to its size.</summary>
+	static bool In(Transform t) { return t.localPosition.magnitude < 5f && t.localScale.x > 0.5f; }
 
 	static string Path(Transform t) { return t.parent == null || t.parent.name == "Canvas" ? t.name : Path(t.parent) + "/" + t.name; }
 }

@@ -25,7 +25,7 @@ public class AccountTests : IDisposable
 	{
 		Game.Fresh(("UserSelectedLanguage", 1), ("PlayerUsername", "marina"), ("PlayerName", "marina"), ("PlayerPass", "segredo1"));
 		Server.Fresh(users);
-		Game.Open(AccountScenes.BattleBash, AccountScenes.Build);
+		Game.Open(BattleBashScene.Name, BattleBashScene.Build);
 		Engine.Run(0.5f);
 	}
 
@@ -167,13 +167,13 @@ public class AccountTests : IDisposable
 		Game.Fresh(("UserSelectedLanguage", 1));
 		Server.Fresh(Server.Marina());
 		GamesServer.version = "2.8";
-		Game.Open(AccountScenes.BattleBash, AccountScenes.Build);
+		Game.Open(BattleBashScene.Name, BattleBashScene.Build);
 		Engine.Run(0.5f);
 		Assert.Equal("Your game is outdated", Game.Text("Version"));
 		Engine.Run(1f);
 		Assert.Contains("open URL https://play.google.com/store/apps/details?id=com.example.battlebash", Engine.events);
 		GamesServer.version = "2.7";
-		Engine.LoadScene(AccountScenes.BattleBash);
+		Engine.LoadScene(BattleBashScene.Name);
 		Engine.Run(0.5f);
 		Assert.False(Game.Find<Text>("Version").enabled);
 	}
@@ -200,7 +200,7 @@ public class AccountTests : IDisposable
 		Assert.False(Game.Find<SwipeMenuControl>("MyPrincipalMenuUI").enabled);
 		Assert.False(Game.Find<ScrollRect>("ScrollMyMenus").enabled);
 		Environment.SetEnvironmentVariable("GAMES_SERVER", null);
-		Engine.LoadScene(AccountScenes.BattleBash);
+		Engine.LoadScene(BattleBashScene.Name);
 		Engine.Run(0.5f);
 		Assert.Equal("Server down :(", Game.Text("CautionTextForUser"));
 		Assert.Equal("Points: ...", Game.Text("PlayerPointsMenu"));
@@ -273,7 +273,7 @@ public class AccountTests : IDisposable
 		Game.Press("BuyKit");
 		Assert.NotNull(GameObject.Find("BuyKit"));
 		Assert.Null(GameObject.Find("UseKit"));
-		Assert.False(Game.Find<KitPlayerMenu>("Customize").KitUnlocked);
+		Assert.False(Game.Find<KitPlayerMenu>("CustomizePanel").KitUnlocked);
 	}
 
 	[Fact]
@@ -287,7 +287,7 @@ public class AccountTests : IDisposable
 		(match.PlayerPoints, match.PlayerThroweds, match.PlayerDoneTimes) = (250.6f, 6, 3);
 		match.StartCoroutine(match.CallSecurePoints());
 		Engine.Run(0.1f);
-		Engine.LoadScene(AccountScenes.BattleBash);
+		Engine.LoadScene(BattleBashScene.Name);
 		Engine.Run(0.5f);
 		Assert.Equal("Your rating Points: 350 Pos: 1", Game.Text("PlayerPointsMenu"));
 		Assert.Equal("Accuracy: 50%", Game.Text("PlayerAccuracyMenu"));

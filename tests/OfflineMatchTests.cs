@@ -4,13 +4,13 @@ using Xunit;
 
 public class OfflineMatchTests
 {
-	static GameOffLineControl C { get { return OfflineMatchScene.Control; } }
+	static GameOffLineControl C { get { return BattleBashScene.Control; } }
 
 	static void Open(params (string, object)[] prefs)
 	{
 		Game.Fresh(prefs);
 		GameOffLineControl.AutomaticRestartGame = false;
-		Game.Open(OfflineMatchScene.Name, OfflineMatchScene.Build);
+		Game.Open(BattleBashScene.Name, BattleBashScene.Build);
 		Engine.Run(2.5f);
 	}
 
@@ -30,11 +30,11 @@ public class OfflineMatchTests
 		Game.Press("IAAmountButton");
 		Assert.Equal("Players: 2 (Touch Here)", Game.Text("IAAmountText"));
 		Assert.Equal(2, PlayerPrefs.GetInt("IAsAmount"));
-		Game.Press("GameModeButton");
+		C.gameModeToggle.isOn = !C.gameModeToggle.isOn;
 		Assert.Equal("Playing against Artificial Intelligence", Game.Text("GameModeText"));
 		Assert.Equal(0, PlayerPrefs.GetInt("GameMode", 9));
 		Assert.True(C.IAAmountText.enabled);
-		Game.Press("ControllerModeButton");
+		C.ToggleControllerMode.isOn = !C.ToggleControllerMode.isOn;
 		Assert.Equal("Controls: left-handed", Game.Text("ControllerModeText"));
 		Assert.Equal(1, PlayerPrefs.GetInt("ControllerModeConfig"));
 		Assert.True(C.LeftJoystickRightGO.activeSelf && !C.LeftJoystickGO.activeSelf);
@@ -287,5 +287,22 @@ public class OfflineMatchTests
 		Assert.Equal("Player2 Won :)", C.PlayerAccuracyFinishText.text);
 		Assert.True(Engine.RunUntil(() => GameObject.Find("Resultados"), 4));
 		Assert.Equal("Points: 0.00Pts", Game.Text("PointsResult"));
+	}
+
+	[Fact]
+	public void TheStartPlaysAMatchAgainstOneAIFromPlayWithoutAnAccountToTheResults()
+	{
+		Game.Fresh(("UserSelectedLanguage", 1));
+		string seen = Game.RunStart("wait 1\npress EntrarWithoutUserButton\nwait 6\npress PlayButton\nwait 4\nstick 0 1\nwait 2.5\nstick 0 0\nwait 0.5\ntouch 1\nwait 100\nend\n");
+		Assert.Contains("scene BattleBash loaded", seen);
+		Assert.Contains("text PrincipalMenu/IAAmountButton/IAAmountText \"Players: 1 (Touch Here)\"", seen);
+		Assert.Contains("text TimeForStart/TimeForStartText \"1\"", seen);
+		Assert.Contains("player PlayerP2 life 100", seen);
+		Assert.Contains("player PlayerP1 life 90", seen);
+		Assert.Contains("player PlayerP1 life 0, dead", seen);
+		Assert.Contains("player PlayerP1 left the arena", seen);
+		Assert.Contains("text Resultados/ThrowsResult \"Throw balls: 1\"", seen);
+		Assert.Contains("text Resultados/AccuracyResult \"Player2 Won :)\"", seen);
+		Assert.Contains("button Resultados/RestartButton shown", seen);
 	}
 }

@@ -52,10 +52,37 @@ namespace UnityEngine.UI
 		}
 	}
 
+	/// <summary>A toggle: the scene wires onValueChanged to the handlers a change calls; in a group, turning
+	/// one on turns the others off.</summary>
 	public class Toggle : Behaviour
 	{
-		public bool isOn;
+		public class ToggleEvent
+		{
+			event System.Action<bool> listeners;
+			public void AddListener(System.Action<bool> call) { listeners += call; }
+			public void Invoke(bool on) { listeners?.Invoke(on); }
+		}
+
+		bool _isOn;
+		public ToggleGroup group;
+		public ToggleEvent onValueChanged = new ToggleEvent();
+
+		public bool isOn
+		{
+			get { return _isOn; }
+			set
+			{
+				if (_isOn == value) return;
+				_isOn = value;
+				if (value && group != null)
+					foreach (GameObject go in System.Linq.Enumerable.ToArray(Engine.Objects))
+						if (go.GetComponent<Toggle>() is Toggle other && other != this && other.group == group) other.isOn = false;
+				onValueChanged.Invoke(value);
+			}
+		}
 	}
+
+	public class ToggleGroup : Behaviour { }
 
 	public class Slider : Behaviour
 	{

@@ -1,14 +1,14 @@
-// Does Unity's part for the arena of scene BattleBash: the arena's floor and walls, the ball return, the
-// eight beach balls, the players as their prefabs hold them (body parts, hand, ray point, life bar) with
-// the game's scripts wired as the inspector does, player 1's stick and touch buttons, and the minefield.
-// The match flow (GameOffLineControl's menu, countdown, results) is not run here: Started() leaves its
-// object as a begun match has it.
+// Scene BattleBash, the arena's part: the floor and walls, the ball return, the eight beach balls, the
+// players as their prefabs hold them (body parts, hand, ray point, life bar) with the game's scripts wired
+// as the inspector does, player 1's stick and touch buttons, and the minefield. Build() (BattleBashScene.cs)
+// joins them to the menu and the match flow; a test may build a part alone, and Started() then leaves the
+// match's control object as a begun match has it.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 
-public static class BattleBashScene
+public static partial class BattleBashScene
 {
 	/// <summary>Height of the arena floor; the players' feet and the balls rest on it.</summary>
 	public const float Floor = -0.64f;
@@ -106,7 +106,12 @@ public static class BattleBashScene
 			b.GetComponent<Rigidbody>().drag = 0.5f;
 			Inspector(b, new Dictionary<string, object> { ["PlayerAudioSource"] = b.GetComponent<AudioSource>() });
 		}
-		Node("BallsCheckStatus", null, Vector3.zero, typeof(BallsCheckStatusPractice));
+		BallsCheckStatusPrincipalMenu menuBall = Node("BallsCheckStatus", null, Vector3.zero, typeof(BallsCheckStatusPractice), typeof(BallsCheckStatusPrincipalMenu)).GetComponent<BallsCheckStatusPrincipalMenu>();
+		for (int i = 0; i < 8; i++)
+		{
+			typeof(BallsCheckStatusPrincipalMenu).GetField(balls[i].name + "GO").SetValue(menuBall, balls[i]);
+			typeof(BallsCheckStatusPrincipalMenu).GetField(balls[i].name + "Rig").SetValue(menuBall, balls[i].GetComponent<Rigidbody>());
+		}
 		GameObject area = Node("ReturnBallsToArena", null, new Vector3(0, Floor + 2.5f, 0));
 		Box(area, Vector3.zero, new Vector3(2 * Half, 5, 2 * Half), true);
 		ReturnBallsToArenaPractice r = area.AddComponent<ReturnBallsToArenaPractice>();
