@@ -235,6 +235,8 @@ public static class GamesServer
 				}
 				return "ok";
 			case "master/list":
+				// A room whose host no longer listens (its program ended) is dropped.
+				rooms.RemoveAll(r => !Listening(r));
 				return string.Join("\n", rooms.Where(r => r.Type == Clean(f["type"]))
 					.Select(r => string.Join("\t", r.Name, r.Comment, r.Players, r.Limit, r.Ip, r.Port)));
 		}
@@ -277,6 +279,21 @@ public static class GamesServer
 	static Room FindRoom(string ip, string port)
 	{
 		return rooms.FirstOrDefault(r => r.Ip == Clean(ip) && r.Port == Clean(port));
+	}
+
+	static bool Listening(Room room)
+	{
+		try
+		{
+			using (TcpClient probe = new TcpClient())
+			{
+				return probe.ConnectAsync(room.Ip, Number(room.Port)).Wait(500);
+			}
+		}
+		catch (Exception)
+		{
+			return false;
+		}
 	}
 
 	static bool Same(string a, string b)

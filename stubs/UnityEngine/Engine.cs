@@ -39,7 +39,7 @@ namespace UnityEngine
 			objects.Clear(); behaviours.Clear(); toDestroy.Clear(); sceneOrder.Clear(); scenes.Clear(); events.Clear();
 			pendingScene = null; fixedAccumulator = 0; quitRequested = false; Event = null; FixedStep = null;
 			Time.Reset(); Input.Reset(); Application.loadedLevelName = ""; Application.loadedLevel = 0;
-			Physics.Reset();
+			Physics.Reset(); Network.Reset();
 		}
 
 		public static void Record(string what)
@@ -54,6 +54,9 @@ namespace UnityEngine
 			if (!scenes.ContainsKey(name)) sceneOrder.Add(name);
 			scenes[name] = build;
 		}
+
+		/// <summary>Registers a prefab that Network.Instantiate may name: the other peers copy what it returns.</summary>
+		public static void RegisterPrefab(string name, Func<GameObject> prefab) { Network.prefabs[name] = prefab; }
 
 		/// <summary>Loads a scene at once: as Application.LoadLevel does at the end of a frame.</summary>
 		public static void LoadScene(string name)
@@ -94,6 +97,7 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			WWW.WaitForPending();
+			Network.Pump();
 			Time.unscaledDeltaTime = frameTime;
 			Time.unscaledTime += frameTime;
 			Time.deltaTime = frameTime * Time.timeScale;
