@@ -70,6 +70,12 @@ public static partial class BattleBashScene
 		foreach (string page in new[] { "RankingButtonGO", "PracticeSwipeText", "OpcoesButtonGO", "PersonagemButtonGO" }) Label(page, menu);
 		Label("DicasText", menu).gameObject.AddComponent<TextShowEffect>().TimeDelay = 0.1f;
 		ObjectsAndMaps(menu);
+		Multiplayer online = Node("Multiplayer", null).AddComponent<Multiplayer>();
+		online.MaxPlayers = 3;
+		online.MultiplayerStatusText = Text("MultiplayerStatus", menu);
+		online.MultiplayerTotalPlayersText = Text("MultiplayerTotalPlayers", menu);
+		online.MultiplayerButtonText = Label("MultiplayerButtonGO", ButtonNode("MultiplayerButton", menu, online.RefreshListAgain).transform);
+		online.chatComponentGO = Hidden(Node("Chat", canvas, typeof(ChatOnline)));
 
 		Transform options = (c.OptionsGO = Node("OptionsPanel", canvas)).transform;
 		Slides(c.OptionsGO, Vector3.zero, false, 3).ThisIsOptionsScreen = true;

@@ -9,7 +9,12 @@ public static class LoadingScreenScene
 	public const string Name = "LoadingScreen";
 	static readonly Vector3 Hidden = new Vector3(0, -2000, 0);
 
-	public static void Register() { Engine.RegisterScene(Name, Build); }
+	public static void Register()
+	{
+		Engine.RegisterScene(Name, Build);
+		Engine.RegisterScene("LoadingScreenMP", () => Loading());
+		Engine.RegisterScene("ReturnMenuScreen", () => Loading());
+	}
 
 	public static GameObject Node(string name, Transform parent, params Type[] components)
 	{
@@ -52,18 +57,14 @@ public static class LoadingScreenScene
 		return go;
 	}
 
-	public static void Build()
+	/// <summary>The loading screens before and after an online match (LoadingScreenMP, ReturnMenuScreen): the
+	/// logo and the three characters in one kit while LoadingScreenAndMyName loads the next scene.</summary>
+	public static LoadingScreenAndMyName Loading()
 	{
 		Transform canvas = Node("Canvas", null, typeof(RectTransform), typeof(Canvas)).transform;
 		GameObject eventSystem = Node("EventSystem", null);
 		eventSystem.SetActive(false);
-		GameObject principal = Node("PrincipalMenu", null);
-		GameObject database = Node("Database", null);
-		LoadingScreenAndMyName menu = principal.AddComponent<LoadingScreenAndMyName>();
-		Database db = database.AddComponent<Database>();
-		database.AddComponent<CreateActivationCode>();
-		principal.AddComponent<LoginWithFacebook>();
-
+		LoadingScreenAndMyName menu = Node("PrincipalMenu", null).AddComponent<LoadingScreenAndMyName>();
 		menu.EventSystemGO = eventSystem;
 		menu.ShowPosition = Vector3.zero;
 		menu.HidePosition = Hidden;
@@ -78,6 +79,17 @@ public static class LoadingScreenScene
 			for (int k = 0; k <= 21; k++)
 				typeof(KitRandomLoadingScreen).GetField("Kit" + k + "OlympicRace").SetValue(kit, new Texture { name = "Kit" + k + "OlympicRace" });
 		}
+		return menu;
+	}
+
+	public static void Build()
+	{
+		LoadingScreenAndMyName menu = Loading();
+		Transform canvas = GameObject.Find("Canvas").transform;
+		GameObject database = Node("Database", null);
+		Database db = database.AddComponent<Database>();
+		database.AddComponent<CreateActivationCode>();
+		menu.gameObject.AddComponent<LoginWithFacebook>();
 
 		Transform cadastrar = (menu.CadastrarGO = Panel("CadastrarPanel", canvas)).transform;
 		ButtonNode("CadastrarButton", cadastrar, menu.CallCreateUser, "Cadastrar");
@@ -132,6 +144,6 @@ public static class LoadingScreenScene
 		Transform warning = (menu.EmailWarningGO = Panel("EmailWarningPanel", canvas)).transform;
 		Label("WarningEmailText", warning);
 		ButtonNode("CloseEmailWarning", warning, db.CloseEmalMsgWarninig);
-		db.EventSystemGO = eventSystem;
+		db.EventSystemGO = menu.EventSystemGO;
 	}
 }

@@ -6,7 +6,10 @@
 //   touch N            tap touch button N (1 throw, 2 run, 3 jump, 4 crouch); hold N / release N keep it down
 //   toggle NAME        tap a toggle           swipe left|right   swipe the principal menu to the next page
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.IO;
+using System.Threading;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -17,17 +20,27 @@ public static class Program
 	/// <summary>Set when a scene has just loaded: its objects are looked at once their scripts have started.</summary>
 	static bool settle;
 
-	public static int Main()
+	public static int Main(params string[] args)
 	{
 		shown.Clear();
 		Engine.Event += e => { if (e.StartsWith("scene ")) { shown.Clear(); settle = true; } Say(e); };
 		LoadingScreenScene.Register();
 		BattleBashScene.Register();
-		Engine.LoadScene(LoadingScreenScene.Name);
+		BattleBashOnlineScene.Register();
+		Engine.LoadScene(args.Length > 0 ? args[0] : LoadingScreenScene.Name);
 		Run(1f);
-		string line;
-		while (!Engine.quitRequested && (line = Console.ReadLine()) != null)
+		BlockingCollection<string> lines = new BlockingCollection<string>();
+		TextReader input = Console.In;
+		new Thread(() => { string l; while ((l = input.ReadLine()) != null) lines.Add(l); lines.CompleteAdding(); }) { IsBackground = true }.Start();
+		while (!Engine.quitRequested)
 		{
+			// While connected to other players the game runs on between the player's actions.
+			string line;
+			if (Network.isServer || Network.isClient)
+			{
+				if (!lines.TryTake(out line)) { if (lines.IsCompleted) break; Run(Engine.frameTime); continue; }
+			}
+			else if (!lines.TryTake(out line, Timeout.Infinite)) break;
 			string[] words = line.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
 			if (words.Length == 0) continue;
 			switch (words[0])
@@ -78,6 +91,10 @@ public static class Program
 					if (words[1] == "left") swipe.SwipeLeft(); else swipe.SwipeRight();
 					Run(0.1f);
 					break;
+				case "click":
+					GUI.Click(words.Length > 1 ? line.Trim().Substring(6) : "");
+					Run(0.1f);
+					break;
 				case "wait":
 					Run(words.Length > 1 && float.TryParse(words[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float s) ? s : 1f);
 					break;
@@ -104,6 +121,7 @@ public static class Program
 	static void Say(string what) { Console.WriteLine("[" + Time.unscaledTime.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + "s] " + what); }
 
 	static readonly Func<float>[] lives = { () => LifeP1IA.AtualLife, () => LifeP2IA.AtualLife, () => LifeP3IA.AtualLife, () => LifeP4IA.AtualLife };
+	static readonly Func<float>[] livesOnline = { () => LifeP1.AtualLife, () => LifeP2.AtualLife, () => LifeP3.AtualLife, () => LifeP4.AtualLife };
 
 	/// <summary>Prints what changed on screen: texts and fields, panels sliding or growing in or out, buttons shown
 	/// or hidden, and in the arena each player's life, death and leaving.</summary>
@@ -118,7 +136,7 @@ public static class Program
 			if (go.name.EndsWith("Panel") && In(go.transform)) now["panel " + path] = "in";
 			if (go.name.StartsWith("PlayerP") && go.name.EndsWith("(Clone)") && go.transform.parent == null && go.name.Length == 15)
 			{
-				float life = lives[go.name[7] - '1']();
+				float life = (Application.loadedLevelName.StartsWith("BattleBashMultiPlayer") ? livesOnline : lives)[go.name[7] - '1']();
 				now["player " + go.name.Substring(0, 8)] = "life " + life + (life <= 0 ? ", dead" : "");
 			}
 			if (!OnScreen(go.transform)) continue;

@@ -55,7 +55,7 @@ namespace UnityEngine
 			scenes[name] = build;
 		}
 
-		/// <summary>Registers a prefab that Network.Instantiate may name: the other peers copy what it returns.</summary>
+		/// <summary>Registers a prefab under the name Network.Instantiate sends for it: the other peers copy what it returns.</summary>
 		public static void RegisterPrefab(string name, Func<GameObject> prefab) { Network.prefabs[name] = prefab; }
 
 		/// <summary>Loads a scene at once: as Application.LoadLevel does at the end of a frame.</summary>

@@ -309,7 +309,8 @@ namespace UnityEngine
 		{
 			string key = "#" + me + "." + ++spawnCount;
 			Object copy = Make(prefab, me, key, position, rotation);
-			string name = (prefab is Component c ? c.gameObject : (GameObject)prefab).name;
+			GameObject source = prefab is Component c ? c.gameObject : (GameObject)prefab;
+			string name = prefabs.FirstOrDefault(p => p.Value() == source).Key ?? source.name;
 			byte[] msg = Message(Spawn, w => { w.Write(me); w.Write(key); w.Write(name); Write(w, position); Write(w, rotation); });
 			if (isClient) server.Send(msg);
 			else if (isServer) Relay(msg, -1, key + ".0", me);

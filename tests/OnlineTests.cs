@@ -1,0 +1,79 @@
+// The Battle Bash quick match, through Multiplayer, LoadingScreenAndMyName and GameOnlineControl, with each
+// player a run of the start program of its own and the stand-in server of this process.
+using System;
+using System.Linq;
+using Xunit;
+
+public class OnlineTests : IDisposable
+{
+	public void Dispose() { Environment.SetEnvironmentVariable("GAMES_SERVER", null); }
+
+	static readonly string[] Names = { "marina", "bia", "ana", "lia", "rui" };
+
+	/// <summary>The stand-in server with these activated users, each with password segredo1.</summary>
+	static void Users(int count)
+	{
+		Server.Fresh(Names.Take(count).Select(n => new User { Name = n, Password = "segredo1", Email = n + "@mail.example", Active = 1 }).ToArray());
+	}
+
+	/// <summary>A player logged in with an activated account, in the menu once the server check is done.</summary>
+	static Peer Player(string name)
+	{
+		Peer p = new Peer("BattleBash", ("PlayerUsername", name), ("PlayerName", name), ("PlayerPass", "segredo1"), ("UserSelectedLanguage", 1), ("jknn1kn23n974jfkjkuoi93u8hu", 1));
+		p.Do("wait 4").Sees("text PrincipalMenu/MultiplayerStatus \"Server Status: Online :)\"");
+		p.Sees("text PrincipalMenu/MultiplayerButton/MultiplayerButtonGO \"Multiplayer\"");
+		return p;
+	}
+
+	static Peer Host(string name)
+	{
+		Peer host = Player(name);
+		host.Do("press MultiplayerButton", "wait 5").Sees("scene BattleBashMultiPlayer loaded");
+		host.Sees("Waiting for players... 5");
+		return host;
+	}
+
+	static Peer Join(string name)
+	{
+		Peer client = Player(name);
+		client.Do("press MultiplayerButton", "wait 5").Sees("text AguardandoJogadores/AguardandoJogadoresText \"wait for the host to start the game :)\"");
+		return client;
+	}
+
+	[Fact]
+	public void WithoutTheServerTheCheckSaysItCouldNotConnect()
+	{
+		Users(0);
+		Environment.SetEnvironmentVariable("GAMES_SERVER", "127.0.0.1:1");
+		using Peer p = new Peer("BattleBash", ("PlayerUsername", "marina"), ("PlayerPass", "segredo1"), ("UserSelectedLanguage", 1), ("jknn1kn23n974jfkjkuoi93u8hu", 1));
+		p.Do("wait 3").Sees("text PrincipalMenu/MultiplayerStatus \"There was an error connecting :(\"");
+		p.Sees("text PrincipalMenu/MultiplayerButton/MultiplayerButtonGO \"Check\"");
+	}
+
+	[Fact]
+	public void AHostAloneWaitsAMinuteForPlayersThenGoesBackToTheMenu()
+	{
+		Users(1);
+		using Peer host = Host("marina");
+		host.Sees("text AguardandoJogadores/AguardandoJogadoresText \"No player found...\"", 70);
+		host.Do("wait 6").Sees("scene ReturnMenuScreen loaded");
+		host.Sees("scene BattleBash loaded", times: 2);
+	}
+
+	[Fact]
+	public void ASecondPlayerJoinsTheOpenRoomAndTheHostStartsTheMatch()
+	{
+		Users(2);
+		using Peer host = Host("marina"), client = Join("bia");
+		host.Sees("text NumeroDeJogadores/NumeroDeJogadoresText \"Connected players: 1\"");
+		host.Sees("text AguardandoJogadores/AguardandoJogadoresText \"Players Ready...\"");
+		host.Do("press StartButton");
+		foreach (Peer p in new[] { host, client })
+		{
+			p.Sees("player PlayerP1 life 100");
+			p.Sees("player PlayerP2 life 100");
+			p.Sees("text TimeForStart/TimeForStartText \"1\"");
+			p.Sees("text TimeForStart/TimeForStartText cleared");
+		}
+	}
+}
