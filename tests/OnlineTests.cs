@@ -61,6 +61,48 @@ public class OnlineTests : IDisposable
 	}
 
 	[Fact]
+	public void ThirdAndFourthPlayersJoinAsTwoAndThreeAndAFifthOpensARoomOfItsOwn()
+	{
+		Users(5);
+		using Peer host = Host("marina"), bia = Join("bia"), ana = Join("ana"), lia = Join("lia");
+		host.Sees("text NumeroDeJogadores/NumeroDeJogadoresText \"Connected players: 3\"");
+		host.Sees("text AguardandoJogadores/AguardandoJogadoresText \"Players Ready...\"");
+		using Peer rui = Player("rui");
+		rui.Do("press MultiplayerButton", "wait 5").Sees("text PrincipalMenu/MultiplayerStatus \"Creating a game...\"");
+		host.Do("press StartButton");
+		foreach (Peer p in new[] { host, bia, ana, lia })
+			p.Sees("player PlayerP4 life 100");
+		Assert.DoesNotContain("player PlayerP2", rui.Seen);
+	}
+
+	[Fact]
+	public void AClientLeavingTakesItsCharacterAwayAndTheHostLeavingEndsTheMatchForTheOthers()
+	{
+		Users(3);
+		using Peer host = Host("marina"), bia = Join("bia");
+		Peer ana = Join("ana");
+		host.Sees("text AguardandoJogadores/AguardandoJogadoresText \"Players Ready...\"");
+		host.Do("press StartButton");
+		bia.Sees("player PlayerP3 life 100");
+		ana.Dispose();
+		host.Sees("player PlayerP3 left the arena");
+		bia.Sees("player PlayerP3 left the arena");
+		host.Dispose();
+		bia.Do("wait 1").Sees("text FalhaDeConexao/FalhaDeConexaoText \"connection failure...\"");
+	}
+
+	[Fact]
+	public void BeforeTheStartTheHostsExitGoesBackToTheMenuAndTakesTheClientThereToo()
+	{
+		Users(2);
+		using Peer host = Host("marina"), bia = Join("bia");
+		host.Do("press ExitButton", "wait 7").Sees("scene ReturnMenuScreen loaded");
+		host.Sees("scene BattleBash loaded", times: 2);
+		bia.Do("wait 7").Sees("scene ReturnMenuScreen loaded");
+		bia.Sees("scene BattleBash loaded", times: 2);
+	}
+
+	[Fact]
 	public void ASecondPlayerJoinsTheOpenRoomAndTheHostStartsTheMatch()
 	{
 		Users(2);
