@@ -26,6 +26,7 @@ public static class Program
 		Engine.Event += e => { if (e.StartsWith("scene ")) { shown.Clear(); settle = true; } Say(e); };
 		LoadingScreenScene.Register();
 		BattleBashScene.Register();
+		LobbyScenes.Register();
 		BattleBashOnlineScene.Register();
 		Engine.LoadScene(args.Length > 0 ? args[0] : LoadingScreenScene.Name);
 		Run(1f);

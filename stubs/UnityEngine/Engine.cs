@@ -285,6 +285,7 @@ namespace UnityEngine
 				{
 					object v = f.GetValue(from);
 					if (v != null && map.TryGetValue(v, out object mapped)) v = mapped;
+					else if (v is UI.Button.ButtonClickedEvent click) v = click.Copy(map);
 					else if (v is Array a && typeof(Object).IsAssignableFrom(a.GetType().GetElementType()))
 					{
 						Array na = (Array)a.Clone();

@@ -102,6 +102,16 @@ namespace UnityEngine.UI
 			event System.Action listeners;
 			public void AddListener(System.Action call) { listeners += call; }
 			public void Invoke() { listeners?.Invoke(); }
+
+			/// <summary>Instantiate's copy: a listener on a component inside the copied object calls the copy's component.</summary>
+			internal ButtonClickedEvent Copy(System.Collections.Generic.Dictionary<object, object> map)
+			{
+				ButtonClickedEvent copy = new ButtonClickedEvent();
+				if (listeners != null)
+					foreach (System.Action a in listeners.GetInvocationList())
+						copy.listeners += a.Target != null && map.TryGetValue(a.Target, out object to) ? (System.Action)System.Delegate.CreateDelegate(typeof(System.Action), to, a.Method) : a;
+				return copy;
+			}
 		}
 
 		public ButtonClickedEvent onClick = new ButtonClickedEvent();
