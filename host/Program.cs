@@ -5,6 +5,9 @@
 //   stick X Y          push player 1's stick (held until the next stick line; stick 0 0 lets go)
 //   touch N            tap touch button N (1 throw, 2 run, 3 jump, 4 crouch); hold N / release N keep it down
 //   toggle NAME        tap a toggle           swipe left|right   swipe the principal menu to the next page
+//   click LABEL        click an IMGUI button  (NAME#K names the K-th object of that name, as the printout does)
+// The first scene is the argument (default LoadingScreen). While connected to other players the game runs on
+// by itself; otherwise only during wait.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -47,19 +50,25 @@ public static class Program
 			switch (words[0])
 			{
 				case "type":
-					InputField field = words.Length > 1 ? GameObject.Find(words[1])?.GetComponent<InputField>() : null;
+					InputField field = words.Length > 1 ? Find(words[1])?.GetComponent<InputField>() : null;
 					if (field == null) { Say("no field " + (words.Length > 1 ? words[1] : "")); break; }
 					field.text = words.Length > 2 ? words[2] : "";
 					Run(0.1f);
 					break;
 				case "press":
-					Button button = words.Length > 1 ? GameObject.Find(words[1])?.GetComponent<Button>() : null;
+					Button button = words.Length > 1 ? Find(words[1])?.GetComponent<Button>() : null;
 					if (button == null) { Say("no button " + (words.Length > 1 ? words[1] : "") + " to press"); break; }
 					button.onClick.Invoke();
 					Run(0.1f);
 					break;
 				case "key":
 					if (words.Length < 2 || !Enum.TryParse(words[1], true, out KeyCode key)) { Say("no key " + (words.Length > 1 ? words[1] : "")); break; }
+					// Pressed in a frame that has a physics step, so FixedUpdate sees it go down too.
+					int steps = 0;
+					Action step = () => steps++;
+					Engine.FixedStep += step;
+					do { steps = 0; Run(Engine.frameTime); } while (steps > 0);
+					Engine.FixedStep -= step;
 					Input.SetKey(key, true);
 					Run(Engine.frameTime);
 					Input.SetKey(key, false);
@@ -73,15 +82,17 @@ public static class Program
 				case "touch":
 				case "hold":
 				case "release":
-					FATouchButtonsPractice touch = words.Length > 1 ? GameObject.Find("TouchButton" + words[1])?.GetComponent<FATouchButtonsPractice>() : null;
-					if (touch == null) { Say("no touch button " + (words.Length > 1 ? words[1] : "")); break; }
-					if (words[0] != "release") touch.OnPointerDown();
-					if (words[0] == "touch") touch.OnClick();
-					if (words[0] != "hold") touch.OnPointerUp();
+					GameObject pad = words.Length > 1 ? GameObject.Find("TouchButton" + words[1]) : null;
+					FATouchButtonsPractice touch = pad?.GetComponent<FATouchButtonsPractice>();
+					FATouchButtons online = pad?.GetComponent<FATouchButtons>();
+					if (touch == null && online == null) { Say("no touch button " + (words.Length > 1 ? words[1] : "")); break; }
+					if (words[0] != "release") { touch?.OnPointerDown(); online?.OnPointerDown(); }
+					if (words[0] == "touch") { touch?.OnClick(); online?.OnClick(); }
+					if (words[0] != "hold") { touch?.OnPointerUp(); online?.OnPointerUp(); }
 					Run(Engine.frameTime);
 					break;
 				case "toggle":
-					Toggle toggle = words.Length > 1 ? GameObject.Find(words[1])?.GetComponent<Toggle>() : null;
+					Toggle toggle = words.Length > 1 ? Find(words[1])?.GetComponent<Toggle>() : null;
 					if (toggle == null) { Say("no toggle " + (words.Length > 1 ? words[1] : "")); break; }
 					toggle.isOn = toggle.group != null || !toggle.isOn;
 					Run(0.1f);
@@ -130,10 +141,14 @@ public static class Program
 	{
 		if (settle) { settle = false; return; }
 		Dictionary<string, string> now = new Dictionary<string, string>();
+		Dictionary<GameObject, int> index = new Dictionary<GameObject, int>();
+		Dictionary<string, int> count = new Dictionary<string, int>();
+		foreach (GameObject go in Engine.Objects)
+			if (go.activeInHierarchy) index[go] = count[go.name] = count.GetValueOrDefault(go.name) + 1;
 		foreach (GameObject go in Engine.Objects.ToArray())
 		{
 			if (!go.activeInHierarchy) continue;
-			string path = Path(go.transform);
+			string path = Path(go.transform, index);
 			if (go.name.EndsWith("Panel") && In(go.transform)) now["panel " + path] = "in";
 			if (go.name.StartsWith("PlayerP") && go.name.EndsWith("(Clone)") && go.transform.parent == null && go.name.Length == 15)
 			{
@@ -162,5 +177,17 @@ public static class Program
 	/// <summary>A panel is in when it has slid to its spot and grown to its size.</summary>
 	static bool In(Transform t) { return t.localPosition.magnitude < 5f && t.localScale.x > 0.5f; }
 
-	static string Path(Transform t) { return t.parent == null || t.parent.name == "Canvas" ? t.name : Path(t.parent) + "/" + t.name; }
+	static string Path(Transform t, Dictionary<GameObject, int> index)
+	{
+		string name = t.name + (index.TryGetValue(t.gameObject, out int k) && k > 1 ? "#" + k : "");
+		return t.parent == null || t.parent.name == "Canvas" ? name : Path(t.parent, index) + "/" + name;
+	}
+
+	/// <summary>An object on screen by name; NAME#K is the K-th of that name, as the printout tells them apart.</summary>
+	static GameObject Find(string name)
+	{
+		int hash = name.LastIndexOf('#');
+		if (hash < 0 || !int.TryParse(name.Substring(hash + 1), out int k)) return GameObject.Find(name);
+		return Engine.Objects.Where(go => go.name == name.Substring(0, hash) && go.activeInHierarchy).ElementAtOrDefault(k - 1);
+	}
 }

@@ -69,6 +69,19 @@ public class LobbyTests
 	}
 
 	[Fact]
+	public void Join_ThePickedRoomIsTheOneJoined()
+	{
+		using Peer ana = Host("ana", "Sala1");
+		using Peer eva = Player("eva").Do("press CriarButton", "type InputFieldNomeSala Sala2", "press CriarSalaButton");
+		eva.Sees("NameP1Text \"eva\"");
+		using Peer bruno = Player("bruno").Do("press BuscarButton", "press AtualizarButton", "wait 2");
+		bruno.Sees("RoomName(Clone)#2 \"Sala2\"");
+		bruno.Do("press RoomName(Clone)#2", "wait 1");
+		eva.Sees("NameP2Text \"bruno\"");
+		Assert.DoesNotContain("bruno", ana.Seen);
+	}
+
+	[Fact]
 	public void ReadyAndStart_LoadTheMiniGamesLoadingScreenAndRoundOnEveryPeer()
 	{
 		using Peer ana = Host("ana", "Sala1", "press SetaDireitaMapa");
@@ -128,10 +141,9 @@ public class LobbyTests
 	[Fact]
 	public void BackToMainMenu_EscapeThenConfirm_CancelClosesTheBox()
 	{
-		// Escape is read in FixedUpdate, which not every frame has: it is pressed in two frames.
-		using Peer ana = Player("ana").Do("key Escape", "key Escape", "wait 0.5", "press NaoButton", "wait 1.5");
+		using Peer ana = Player("ana").Do("key Escape", "wait 0.5", "press NaoButton", "wait 1.5");
 		ana.Sees("panel BackToMenuPanel out");
-		ana.Do("key Escape", "key Escape", "wait 0.5", "press SimButton", "wait 5.5");
+		ana.Do("key Escape", "wait 0.5", "press SimButton", "wait 5.5");
 		ana.Sees("scene PrincipalMenu loaded");
 		Assert.Equal(2, ana.Seen.Split('\n').Count(l => l.Contains("panel BackToMenuPanel in")));
 		Assert.Contains("scene LoadingScreenMenus loaded", ana.Seen.Substring(ana.Seen.IndexOf("MultiPlayerMenu loaded")));
