@@ -229,7 +229,7 @@ public static class LobbyScenes
 		for (int i = 1; i <= 4; i++) players[i] = Node("PlayerP" + i, prefabs, typeof(NetworkView));
 		p.playerPrefab = players[1]; p.player2Prefab = players[2]; p.player3Prefab = players[3]; p.player4Prefab = players[4];
 		p.FruitGroup = Node("FruitGroup", prefabs, typeof(NetworkView));
-		foreach (GameObject prefab in new[] { players[1], players[2], players[3], players[4], p.FruitGroup }) Engine.RegisterPrefab(prefab.name, () => prefab);
+		foreach (GameObject prefab in new[] { players[1], players[2], players[3], players[4], p.FruitGroup }) Engine.RegisterPrefab("MultiPlayerCreateRoom/" + prefab.name, () => prefab);
 		Node("ReturnObjects", null).AddComponent<ReturnBallsToArena>().enabled = false;
 	}
 }
