@@ -24,7 +24,7 @@ public static partial class BattleBashScene
 		new[] { typeof(Player3MovementIA), typeof(Player3AnimationsIA), typeof(TakeObjectP3IA), typeof(LifeP3IA), typeof(HitObjectsP3IA) },
 		new[] { typeof(Player4MovementIA), typeof(Player4AnimationsIA), typeof(TakeObjectP4IA), typeof(LifeP4IA), typeof(HitObjectsP4IA) },
 	};
-	static readonly (string name, Vector3 at, float size)[] Parts =
+	internal static readonly (string name, Vector3 at, float size)[] Parts =
 	{
 		("head", new Vector3(0, 1.55f, 0), 0.3f), ("chest", new Vector3(0, 1.15f, 0), 0.4f),
 		("upper_arm.fk.R", new Vector3(0.3f, 1.2f, 0), 0.2f), ("upper_arm.fk.L", new Vector3(-0.3f, 1.2f, 0), 0.2f),
@@ -48,7 +48,7 @@ public static partial class BattleBashScene
 
 	/// <summary>What the inspector holds: the scripts' fields named in the table get those objects (a part's
 	/// collider or transform where the field wants one); sound and texture fields get named assets.</summary>
-	static void Inspector(GameObject go, Dictionary<string, object> values)
+	internal static void Inspector(GameObject go, Dictionary<string, object> values)
 	{
 		foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
 			foreach (FieldInfo f in mb.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))

@@ -30,6 +30,7 @@ public static class Program
 		LoadingScreenScene.Register();
 		BattleBashScene.Register();
 		LobbyScenes.Register();
+		OlympicRaceScene.Register();
 		BattleBashOnlineScene.Register();
 		Engine.LoadScene(args.Length > 0 ? args[0] : LoadingScreenScene.Name);
 		Run(1f);

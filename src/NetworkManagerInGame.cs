@@ -99,7 +99,7 @@ public class NetworkManagerInGame : MonoBehaviour
 			//SERVER
 
 			//ESPERA TODOS OS OUTROS PLAYERS CARREGAREM A CENA
-			if(MiniGameFightArena)
+			if(MiniGameFightArena || MiniGameOlympicRace)
 			{
 				while(PlayersLoadedScene != Network.connections.Length) yield return null;
 				AllPlayersLoaded = true; 

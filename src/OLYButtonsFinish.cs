@@ -38,20 +38,25 @@ public class OLYButtonsFinish : MonoBehaviour
 		yield return new WaitForSeconds(0.100000001490116f);
 		if (ThisIsButtonContinuarGO) {
 			if (Network.isServer) {
-				if (OnlineTrofeusOLY.Player1Trofeus < 3 && OnlineTrofeusOLY.Player2Trofeus < 3 && OnlineTrofeusOLY.Player3Trofeus < 3 && OnlineTrofeusOLY.Player1Trofeus < 3) {
+				if (OnlineTrofeusOLY.Player1Trofeus < 3 && OnlineTrofeusOLY.Player2Trofeus < 3 && OnlineTrofeusOLY.Player3Trofeus < 3 && OnlineTrofeusOLY.Player4Trofeus < 3) {
 					ThisText.text = "Proxima Partida";
 				}
 				// A trophy count of 3 ends the series, so this button then leads back to the menu
 				// and clears Jogar.
-				if (OnlineTrofeusOLY.Player1Trofeus == 3 || OnlineTrofeusOLY.Player2Trofeus == 3 || OnlineTrofeusOLY.Player3Trofeus == 3 || OnlineTrofeusOLY.Player1Trofeus == 3) {
+				if (OnlineTrofeusOLY.Player1Trofeus == 3 || OnlineTrofeusOLY.Player2Trofeus == 3 || OnlineTrofeusOLY.Player3Trofeus == 3 || OnlineTrofeusOLY.Player4Trofeus == 3) {
 					ThisText.text = "Continuar";
 					VoltarAoMenu = true;
 					FAMPVMultiplayerManager.Jogar = false;
 				}
 			}
-			// A client only shows "Aguarde" because the next round is started by the server.
+			// A client only shows "Aguarde" because the next round is started by the server; at 3 trophies it
+			// follows the server back to the menu.
 			if (Network.isClient) {
 				ThisText.text = "Aguarde";
+				if (OnlineTrofeusOLY.Player1Trofeus == 3 || OnlineTrofeusOLY.Player2Trofeus == 3 || OnlineTrofeusOLY.Player3Trofeus == 3 || OnlineTrofeusOLY.Player4Trofeus == 3) {
+					VoltarAoMenu = true;
+					FAMPVMultiplayerManager.Jogar = false;
+				}
 			}
 		}
 	}

@@ -374,7 +374,7 @@ public class OnlineEndGameOLY : MonoBehaviour
                 Player4Win = true;
                 if (Network.connections.Length == 0 && Network.isServer || !Network.isServer && !Network.isClient)
                 {
-                    OnlineTrofeusOLY.Player4Trofeus = 4;
+                    OnlineTrofeusOLY.Player4Trofeus = 3;
                 }
 
                 EndGame = true;
@@ -418,7 +418,7 @@ public class OnlineEndGameOLY : MonoBehaviour
                 Player4Win = true;
                 if (Network.connections.Length == 0 && Network.isServer || !Network.isServer && !Network.isClient)
                 {
-                    OnlineTrofeusOLY.Player4Trofeus = 4;
+                    OnlineTrofeusOLY.Player4Trofeus = 3;
                 }
 
                 EndGame = true;

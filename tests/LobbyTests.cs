@@ -8,13 +8,13 @@ using Xunit;
 
 public class LobbyTests
 {
-	static Peer Player(string name)
+	internal static Peer Player(string name)
 	{
 		return new Peer("LoadingScreenMenus").Do("wait 4.2", "type InputFieldMeuNome " + name);
 	}
 
 	/// <summary>Opens a room named room with the arrows pressed as given.</summary>
-	static Peer Host(string name, string room, params string[] actions)
+	internal static Peer Host(string name, string room, params string[] actions)
 	{
 		Server.Fresh();
 		GamesServer.rooms.Clear();
@@ -24,7 +24,7 @@ public class LobbyTests
 	}
 
 	/// <summary>Refreshes the room list and picks the first room.</summary>
-	static Peer Join(Peer p) { return p.Do("press BuscarButton", "press AtualizarButton", "wait 1", "press RoomName(Clone)", "wait 1"); }
+	internal static Peer Join(Peer p) { return p.Do("press BuscarButton", "press AtualizarButton", "wait 1", "press RoomName(Clone)", "wait 1"); }
 
 	[Fact]
 	public void CreateRoom_RegistersItWithTheMiniGamesCodeAndShowsTheHostInSlot1()

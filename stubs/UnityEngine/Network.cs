@@ -57,6 +57,10 @@ namespace UnityEngine
 	{
 		public NetworkView() { Network.Claim(this); }
 
+		/// <summary>What the view syncs from its owner: a Transform (its position and rotation), else the
+		/// scripts' OnSerializeNetworkView.</summary>
+		public Component observed;
+
 		/// <summary>True on the peer that owns the view: the one that called Network.Instantiate, else the server
 		/// (with no connection every view is this peer's).</summary>
 		public bool isMine { get { return Network.OwnerOf(this) == Network.player.index; } }
@@ -528,7 +532,11 @@ namespace UnityEngine
 				NetworkView v = Find(key);
 				if (v == null) return;
 				BitStream stream = new BitStream { reader = new BinaryReader(new MemoryStream(data)) };
-				try { foreach (MonoBehaviour mb in Observers(v)) Engine.Call(mb, "OnSerializeNetworkView", stream, new NetworkMessageInfo { sender = new NetworkPlayer(sender) }); }
+				try
+				{
+					if (v.observed is Transform t) { t.position = ReadVector3(stream.reader); t.rotation = ReadQuaternion(stream.reader); }
+					else foreach (MonoBehaviour mb in Observers(v)) Engine.Call(mb, "OnSerializeNetworkView", stream, new NetworkMessageInfo { sender = new NetworkPlayer(sender) });
+				}
 				catch (EndOfStreamException) { }
 			}
 		}
@@ -569,10 +577,11 @@ namespace UnityEngine
 				{
 					if (!(c is NetworkView v) || v.destroyed || !go.activeInHierarchy || !v.isMine) continue;
 					MonoBehaviour[] observers = Observers(v);
-					if (observers.Length == 0) continue;
+					if (observers.Length == 0 && !(v.observed is Transform)) continue;
 					MemoryStream data = new MemoryStream();
 					BitStream stream = new BitStream { isWriting = true, writer = new BinaryWriter(data) };
-					foreach (MonoBehaviour mb in observers) Engine.Call(mb, "OnSerializeNetworkView", stream, new NetworkMessageInfo { sender = player });
+					if (v.observed is Transform t) { Write(stream.writer, t.position); Write(stream.writer, t.rotation); }
+					else foreach (MonoBehaviour mb in observers) Engine.Call(mb, "OnSerializeNetworkView", stream, new NetworkMessageInfo { sender = player });
 					if (data.Length == 0) continue;
 					string key = KeyOf(v);
 					byte[] msg = Message(State, w => { w.Write(me); w.Write(key); w.Write((int)data.Length); w.Write(data.ToArray()); });
