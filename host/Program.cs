@@ -151,9 +151,10 @@ public static class Program
 			if (!go.activeInHierarchy) continue;
 			string path = Path(go.transform, index);
 			if (go.name.EndsWith("Panel") && In(go.transform)) now["panel " + path] = "in";
-			if (go.name.StartsWith("PlayerP") && go.name.EndsWith("(Clone)") && go.transform.parent == null && go.name.Length == 15)
+			Func<float>[] arena = Application.loadedLevelName == BattleBashScene.Name ? lives : Application.loadedLevelName.StartsWith("BattleBashMultiPlayer") || Application.loadedLevelName.StartsWith("FightArenaRound") ? livesOnline : null;
+			if (arena != null && go.name.StartsWith("PlayerP") && go.name.EndsWith("(Clone)") && go.transform.parent == null && go.name.Length == 15)
 			{
-				float life = (Application.loadedLevelName.StartsWith("BattleBashMultiPlayer") ? livesOnline : lives)[go.name[7] - '1']();
+				float life = arena[go.name[7] - '1']();
 				now["player " + go.name.Substring(0, 8)] = "life " + life + (life <= 0 ? ", dead" : "");
 			}
 			if (!OnScreen(go.transform)) continue;
