@@ -21,7 +21,9 @@ public static class BattleBashOnlineScene
 	{
 		foreach (string name in Names) Engine.RegisterScene(name, Build);
 		for (int n = 1; n <= 4; n++) { int player = n; Prefab("PlayerP" + n, () => Character(player)); }
-		foreach (string group in new[] { "FABallGroup", "FADadoGroup", "FABoxGroup" }) Prefab(group, Group);
+		Prefab("FABallGroup", () => Group(false));
+		Prefab("FADadoGroup", () => Group(false));
+		Prefab("FABoxGroup", () => Group(true));
 	}
 
 	static void Prefab(string key, Func<GameObject> build) { Engine.RegisterPrefab(key, () => Template(key, build)); }
@@ -46,29 +48,98 @@ public static class BattleBashOnlineScene
 	static Text Text(string name, Transform parent) { return Node(name, parent, typeof(Text)).GetComponent<Text>(); }
 	static GameObject Hidden(GameObject go) { go.SetActive(false); return go; }
 
-	/// <summary>Player n's character: body collider, rigidbody and animator, seen by every peer through its network view.</summary>
+	static readonly Type[][] Scripts =
+	{
+		new[] { typeof(PlayerMovement), typeof(StaminaP1), typeof(PlayerAnimations), typeof(TakeObject), typeof(LifeP1), typeof(HitObjectsP1) },
+		new[] { typeof(Player2Movement), typeof(StaminaP2), typeof(Player2Animations), typeof(TakeObjectP2), typeof(LifeP2), typeof(HitObjectsP2) },
+		new[] { typeof(Player3Movement), typeof(StaminaP3), typeof(Player3Animations), typeof(TakeObjectP3), typeof(LifeP3), typeof(HitObjectsP3) },
+		new[] { typeof(Player4Movement), typeof(StaminaP4), typeof(Player4Animations), typeof(TakeObjectP4), typeof(LifeP4), typeof(HitObjectsP4) },
+	};
+
+	static GameObject Node(string name, Transform parent, Vector3 at, params Type[] components) { return BattleBashScene.Node(name, parent, at, components); }
+
+	/// <summary>Player n's character as its prefab holds it: body collider, rigidbody and animator, its network
+	/// view observing the transform (so every peer sees the owner move it), hand, throwing hand, ray point,
+	/// shadow, life bar, name tag, jet pack, the body parts (hit colliders, each with its network view and the
+	/// player's HitObjects script) and the mesh that wears the kit (MyKitOnline); the player's scripts wired.</summary>
 	static GameObject Character(int n)
 	{
 		GameObject p = Node("PlayerP" + n, null, typeof(NetworkView), typeof(Rigidbody), typeof(AudioSource), typeof(Animator));
+		p.GetComponent<NetworkView>().observed = p.transform;
 		p.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeRotation;
 		BoxCollider body = p.AddComponent<BoxCollider>();
 		body.center = new Vector3(0, 0.85f, 0); body.size = new Vector3(0.6f, 1.8f, 0.6f);
 		p.transform.position = new Vector3(0, BattleBashScene.Floor, 0);
+		Dictionary<string, object> v = new Dictionary<string, object>
+		{
+			["ThisCollider"] = body, ["ThisRigidbody"] = p.GetComponent<Rigidbody>(), ["PlayerAnimator"] = p.GetComponent<Animator>(),
+			["FootStepAudioSource"] = Node("FootSteps", p.transform, Vector3.zero, typeof(AudioSource)).GetComponent<AudioSource>(),
+			["RayTrans"] = Node("RayTrans", p.transform, new Vector3(0, 0.3f, 0.2f)),
+			["FakeShadowGO"] = Node("FakeShadow", p.transform, Vector3.zero),
+			["JetPackGO"] = Hidden(Node("JetPack", p.transform, Vector3.zero, typeof(MeshRenderer))),
+			["MyOnlineNameGO"] = Node("MyOnlineName", p.transform, new Vector3(0, 2.5f, 0), typeof(TextMesh)),
+			["DropObject"] = Node("DropObject", p.transform, new Vector3(0, 1, 0.5f)),
+		};
+		GameObject hand = Node("MaoDireita", p.transform, new Vector3(0.25f, 1f, 0.3f));
+		v["MaoDireita"] = hand; v["MaoDireitaLanca"] = v["Lanca"] = Node("MaoDireitaLanca", hand.transform, Vector3.zero);
+		GameObject bar = Node("LifeBar", p.transform, new Vector3(0, 2.2f, 0), typeof(MeshRenderer));
+		v["LifeBar"] = bar; v["ThisMaterial"] = bar.GetComponent<MeshRenderer>();
+		foreach (var (name, pos, size) in BattleBashScene.Parts)
+		{
+			GameObject part = Node(name, p.transform, pos, typeof(NetworkView));
+			v[name] = part;
+			part.AddComponent<BoxCollider>().size = Vector3.one * size;
+			part.GetComponent<BoxCollider>().isTrigger = true;
+			part.AddComponent(Scripts[n - 1][5]);
+		}
+		v["PeitoGO"] = v["chest"]; v["HeadGO"] = v["head"]; v["BracoDireitoGO"] = v["upper_arm.fk.R"]; v["BracoEsquerdoGO"] = v["upper_arm.fk.L"];
+		for (int i = 0; i < 5; i++) p.AddComponent(Scripts[n - 1][i]);
+		BattleBashScene.Inspector(p, v);
+		GameObject mesh = Node("Ninja" + n, p.transform, Vector3.zero, typeof(SkinnedMeshRenderer), typeof(NetworkView), typeof(MyKitOnline));
+		BattleBashScene.Inspector(mesh, new Dictionary<string, object> { ["JetPackMaterial"] = ((GameObject)v["JetPackGO"]).GetComponent<MeshRenderer>() });
+		for (int k = 0; k <= 21; k++) typeof(MyKitOnline).GetField("Kit" + k + "OlympicRace").SetValue(mesh.GetComponent<MyKitOnline>(), new Texture { name = "Kit" + k + "OlympicRace" });
 		return p;
 	}
 
-	/// <summary>A group of eight objects to throw, BolaPraia..BolaPraia8, on a ring of radius 3 above the floor.</summary>
-	static GameObject Group()
+	/// <summary>A group of eight objects to throw, BolaPraia..BolaPraia8, on a ring of radius 3 on the floor
+	/// (the group is made 2 above the floor's centre), each with its network view, and BallsCheckStatus on the
+	/// group wired to them. Beach balls and dice roll (RollABall); boxes are crates (BoxNetWork): the first
+	/// four break into twelve pieces (BoxTNT, BoxRadioActive, BoxGlass, BoxWood .001-.012), 5-8 are metal.</summary>
+	static GameObject Group(bool crates)
 	{
-		GameObject g = Node("FABallGroup", null, typeof(NetworkView));
+		GameObject g = Node("FABallGroup", null, typeof(NetworkView), typeof(BallsCheckStatus));
+		string[] pieces = { "BoxTNT", "BoxRadioActive", "BoxGlass", "BoxWood" };
 		for (int i = 0; i < 8; i++)
 		{
-			GameObject b = Node(i == 0 ? "BolaPraia" : "BolaPraia" + (i + 1), g.transform, typeof(Rigidbody), typeof(SphereCollider), typeof(AudioSource));
-			b.transform.localPosition = new Vector3(3 * (float)Math.Cos(i * Math.PI / 4), 0, 3 * (float)Math.Sin(i * Math.PI / 4));
+			GameObject b = Node(i == 0 ? "BolaPraia" : "BolaPraia" + (i + 1), g.transform, new Vector3(3 * (float)Math.Cos(i * Math.PI / 4), BattleBashScene.Floor + 0.3f - 2, 3 * (float)Math.Sin(i * Math.PI / 4)),
+				typeof(NetworkView), typeof(Rigidbody), typeof(SphereCollider), typeof(AudioSource), crates ? typeof(BoxNetWork) : typeof(RollABall), typeof(BallsRetireLife));
 			b.GetComponent<SphereCollider>().radius = 0.3f;
-			b.GetComponent<Rigidbody>().useGravity = false;
+			b.GetComponent<Rigidbody>().drag = 0.5f;
+			Dictionary<string, object> v = new Dictionary<string, object> { ["FakeShadowGO"] = Node("FakeShadow", b.transform, Vector3.zero), ["thisRidigbody"] = b.GetComponent<Rigidbody>() };
+			if (crates && i < 4)
+			{
+				v["BoxExplosionEffect"] = Hidden(Node("BoxExplosionEffect", b.transform, Vector3.zero));
+				for (int k = 1; k <= 12; k++)
+				{
+					GameObject piece = Node(pieces[i] + "." + k.ToString("000"), b.transform, new Vector3((k % 3 - 1) * 0.15f, (k / 3 % 2) * 0.15f, (k / 6 - 1) * 0.15f), typeof(MeshCollider));
+					piece.GetComponent<MeshCollider>().enabled = false;
+					v["BoxTNT" + k.ToString("000")] = piece;
+				}
+			}
+			BattleBashScene.Inspector(b, v);
+			typeof(BallsCheckStatus).GetField(b.name + "GO").SetValue(g.GetComponent<BallsCheckStatus>(), b);
+			typeof(BallsCheckStatus).GetField(b.name + "Rig").SetValue(g.GetComponent<BallsCheckStatus>(), b.GetComponent<Rigidbody>());
 		}
 		return g;
+	}
+
+	/// <summary>A point the ball return throws balls back in from: over the stands, above the return's trigger.</summary>
+	static Transform ThrowIn(int i, float yaw)
+	{
+		Transform t = Node("ReturnPoint" + i, null, Vector3.zero).transform;
+		t.eulerAngles = new Vector3(0, yaw, 0);
+		t.position = new Vector3(0, BattleBashScene.Floor + 7, 0) - t.forward * (BattleBashScene.Half - 0.5f);
+		return t;
 	}
 
 	static ButtonsMenuPositionControl Slides(GameObject go, Vector3 at, int side)
@@ -99,6 +170,11 @@ public static class BattleBashOnlineScene
 		c.EventSystemGO = Hidden(Node("EventSystem", null));
 		c.PrincipalMenu = Node("PrincipalMenu", canvas);
 		BattleBashScene.Arena();
+		GameObject area = Node("ReturnBallsToArena", null, new Vector3(0, BattleBashScene.Floor + 2.5f, 0), typeof(NetworkView));
+		BoxCollider inside = area.AddComponent<BoxCollider>();
+		inside.size = new Vector3(2 * BattleBashScene.Half, 5, 2 * BattleBashScene.Half); inside.isTrigger = true;
+		ReturnBallsToArena r = area.AddComponent<ReturnBallsToArena>();
+		r.ReturnPoint1 = ThrowIn(1, 90); r.ReturnPoint2 = ThrowIn(2, 210); r.ReturnPoint3 = ThrowIn(3, 330);
 
 		Transform waiting = (c.AguardandoJogadoresGO = Node("AguardandoJogadores", canvas)).transform;
 		c.AguardandoJogadoresText = Text("AguardandoJogadoresText", waiting);
@@ -112,6 +188,8 @@ public static class BattleBashOnlineScene
 		c.LeftJoystickGO = Node("LeftJoystick", c.LeftJoystickBackGroundGO.transform, typeof(Joystick));
 		c.LeftJoystickRightGO = Node("LeftJoystickRight", c.LeftJoystickBackGroundGO.transform, typeof(Joystick));
 		Slides(c.RunningButtonGO = Node("RunningButton", canvas), new Vector3(257.1901f, -129, 0), 1);
+		for (int i = 1; i <= 4; i++) Node("TouchButton" + i, canvas, typeof(FATouchButtons));
+		Node("Stamina", canvas);
 
 		c.TimeForStartGO = Hidden(Node("TimeForStart", canvas));
 		c.TimeForStartText = Text("TimeForStartText", c.TimeForStartGO.transform);
@@ -141,9 +219,9 @@ public static class BattleBashOnlineScene
 		c.player2Prefab = Template("PlayerP2", () => Character(2));
 		c.player3Prefab = Template("PlayerP3", () => Character(3));
 		c.player4Prefab = Template("PlayerP4", () => Character(4));
-		c.BallGrougPrefab = Template("FABallGroup", Group);
-		c.DadoGroupPrefab = Template("FADadoGroup", Group);
-		c.BoxGrougPrefab = Template("FABoxGroup", Group);
+		c.BallGrougPrefab = Template("FABallGroup", () => Group(false));
+		c.DadoGroupPrefab = Template("FADadoGroup", () => Group(false));
+		c.BoxGrougPrefab = Template("FABoxGroup", () => Group(true));
 		host.SetActive(true);
 	}
 }

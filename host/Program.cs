@@ -137,7 +137,7 @@ public static class Program
 	static readonly Func<float>[] livesOnline = { () => LifeP1.AtualLife, () => LifeP2.AtualLife, () => LifeP3.AtualLife, () => LifeP4.AtualLife };
 
 	/// <summary>Prints what changed on screen: texts and fields, panels sliding or growing in or out, buttons shown
-	/// or hidden, and in the arena each player's life, death and leaving.</summary>
+	/// or hidden, each player's character (in the arenas its life and death) and its leaving.</summary>
 	static void Look()
 	{
 		if (settle) { settle = false; return; }
@@ -152,10 +152,10 @@ public static class Program
 			string path = Path(go.transform, index);
 			if (go.name.EndsWith("Panel") && In(go.transform)) now["panel " + path] = "in";
 			Func<float>[] arena = Application.loadedLevelName == BattleBashScene.Name ? lives : Application.loadedLevelName.StartsWith("BattleBashMultiPlayer") || Application.loadedLevelName.StartsWith("FightArenaRound") ? livesOnline : null;
-			if (arena != null && go.name.StartsWith("PlayerP") && go.name.EndsWith("(Clone)") && go.transform.parent == null && go.name.Length == 15)
+			if (go.name.StartsWith("PlayerP") && go.name.EndsWith("(Clone)") && go.transform.parent == null && go.name.Length == 15)
 			{
-				float life = arena[go.name[7] - '1']();
-				now["player " + go.name.Substring(0, 8)] = "life " + life + (life <= 0 ? ", dead" : "");
+				float life = arena != null ? arena[go.name[7] - '1']() : 1;
+				now["player " + go.name.Substring(0, 8)] = arena == null ? "here" : "life " + life + (life <= 0 ? ", dead" : "");
 			}
 			if (!OnScreen(go.transform)) continue;
 			if (go.GetComponent<Text>() is Text t && t.enabled && t.text != "") now["text " + path] = "\"" + t.text.Replace("\n", "\\n") + "\"";

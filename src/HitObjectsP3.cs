@@ -800,8 +800,8 @@ public class HitObjectsP3 : MonoBehaviour
 		if (NetView.isMine)
 		{
 			// These names come from Unity's "(Clone)" suffix on instantiated objects, so renaming
-			// the prefabs stops fireball hits. FireBallP2 is not listed.
-			if (Col.gameObject.name == "FireBallP3(Clone)" || Col.gameObject.name == "FireBallP1(Clone)" || Col.gameObject.name == "FireBallP4(Clone)")
+			// the prefabs stops fireball hits.
+			if (Col.gameObject.name == "FireBallP2(Clone)" || Col.gameObject.name == "FireBallP1(Clone)" || Col.gameObject.name == "FireBallP4(Clone)")
 			{
 				// The Respaw gate works the same way as for balls. The first body part hit sets
 				// it, so the remaining parts touched by the same fireball do no damage.
@@ -849,7 +849,7 @@ public class HitObjectsP3 : MonoBehaviour
 			// Non-owners only play the animation. They do not set Respaw or change life, so the
 			// owner's copy is the one that counts damage. The part-to-animation mapping here is
 			// not the same as in the owner branch above.
-			if (Col.gameObject.name == "FireBallP3(Clone)"  || Col.gameObject.name == "FireBallP1(Clone)" || Col.gameObject.name == "FireBallP4(Clone)")
+			if (Col.gameObject.name == "FireBallP2(Clone)"  || Col.gameObject.name == "FireBallP1(Clone)" || Col.gameObject.name == "FireBallP4(Clone)")
 			{
 				if (LifeP3.Respaw == false)
 				{

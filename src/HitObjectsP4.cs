@@ -1059,7 +1059,7 @@ public class HitObjectsP4 : MonoBehaviour {
             // name matches and the player is not in Respaw. Names are matched exactly, including
             // the "(Clone)" suffix Unity adds to instantiated objects, so renaming a fireball
             // prefab stops it matching.
-            if (Col.gameObject.name == "FireBallP4(Clone)" ||
+            if (Col.gameObject.name == "FireBallP2(Clone)" ||
                 Col.gameObject.name == "FireBallP3(Clone)" ||
                 Col.gameObject.name == "FireBallP1(Clone)")
 
@@ -1111,7 +1111,7 @@ public class HitObjectsP4 : MonoBehaviour {
         }else{
 
             // Non-owners only raise the animation flag and leave Respaw and health alone.
-            if (Col.gameObject.name == "FireBallP4(Clone)" ||
+            if (Col.gameObject.name == "FireBallP2(Clone)" ||
                 Col.gameObject.name == "FireBallP3(Clone)" ||
                 Col.gameObject.name == "FireBallP1(Clone)")
 

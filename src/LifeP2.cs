@@ -86,7 +86,7 @@ public class LifeP2 : MonoBehaviour
         LifeBar.transform.LookAt(MyCamera);
 
         // Animação para colisão leve
-        if (ContactAnim1 && PlayerAnimations.AnimationEstado != 11 && !PlayAudioOneTime)
+        if (ContactAnim1 && Player2Animations.AnimationEstado != 11 && !PlayAudioOneTime)
         {
 
             // PlayAudioOneTime blocks a second hit until MyAnim ends, 2.5 s after it starts.
@@ -95,7 +95,7 @@ public class LifeP2 : MonoBehaviour
             StartCoroutine(MyAnim());
         }
         // Animação para colisão pesada
-        if (ContactAnim2 && PlayerAnimations.AnimationEstado != 12 && !PlayAudioOneTime)
+        if (ContactAnim2 && Player2Animations.AnimationEstado != 12 && !PlayAudioOneTime)
         {
 
             Player2Animations.AnimationEstado = 12;

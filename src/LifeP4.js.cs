@@ -121,7 +121,7 @@ public class LifeP4 : MonoBehaviour
 			// TimeExit counts down from its inspector value. With the default 2, the fade and
 			// cleanup start 2 s after death and the tilt starts at 3 s.
 			TimeExit = TimeExit - Time.fixedDeltaTime;
-			Player2Movement.IsDead = true;
+			Player4Movement.IsDead = true;
 			OnlineEndGameFA.Player4Dead = true;
 			LifeBar.transform.active = false;
 		}

@@ -389,7 +389,7 @@ public class TakeObjectP2 : MonoBehaviour
 					if(CanTakeAgain && Physics.Raycast(RayTrans.transform.position, RayTrans.transform.forward, out Colidido, 0.35f)) 
 					{
 						// A ball can be taken only when no ball is in hand, the ball is not marked
-						// as causing damage, it has no owner, PlayerMovement.IsDown is false, and
+						// as causing damage, it has no owner, Player2Movement.IsDown is false, and
 						// LifeP2.Respaw is false.
 						if(Colidido.transform.gameObject == BolaPraiaGO && !Pegou)
 						{
@@ -397,7 +397,7 @@ public class TakeObjectP2 : MonoBehaviour
 							{
 							    if(!BallsCheckStatus.BolaPraiaTemDono)
 							    {
-						            if(!PlayerMovement.IsDown)
+						            if(!Player2Movement.IsDown)
 								    {
 									    if(!LifeP2.Respaw)
 										{
@@ -438,7 +438,7 @@ public class TakeObjectP2 : MonoBehaviour
 							{
 							    if(!BallsCheckStatus.BolaPraia2TemDono)
 							    {
-							        if(!PlayerMovement.IsDown)
+							        if(!Player2Movement.IsDown)
 								    {
 									    if(!LifeP2.Respaw)
 										{
@@ -469,7 +469,7 @@ public class TakeObjectP2 : MonoBehaviour
 							{
 							    if(!BallsCheckStatus.BolaPraia3TemDono)
 							    {
-							        if(!PlayerMovement.IsDown)
+							        if(!Player2Movement.IsDown)
 								    {
 									    if(!LifeP2.Respaw)
 										{
@@ -500,7 +500,7 @@ public class TakeObjectP2 : MonoBehaviour
 							{
 							    if(!BallsCheckStatus.BolaPraia4TemDono)
 							    {
-							        if(!PlayerMovement.IsDown)
+							        if(!Player2Movement.IsDown)
 								    {
 									    if(!LifeP2.Respaw)
 										{
@@ -531,7 +531,7 @@ public class TakeObjectP2 : MonoBehaviour
 							{
 							    if(!BallsCheckStatus.BolaPraia5TemDono)
 							    {
-							        if(!PlayerMovement.IsDown)
+							        if(!Player2Movement.IsDown)
 								    {
 									    if(!LifeP2.Respaw)
 										{
@@ -562,7 +562,7 @@ public class TakeObjectP2 : MonoBehaviour
 							{
 							    if(!BallsCheckStatus.BolaPraia6TemDono)
 							    {
-							        if(!PlayerMovement.IsDown)
+							        if(!Player2Movement.IsDown)
 								    {
 									    if(!LifeP2.Respaw)
 										{
@@ -593,7 +593,7 @@ public class TakeObjectP2 : MonoBehaviour
 							{
 							    if(!BallsCheckStatus.BolaPraia7TemDono)
 							    {
-							        if(!PlayerMovement.IsDown)
+							        if(!Player2Movement.IsDown)
 								    {
 									    if(!LifeP2.Respaw)
 										{
@@ -624,7 +624,7 @@ public class TakeObjectP2 : MonoBehaviour
 							{
 							    if(!BallsCheckStatus.BolaPraia8TemDono)
 							    {
-							        if(!PlayerMovement.IsDown)
+							        if(!Player2Movement.IsDown)
 								    {
 									    if(!LifeP2.Respaw)
 										{

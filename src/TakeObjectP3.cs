@@ -462,7 +462,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 						// marked as causing damage, this character holds nothing, and the
 						// character is neither down nor respawning. Setting TemDono right away
 						// stops this and other players from claiming the same ball.
-						if (Colidido.transform.gameObject == BolaPraiaGO && !Pegou && !BallsCheckStatus.BolaPraiaCauseDanos && !BallsCheckStatus.BolaPraiaTemDono && !PlayerMovement.IsDown && !LifeP3.Respaw)
+						if (Colidido.transform.gameObject == BolaPraiaGO && !Pegou && !BallsCheckStatus.BolaPraiaCauseDanos && !BallsCheckStatus.BolaPraiaTemDono && !Player3Movement.IsDown && !LifeP3.Respaw)
 						{
 							Player3Movement.IsTakeObjectP3 = true;
 							BallsCheckStatus.BolaPraiaTemDono = true;
@@ -483,7 +483,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 							BolaPraiaRig.drag = 10f;
 							OlheBolaPraiaBool = true;
 						}
-						if (Colidido.transform.gameObject == BolaPraia2GO && !Pegou && !BallsCheckStatus.BolaPraia2CauseDanos && !BallsCheckStatus.BolaPraia2TemDono && !PlayerMovement.IsDown && !LifeP3.Respaw)
+						if (Colidido.transform.gameObject == BolaPraia2GO && !Pegou && !BallsCheckStatus.BolaPraia2CauseDanos && !BallsCheckStatus.BolaPraia2TemDono && !Player3Movement.IsDown && !LifeP3.Respaw)
 						{
 							Player3Movement.IsTakeObjectP3 = true;
 							BallsCheckStatus.BolaPraia2TemDono = true;
@@ -498,7 +498,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 							BolaPraia2Rig.drag = 10f;
 							OlheBolaPraia2Bool = true;
 						}
-						if (Colidido.transform.gameObject == BolaPraia3GO && !Pegou && !BallsCheckStatus.BolaPraia3CauseDanos && !BallsCheckStatus.BolaPraia3TemDono && !PlayerMovement.IsDown && !LifeP3.Respaw)
+						if (Colidido.transform.gameObject == BolaPraia3GO && !Pegou && !BallsCheckStatus.BolaPraia3CauseDanos && !BallsCheckStatus.BolaPraia3TemDono && !Player3Movement.IsDown && !LifeP3.Respaw)
 						{
 							Player3Movement.IsTakeObjectP3 = true;
 							BallsCheckStatus.BolaPraia3TemDono = true;
@@ -513,7 +513,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 							BolaPraia3Rig.drag = 10f;
 							OlheBolaPraia3Bool = true;
 						}
-						if (Colidido.transform.gameObject == BolaPraia4GO && !Pegou && !BallsCheckStatus.BolaPraia4CauseDanos && !BallsCheckStatus.BolaPraia4TemDono && !PlayerMovement.IsDown && !LifeP3.Respaw)
+						if (Colidido.transform.gameObject == BolaPraia4GO && !Pegou && !BallsCheckStatus.BolaPraia4CauseDanos && !BallsCheckStatus.BolaPraia4TemDono && !Player3Movement.IsDown && !LifeP3.Respaw)
 						{
 							Player3Movement.IsTakeObjectP3 = true;
 							BallsCheckStatus.BolaPraia4TemDono = true;
@@ -528,7 +528,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 							BolaPraia4Rig.drag = 10f;
 							OlheBolaPraia4Bool = true;
 						}
-						if (Colidido.transform.gameObject == BolaPraia5GO && !Pegou && !BallsCheckStatus.BolaPraia5CauseDanos && !BallsCheckStatus.BolaPraia5TemDono && !PlayerMovement.IsDown && !LifeP3.Respaw)
+						if (Colidido.transform.gameObject == BolaPraia5GO && !Pegou && !BallsCheckStatus.BolaPraia5CauseDanos && !BallsCheckStatus.BolaPraia5TemDono && !Player3Movement.IsDown && !LifeP3.Respaw)
 						{
 							Player3Movement.IsTakeObjectP3 = true;
 							BallsCheckStatus.BolaPraia5TemDono = true;
@@ -543,7 +543,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 							BolaPraia5Rig.drag = 10f;
 							OlheBolaPraia5Bool = true;
 						}
-						if (Colidido.transform.gameObject == BolaPraia6GO && !Pegou && !BallsCheckStatus.BolaPraia6CauseDanos && !BallsCheckStatus.BolaPraia6TemDono && !PlayerMovement.IsDown && !LifeP3.Respaw)
+						if (Colidido.transform.gameObject == BolaPraia6GO && !Pegou && !BallsCheckStatus.BolaPraia6CauseDanos && !BallsCheckStatus.BolaPraia6TemDono && !Player3Movement.IsDown && !LifeP3.Respaw)
 						{
 							Player3Movement.IsTakeObjectP3 = true;
 							BallsCheckStatus.BolaPraia6TemDono = true;
@@ -558,7 +558,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 							BolaPraia6Rig.drag = 10f;
 							OlheBolaPraia6Bool = true;
 						}
-						if (Colidido.transform.gameObject == BolaPraia7GO && !Pegou && !BallsCheckStatus.BolaPraia7CauseDanos && !BallsCheckStatus.BolaPraia7TemDono && !PlayerMovement.IsDown && !LifeP3.Respaw)
+						if (Colidido.transform.gameObject == BolaPraia7GO && !Pegou && !BallsCheckStatus.BolaPraia7CauseDanos && !BallsCheckStatus.BolaPraia7TemDono && !Player3Movement.IsDown && !LifeP3.Respaw)
 						{
 							Player3Movement.IsTakeObjectP3 = true;
 							BallsCheckStatus.BolaPraia7TemDono = true;
@@ -573,7 +573,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 							BolaPraia7Rig.drag = 10f;
 							OlheBolaPraia7Bool = true;
 						}
-						if (Colidido.transform.gameObject == BolaPraia8GO && !Pegou && !BallsCheckStatus.BolaPraia8CauseDanos && !BallsCheckStatus.BolaPraia8TemDono && !PlayerMovement.IsDown && !LifeP3.Respaw)
+						if (Colidido.transform.gameObject == BolaPraia8GO && !Pegou && !BallsCheckStatus.BolaPraia8CauseDanos && !BallsCheckStatus.BolaPraia8TemDono && !Player3Movement.IsDown && !LifeP3.Respaw)
 						{
 							Player3Movement.IsTakeObjectP3 = true;
 							BallsCheckStatus.BolaPraia8TemDono = true;

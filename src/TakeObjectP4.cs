@@ -391,7 +391,7 @@ public class TakeObjectP4 : MonoBehaviour {
 						// A ball can be taken only when this player holds nothing, the ball is not
 						// currently dangerous, nobody else has claimed it, and the player is
 						// neither down nor respawning.
-						if(Colidido.transform.gameObject == BolaPraiaGO && (bool)!Pegou && (bool)!BallsCheckStatus.BolaPraiaCauseDanos && (bool)!BallsCheckStatus.BolaPraiaTemDono && (bool)!PlayerMovement.IsDown && (bool)!LifeP4.Respaw)
+						if(Colidido.transform.gameObject == BolaPraiaGO && (bool)!Pegou && (bool)!BallsCheckStatus.BolaPraiaCauseDanos && (bool)!BallsCheckStatus.BolaPraiaTemDono && (bool)!Player4Movement.IsDown && (bool)!LifeP4.Respaw)
 						{
 							Player4Movement.IsTakeObjectP4 = true;
 							
@@ -416,7 +416,7 @@ public class TakeObjectP4 : MonoBehaviour {
 							OlheBolaPraiaBool = true;
 						}
 						
-						if(Colidido.transform.gameObject == BolaPraia2GO && (bool)!Pegou && (bool)!BallsCheckStatus.BolaPraia2CauseDanos && (bool)!BallsCheckStatus.BolaPraia2TemDono && (bool)!PlayerMovement.IsDown && (bool)!LifeP4.Respaw)
+						if(Colidido.transform.gameObject == BolaPraia2GO && (bool)!Pegou && (bool)!BallsCheckStatus.BolaPraia2CauseDanos && (bool)!BallsCheckStatus.BolaPraia2TemDono && (bool)!Player4Movement.IsDown && (bool)!LifeP4.Respaw)
 						{
 							Player4Movement.IsTakeObjectP4 = true;
 							
@@ -435,7 +435,7 @@ public class TakeObjectP4 : MonoBehaviour {
 							OlheBolaPraia2Bool = true;
 						}
 						
-						if(Colidido.transform.gameObject == BolaPraia3GO && (bool)!Pegou && (bool)!BallsCheckStatus.BolaPraia3CauseDanos && (bool)!BallsCheckStatus.BolaPraia3TemDono && (bool)!PlayerMovement.IsDown && (bool)!LifeP4.Respaw)
+						if(Colidido.transform.gameObject == BolaPraia3GO && (bool)!Pegou && (bool)!BallsCheckStatus.BolaPraia3CauseDanos && (bool)!BallsCheckStatus.BolaPraia3TemDono && (bool)!Player4Movement.IsDown && (bool)!LifeP4.Respaw)
 						{
 							Player4Movement.IsTakeObjectP4 = true;
 							
@@ -454,7 +454,7 @@ public class TakeObjectP4 : MonoBehaviour {
 							OlheBolaPraia3Bool = true;
 						}
 						
-						if(Colidido.transform.gameObject == BolaPraia4GO && (bool)!Pegou && (bool)!BallsCheckStatus.BolaPraia4CauseDanos && (bool)!BallsCheckStatus.BolaPraia4TemDono && (bool)!PlayerMovement.IsDown && (bool)!LifeP4.Respaw)
+						if(Colidido.transform.gameObject == BolaPraia4GO && (bool)!Pegou && (bool)!BallsCheckStatus.BolaPraia4CauseDanos && (bool)!BallsCheckStatus.BolaPraia4TemDono && (bool)!Player4Movement.IsDown && (bool)!LifeP4.Respaw)
 						{
 							Player4Movement.IsTakeObjectP4 = true;
 							
@@ -473,7 +473,7 @@ public class TakeObjectP4 : MonoBehaviour {
 							OlheBolaPraia4Bool = true;
 						}
 						
-						if(Colidido.transform.gameObject == BolaPraia5GO && (bool)!Pegou && (bool)!BallsCheckStatus.BolaPraia5CauseDanos && (bool)!BallsCheckStatus.BolaPraia5TemDono && (bool)!PlayerMovement.IsDown && (bool)!LifeP4.Respaw)
+						if(Colidido.transform.gameObject == BolaPraia5GO && (bool)!Pegou && (bool)!BallsCheckStatus.BolaPraia5CauseDanos && (bool)!BallsCheckStatus.BolaPraia5TemDono && (bool)!Player4Movement.IsDown && (bool)!LifeP4.Respaw)
 						{
 							Player4Movement.IsTakeObjectP4 = true;
 							
@@ -492,7 +492,7 @@ public class TakeObjectP4 : MonoBehaviour {
 							OlheBolaPraia5Bool = true;
 						}
 						
-						if(Colidido.transform.gameObject == BolaPraia6GO && (bool)!Pegou && (bool)!BallsCheckStatus.BolaPraia6CauseDanos && (bool)!BallsCheckStatus.BolaPraia6TemDono && (bool)!PlayerMovement.IsDown && (bool)!LifeP4.Respaw)
+						if(Colidido.transform.gameObject == BolaPraia6GO && (bool)!Pegou && (bool)!BallsCheckStatus.BolaPraia6CauseDanos && (bool)!BallsCheckStatus.BolaPraia6TemDono && (bool)!Player4Movement.IsDown && (bool)!LifeP4.Respaw)
 						{
 							Player4Movement.IsTakeObjectP4 = true;
 							
@@ -511,7 +511,7 @@ public class TakeObjectP4 : MonoBehaviour {
 							OlheBolaPraia6Bool = true;
 						}
 						
-						if(Colidido.transform.gameObject == BolaPraia7GO && (bool)!Pegou && (bool)!BallsCheckStatus.BolaPraia7CauseDanos && (bool)!BallsCheckStatus.BolaPraia7TemDono && (bool)!PlayerMovement.IsDown && (bool)!LifeP4.Respaw)
+						if(Colidido.transform.gameObject == BolaPraia7GO && (bool)!Pegou && (bool)!BallsCheckStatus.BolaPraia7CauseDanos && (bool)!BallsCheckStatus.BolaPraia7TemDono && (bool)!Player4Movement.IsDown && (bool)!LifeP4.Respaw)
 						{
 							Player4Movement.IsTakeObjectP4 = true;
 							
@@ -530,7 +530,7 @@ public class TakeObjectP4 : MonoBehaviour {
 							OlheBolaPraia7Bool = true;
 						}
 						
-						if(Colidido.transform.gameObject == BolaPraia8GO && (bool)!Pegou && (bool)!BallsCheckStatus.BolaPraia8CauseDanos && (bool)!BallsCheckStatus.BolaPraia8TemDono && (bool)!PlayerMovement.IsDown && (bool)!LifeP4.Respaw)
+						if(Colidido.transform.gameObject == BolaPraia8GO && (bool)!Pegou && (bool)!BallsCheckStatus.BolaPraia8CauseDanos && (bool)!BallsCheckStatus.BolaPraia8TemDono && (bool)!Player4Movement.IsDown && (bool)!LifeP4.Respaw)
 						{
 							Player4Movement.IsTakeObjectP4 = true;
 							

@@ -84,14 +84,14 @@ this.ThisMaterial.material.mainTexture = this.RedColor;
 }
 // Keeps the bar facing the main camera found in Start.
 this.LifeBar.transform.LookAt(this.MyCamera);
-if (((LifeP3.ContactAnim1 && (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((PlayerAnimations.AnimationEstado == (int)(0)) , (int)(11))) == false) && (this.PlayAudioOneTime == false))) {
+if (((LifeP3.ContactAnim1 && Player3Animations.AnimationEstado != 11) && (this.PlayAudioOneTime == false))) {
 Player3Animations.AnimationEstado = (int)(11);
 // PlayAudioOneTime stays true until MyAnim ends about 2.5 s later, so a held contact starts only
 // one coroutine.
 this.PlayAudioOneTime = true;
 this.StartCoroutine_Auto(this.MyAnim());
 }
-if (((LifeP3.ContactAnim2 && (Boo.Lang.Runtime.RuntimeServices.EqualityOperator((PlayerAnimations.AnimationEstado == (int)(0)) , (int)(12))) == false) && (this.PlayAudioOneTime == false))) {
+if (((LifeP3.ContactAnim2 && Player3Animations.AnimationEstado != 12) && (this.PlayAudioOneTime == false))) {
 Player3Animations.AnimationEstado = (int)(12);
 this.PlayAudioOneTime = true;
 this.StartCoroutine_Auto(this.MyAnim());
@@ -105,7 +105,7 @@ if (this.Dead) {
 // TimeExit counts down from 2 once dead. The fade starts below 0 (after 2 s) and the fly-away
 // below -1 (after 3 s).
 this.TimeExit = ((float)(this.TimeExit - UnityEngine.Time.fixedDeltaTime));
-Player2Movement.IsDead = true;
+Player3Movement.IsDead = true;
 OnlineEndGameFA.Player3Dead = true;
 this.LifeBar.transform.gameObject.active = false;
 }

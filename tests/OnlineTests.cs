@@ -11,13 +11,13 @@ public class OnlineTests : IDisposable
 	static readonly string[] Names = { "marina", "bia", "ana", "lia", "rui" };
 
 	/// <summary>The stand-in server with these activated users, each with password segredo1.</summary>
-	static void Users(int count)
+	internal static void Users(int count)
 	{
 		Server.Fresh(Names.Take(count).Select(n => new User { Name = n, Password = "segredo1", Email = n + "@mail.example", Active = 1 }).ToArray());
 	}
 
 	/// <summary>A player logged in with an activated account, in the menu once the server check is done.</summary>
-	static Peer Player(string name)
+	internal static Peer Player(string name)
 	{
 		Peer p = new Peer("BattleBash", ("PlayerUsername", name), ("PlayerName", name), ("PlayerPass", "segredo1"), ("UserSelectedLanguage", 1), ("jknn1kn23n974jfkjkuoi93u8hu", 1));
 		p.Do("wait 4").Sees("text PrincipalMenu/MultiplayerStatus \"Server Status: Online :)\"");
@@ -25,7 +25,7 @@ public class OnlineTests : IDisposable
 		return p;
 	}
 
-	static Peer Host(string name)
+	internal static Peer Host(string name)
 	{
 		Peer host = Player(name);
 		host.Do("press MultiplayerButton", "wait 5").Sees("scene BattleBashMultiPlayer loaded");
@@ -33,7 +33,7 @@ public class OnlineTests : IDisposable
 		return host;
 	}
 
-	static Peer Join(string name)
+	internal static Peer Join(string name)
 	{
 		Peer client = Player(name);
 		client.Do("press MultiplayerButton", "wait 5").Sees("text AguardandoJogadores/AguardandoJogadoresText \"wait for the host to start the game :)\"");

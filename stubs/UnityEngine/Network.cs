@@ -233,7 +233,8 @@ namespace UnityEngine
 		}
 
 		/// <summary>Leaves: OnDisconnectedFromServer here (the server gets it too), and on the other side
-		/// OnPlayerDisconnected (a client left) or OnDisconnectedFromServer (the server left).</summary>
+		/// OnPlayerDisconnected (a client left) or OnDisconnectedFromServer (the server left). The peer keeps its
+		/// player number, so what the others instantiated stays theirs (isMine false).</summary>
 		public static void Disconnect() { Leave(NetworkDisconnection.Disconnected); }
 
 		static void Leave(NetworkDisconnection why)
@@ -254,13 +255,13 @@ namespace UnityEngine
 			listener = null;
 			server = null;
 			clients.Clear(); buffer.Clear(); later.Clear(); waiting.Clear();
-			me = 0;
 		}
 
 		/// <summary>Forgets every connection, prefab and room, as a new start of the game would.</summary>
 		internal static void Reset()
 		{
 			Teardown();
+			me = 0;
 			while (inbox.TryDequeue(out _)) { }
 			prefabs.Clear(); spawned.Clear();
 			maxConnections = 0; incomingPassword = ""; paced = false;
