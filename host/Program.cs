@@ -31,6 +31,7 @@ public static class Program
 		BattleBashScene.Register();
 		LobbyScenes.Register();
 		OlympicRaceScene.Register();
+		SoccerFlagCannonScenes.Register();
 		BattleBashOnlineScene.Register();
 		Engine.LoadScene(args.Length > 0 ? args[0] : LoadingScreenScene.Name);
 		Run(1f);
@@ -84,12 +85,13 @@ public static class Program
 				case "hold":
 				case "release":
 					GameObject pad = words.Length > 1 ? GameObject.Find("TouchButton" + words[1]) : null;
-					FATouchButtonsPractice touch = pad?.GetComponent<FATouchButtonsPractice>();
-					FATouchButtons online = pad?.GetComponent<FATouchButtons>();
-					if (touch == null && online == null) { Say("no touch button " + (words.Length > 1 ? words[1] : "")); break; }
-					if (words[0] != "release") { touch?.OnPointerDown(); online?.OnPointerDown(); }
-					if (words[0] == "touch") { touch?.OnClick(); online?.OnClick(); }
-					if (words[0] != "hold") { touch?.OnPointerUp(); online?.OnPointerUp(); }
+					if (pad == null) { Say("no touch button " + (words.Length > 1 ? words[1] : "")); break; }
+					foreach (MonoBehaviour mb in pad.GetComponents<MonoBehaviour>())
+					{
+						if (words[0] != "release") Engine.Call(mb, "OnPointerDown");
+						if (words[0] == "touch") Engine.Call(mb, "OnClick");
+						if (words[0] != "hold") Engine.Call(mb, "OnPointerUp");
+					}
 					Run(Engine.frameTime);
 					break;
 				case "toggle":
@@ -133,6 +135,11 @@ public static class Program
 
 	static void Say(string what) { Console.WriteLine("[" + Time.unscaledTime.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + "s] " + what); }
 
+	/// <summary>Rounds where a player watches things move: there the printout tells where the spawned objects and the
+	/// camera are, to the nearest half metre.</summary>
+	static readonly string[] Watched = { "SoccerFunnyRound0", "CannonWarRound0", "CaptureTheFlagRound0", "CaptureTheFlagRound1" };
+	static string Half(float v) { return ((float)Math.Round(v * 2) / 2 + 0f).ToString("0.0", System.Globalization.CultureInfo.InvariantCulture); }
+
 	static readonly Func<float>[] lives = { () => LifeP1IA.AtualLife, () => LifeP2IA.AtualLife, () => LifeP3IA.AtualLife, () => LifeP4IA.AtualLife };
 	static readonly Func<float>[] livesOnline = { () => LifeP1.AtualLife, () => LifeP2.AtualLife, () => LifeP3.AtualLife, () => LifeP4.AtualLife };
 
@@ -152,6 +159,8 @@ public static class Program
 			string path = Path(go.transform, index);
 			if (go.name.EndsWith("Panel") && In(go.transform)) now["panel " + path] = "in";
 			Func<float>[] arena = Application.loadedLevelName == BattleBashScene.Name ? lives : Application.loadedLevelName.StartsWith("BattleBashMultiPlayer") || Application.loadedLevelName.StartsWith("FightArenaRound") ? livesOnline : null;
+			if (Watched.Contains(Application.loadedLevelName) && go.transform.parent == null && (go.name.EndsWith("(Clone)") || go.name == "Main Camera"))
+				now[go.name] = "at (" + Half(go.transform.position.x) + ", " + Half(go.transform.position.y) + ", " + Half(go.transform.position.z) + ")";
 			if (go.name.StartsWith("PlayerP") && go.name.EndsWith("(Clone)") && go.transform.parent == null && go.name.Length == 15)
 			{
 				float life = arena != null ? arena[go.name[7] - '1']() : 1;
@@ -167,7 +176,7 @@ public static class Program
 			shown.Remove(gone.Key);
 			string panel = gone.Key.Substring(gone.Key.IndexOf(' ') + 1).Split('/')[0];
 			if (!gone.Key.StartsWith("panel") && panel.EndsWith("Panel") && !now.ContainsKey("panel " + panel)) continue;
-			Say(gone.Key + (gone.Key.StartsWith("panel") ? " out" : gone.Key.StartsWith("button") ? " hidden" : gone.Key.StartsWith("player") ? " left the arena" : " cleared"));
+			Say(gone.Key + (gone.Key.StartsWith("panel") ? " out" : gone.Key.StartsWith("button") ? " hidden" : gone.Key.StartsWith("player") ? " left the arena" : gone.Value.StartsWith("at (") ? " gone" : " cleared"));
 		}
 		foreach (KeyValuePair<string, string> p in now)
 			if (!shown.TryGetValue(p.Key, out string old) || old != p.Value) { shown[p.Key] = p.Value; Say(p.Key + " " + p.Value); }

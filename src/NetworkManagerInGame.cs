@@ -99,7 +99,7 @@ public class NetworkManagerInGame : MonoBehaviour
 			//SERVER
 
 			//ESPERA TODOS OS OUTROS PLAYERS CARREGAREM A CENA
-			if(MiniGameFightArena || MiniGameOlympicRace)
+			if(MiniGameFightArena || MiniGameOlympicRace || MiniGameCaptureTheFlag || MiniGameCannonWar || MiniGameSoccerFunny)
 			{
 				while(PlayersLoadedScene != Network.connections.Length) yield return null;
 				AllPlayersLoaded = true; 

@@ -79,10 +79,9 @@ public class SoccerFunnyP1 : MonoBehaviour {
 				PlayerAnimations.AnimationEstado = 20;
 				TimeKickSoccerBall -= Time.fixedDeltaTime*1;
 			}
-			// && binds first, so the kick also resolves on any step where the timer is -0.5 or
-			// lower. While kicking, the whole window from -0.4 up ends it the first time it is
-			// checked.
-			if(TimeKickSoccerBall <= -0.5f || TimeKickSoccerBall >= -0.4f && KickSoccerBall == true){
+			// The ball is struck when the timer lies in (-0.5, -0.4), a little over 0.4 s after a
+			// kick starting from 0.
+			if(TimeKickSoccerBall > -0.5f && TimeKickSoccerBall < -0.4f && KickSoccerBall == true){
 				KickSoccerBall = false;
 				TimeKickSoccerBall = 0;
 				// The ball only receives velocity if it is within 0.55 units ahead; the others
