@@ -62,7 +62,7 @@ public static class BattleBashOnlineScene
 	/// view observing the transform (so every peer sees the owner move it), hand, throwing hand, ray point,
 	/// shadow, life bar, name tag, jet pack, the body parts (hit colliders, each with its network view and the
 	/// player's HitObjects script) and the mesh that wears the kit (MyKitOnline); the player's scripts wired.</summary>
-	static GameObject Character(int n)
+	internal static GameObject Character(int n)
 	{
 		GameObject p = Node("PlayerP" + n, null, typeof(NetworkView), typeof(Rigidbody), typeof(AudioSource), typeof(Animator));
 		p.GetComponent<NetworkView>().observed = p.transform;
@@ -105,7 +105,7 @@ public static class BattleBashOnlineScene
 	/// (the group is made 2 above the floor's centre), each with its network view, and BallsCheckStatus on the
 	/// group wired to them. Beach balls and dice roll (RollABall); boxes are crates (BoxNetWork): the first
 	/// four break into twelve pieces (BoxTNT, BoxRadioActive, BoxGlass, BoxWood .001-.012), 5-8 are metal.</summary>
-	static GameObject Group(bool crates)
+	internal static GameObject Group(bool crates)
 	{
 		GameObject g = Node("FABallGroup", null, typeof(NetworkView), typeof(BallsCheckStatus));
 		string[] pieces = { "BoxTNT", "BoxRadioActive", "BoxGlass", "BoxWood" };
