@@ -32,6 +32,7 @@ public static class Program
 		LobbyScenes.Register();
 		OlympicRaceScene.Register();
 		SoccerFlagCannonScenes.Register();
+		DangerBridgeScenes.Register();
 		BattleBashOnlineScene.Register();
 		Engine.LoadScene(args.Length > 0 ? args[0] : LoadingScreenScene.Name);
 		Run(1f);

@@ -640,6 +640,7 @@ public class DABCanhaoAction : MonoBehaviour
     /// <summary>
     /// RPC target and local setter. It writes the shared static power.
     /// </summary>
+    [RPC]
     public void OnlineCanhaoPower(float NewCanhaoPower)
     {
         CanhaoPower = NewCanhaoPower;

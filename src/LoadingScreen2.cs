@@ -25,6 +25,8 @@ public class LoadingScreen2 : UnityEngine.MonoBehaviour {
     public LoadingScreen2() => Effect = 2;
     public System.Collections.IEnumerator Start() {
         NinjaAnimation.SetTrigger("DABOnCanhao");
+        // A new series of rounds: each round counts itself in as it loads.
+        OnlineRoundStartDAB.RoundCount = 0;
         if (UnityEngine.Network.isServer) {
             // Range with int arguments excludes the upper bound, so this yields only 1 or 2; 0
             // stays the "not chosen yet" value that keeps the place text hidden.

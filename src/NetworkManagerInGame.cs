@@ -99,7 +99,7 @@ public class NetworkManagerInGame : MonoBehaviour
 			//SERVER
 
 			//ESPERA TODOS OS OUTROS PLAYERS CARREGAREM A CENA
-			if(MiniGameFightArena || MiniGameOlympicRace || MiniGameCaptureTheFlag || MiniGameCannonWar || MiniGameSoccerFunny)
+			if(MiniGameFightArena || MiniGameOlympicRace || MiniGameCaptureTheFlag || MiniGameCannonWar || MiniGameSoccerFunny || MiniGameDangerBridge || MiniGameBomberChallenge)
 			{
 				while(PlayersLoadedScene != Network.connections.Length) yield return null;
 				AllPlayersLoaded = true; 
@@ -517,6 +517,9 @@ public class NetworkManagerInGame : MonoBehaviour
 		}
 
 		
+		// The bridge zones judge once this peer's character is made.
+		if(MiniGameDangerBridge) DABCheckAcrossBridge.InstanciadoPorMim = DABCheckOutBridge.InstanciadoPorMim = true;
+
 		// The waiting panel stays up for three more seconds after the characters spawn.
 		yield return new WaitForSeconds(3);
 		AguardandoJogadoresGO.SetActive(false);
