@@ -133,13 +133,41 @@ public static class BattleBashOnlineScene
 		return g;
 	}
 
-	/// <summary>A point the ball return throws balls back in from: over the stands, above the return's trigger.</summary>
-	static Transform ThrowIn(int i, float yaw)
+	/// <summary>A point the ball return throws balls back in from: over the stands of an arena of half width
+	/// half, above the return's trigger.</summary>
+	static Transform ThrowIn(int i, float yaw, float half)
 	{
 		Transform t = Node("ReturnPoint" + i, null, Vector3.zero).transform;
 		t.eulerAngles = new Vector3(0, yaw, 0);
-		t.position = new Vector3(0, BattleBashScene.Floor + 7, 0) - t.forward * (BattleBashScene.Half - 0.5f);
+		t.position = new Vector3(0, BattleBashScene.Floor + 7, 0) - t.forward * (half - 0.5f);
 		return t;
+	}
+
+	/// <summary>The ball return of an arena of half width half: a trigger named name over it and three
+	/// throw-in points.</summary>
+	internal static ReturnBallsToArena BallReturn(string name, float half)
+	{
+		GameObject area = Node(name, null, new Vector3(0, BattleBashScene.Floor + 2.5f, 0), typeof(NetworkView));
+		BoxCollider inside = area.AddComponent<BoxCollider>();
+		inside.size = new Vector3(2 * half, 5, 2 * half); inside.isTrigger = true;
+		ReturnBallsToArena r = area.AddComponent<ReturnBallsToArena>();
+		r.ReturnPoint1 = ThrowIn(1, 90, half); r.ReturnPoint2 = ThrowIn(2, 210, half); r.ReturnPoint3 = ThrowIn(3, 330, half);
+		return r;
+	}
+
+	/// <summary>The match's controls: the sticks' background (sliding to its side) with both sticks, the run
+	/// button's place, touch buttons 1-4 (FATouchButtons) and the stamina bar.</summary>
+	internal static (GameObject background, GameObject left, GameObject right, GameObject running) Controls(Transform canvas)
+	{
+		GameObject background = Node("LeftJoystickBackGround", canvas);
+		Slides(background, new Vector3(-256.7f, -129.3f, 0), 2);
+		GameObject left = Node("LeftJoystick", background.transform, typeof(Joystick));
+		GameObject right = Node("LeftJoystickRight", background.transform, typeof(Joystick));
+		GameObject running = Node("RunningButton", canvas);
+		Slides(running, new Vector3(257.1901f, -129, 0), 1);
+		for (int i = 1; i <= 4; i++) Node("TouchButton" + i, canvas, typeof(FATouchButtons));
+		Node("Stamina", canvas);
+		return (background, left, right, running);
 	}
 
 	static ButtonsMenuPositionControl Slides(GameObject go, Vector3 at, int side)
@@ -170,11 +198,7 @@ public static class BattleBashOnlineScene
 		c.EventSystemGO = Hidden(Node("EventSystem", null));
 		c.PrincipalMenu = Node("PrincipalMenu", canvas);
 		BattleBashScene.Arena();
-		GameObject area = Node("ReturnBallsToArena", null, new Vector3(0, BattleBashScene.Floor + 2.5f, 0), typeof(NetworkView));
-		BoxCollider inside = area.AddComponent<BoxCollider>();
-		inside.size = new Vector3(2 * BattleBashScene.Half, 5, 2 * BattleBashScene.Half); inside.isTrigger = true;
-		ReturnBallsToArena r = area.AddComponent<ReturnBallsToArena>();
-		r.ReturnPoint1 = ThrowIn(1, 90); r.ReturnPoint2 = ThrowIn(2, 210); r.ReturnPoint3 = ThrowIn(3, 330);
+		BallReturn("ReturnBallsToArena", BattleBashScene.Half);
 
 		Transform waiting = (c.AguardandoJogadoresGO = Node("AguardandoJogadores", canvas)).transform;
 		c.AguardandoJogadoresText = Text("AguardandoJogadoresText", waiting);
@@ -183,13 +207,7 @@ public static class BattleBashOnlineScene
 		c.NumeroDeJogadoresText = Text("NumeroDeJogadoresText", c.NumeroDeJogadoresGO.transform);
 		c.StartGameManuallyGO = Hidden(ButtonNode("StartButton", canvas, c.ServerStartGameManually, "StartGameText"));
 
-		c.LeftJoystickBackGroundGO = Node("LeftJoystickBackGround", canvas);
-		Slides(c.LeftJoystickBackGroundGO, new Vector3(-256.7f, -129.3f, 0), 2);
-		c.LeftJoystickGO = Node("LeftJoystick", c.LeftJoystickBackGroundGO.transform, typeof(Joystick));
-		c.LeftJoystickRightGO = Node("LeftJoystickRight", c.LeftJoystickBackGroundGO.transform, typeof(Joystick));
-		Slides(c.RunningButtonGO = Node("RunningButton", canvas), new Vector3(257.1901f, -129, 0), 1);
-		for (int i = 1; i <= 4; i++) Node("TouchButton" + i, canvas, typeof(FATouchButtons));
-		Node("Stamina", canvas);
+		(c.LeftJoystickBackGroundGO, c.LeftJoystickGO, c.LeftJoystickRightGO, c.RunningButtonGO) = Controls(canvas);
 
 		c.TimeForStartGO = Hidden(Node("TimeForStart", canvas));
 		c.TimeForStartText = Text("TimeForStartText", c.TimeForStartGO.transform);

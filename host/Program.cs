@@ -32,6 +32,7 @@ public static class Program
 		LobbyScenes.Register();
 		OlympicRaceScene.Register();
 		SoccerFlagCannonScenes.Register();
+		FightArenaScenes.Register();
 		DangerBridgeScenes.Register();
 		BattleBashOnlineScene.Register();
 		Engine.LoadScene(args.Length > 0 ? args[0] : LoadingScreenScene.Name);
@@ -138,7 +139,7 @@ public static class Program
 
 	/// <summary>Rounds where a player watches things move: there the printout tells where the spawned objects and the
 	/// camera are, to the nearest half metre.</summary>
-	static readonly string[] Watched = { "SoccerFunnyRound0", "CannonWarRound0", "CaptureTheFlagRound0", "CaptureTheFlagRound1" };
+	static readonly string[] Watched = { "SoccerFunnyRound0", "CannonWarRound0", "CaptureTheFlagRound0", "CaptureTheFlagRound1", "DangerBridgeRound0", "DangerBridgeRound1" };
 	static string Half(float v) { return ((float)Math.Round(v * 2) / 2 + 0f).ToString("0.0", System.Globalization.CultureInfo.InvariantCulture); }
 
 	static readonly Func<float>[] lives = { () => LifeP1IA.AtualLife, () => LifeP2IA.AtualLife, () => LifeP3IA.AtualLife, () => LifeP4IA.AtualLife };

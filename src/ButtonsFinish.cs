@@ -30,8 +30,8 @@ public class ButtonsFinish : MonoBehaviour {
             if (Network.isServer) {
                 // A label is set only when every count is below 3 or some count is exactly 3; a
                 // count above 3 matches neither test and the label is left unchanged.
-                if (OnlineTrofeusFA.Player1Trofeus < 3 && OnlineTrofeusFA.Player2Trofeus < 3 && OnlineTrofeusFA.Player3Trofeus < 3 && OnlineTrofeusFA.Player1Trofeus < 3) ThisText.text = "Proxima Partida";
-                if (OnlineTrofeusFA.Player1Trofeus == 3 || OnlineTrofeusFA.Player2Trofeus == 3 || OnlineTrofeusFA.Player3Trofeus == 3 || OnlineTrofeusFA.Player1Trofeus == 3) {
+                if (OnlineTrofeusFA.Player1Trofeus < 3 && OnlineTrofeusFA.Player2Trofeus < 3 && OnlineTrofeusFA.Player3Trofeus < 3 && OnlineTrofeusFA.Player4Trofeus < 3) ThisText.text = "Proxima Partida";
+                if (OnlineTrofeusFA.Player1Trofeus == 3 || OnlineTrofeusFA.Player2Trofeus == 3 || OnlineTrofeusFA.Player3Trofeus == 3 || OnlineTrofeusFA.Player4Trofeus == 3) {
                     ThisText.text = "Continuar";
                     VoltarAoMenu = true;
                     FAMPVMultiplayerManager.Jogar = false;
@@ -40,8 +40,8 @@ public class ButtonsFinish : MonoBehaviour {
             // Clients show "Aguarde" because only the server starts the next round; at 3 trophies
             // both sides show "Continuar" and head back to the menu.
             if (Network.isClient) {
-                if (OnlineTrofeusFA.Player1Trofeus < 3 && OnlineTrofeusFA.Player2Trofeus < 3 && OnlineTrofeusFA.Player3Trofeus < 3 && OnlineTrofeusFA.Player1Trofeus < 3) ThisText.text = "Aguarde";
-                if (OnlineTrofeusFA.Player1Trofeus == 3 || OnlineTrofeusFA.Player2Trofeus == 3 || OnlineTrofeusFA.Player3Trofeus == 3 || OnlineTrofeusFA.Player1Trofeus == 3) {
+                if (OnlineTrofeusFA.Player1Trofeus < 3 && OnlineTrofeusFA.Player2Trofeus < 3 && OnlineTrofeusFA.Player3Trofeus < 3 && OnlineTrofeusFA.Player4Trofeus < 3) ThisText.text = "Aguarde";
+                if (OnlineTrofeusFA.Player1Trofeus == 3 || OnlineTrofeusFA.Player2Trofeus == 3 || OnlineTrofeusFA.Player3Trofeus == 3 || OnlineTrofeusFA.Player4Trofeus == 3) {
                     ThisText.text = "Continuar";
                     VoltarAoMenu = true;
                     FAMPVMultiplayerManager.Jogar = false;
@@ -65,10 +65,10 @@ public class ButtonsFinish : MonoBehaviour {
             if (CallNextRound) StartCoroutine(ServerCallNextRound());
             // The server pushes its flag to all other peers each step while no one has 3 trophies,
             // so clients follow its decision to load the next round.
-            if (Network.isServer && CallNextRound && OnlineTrofeusFA.Player1Trofeus < 3 && OnlineTrofeusFA.Player2Trofeus < 3 && OnlineTrofeusFA.Player3Trofeus < 3 && OnlineTrofeusFA.Player1Trofeus < 3) NetView.RPC("CheckCallNextRound", RPCMode.Others, CallNextRound);
+            if (Network.isServer && CallNextRound && OnlineTrofeusFA.Player1Trofeus < 3 && OnlineTrofeusFA.Player2Trofeus < 3 && OnlineTrofeusFA.Player3Trofeus < 3 && OnlineTrofeusFA.Player4Trofeus < 3) NetView.RPC("CheckCallNextRound", RPCMode.Others, CallNextRound);
             // On a client this only assigns the flag to itself; a true value arrives from the
             // server through the RPC.
-            if (Network.isClient && !CallNextRound && OnlineTrofeusFA.Player1Trofeus < 3 && OnlineTrofeusFA.Player2Trofeus < 3 && OnlineTrofeusFA.Player3Trofeus < 3 && OnlineTrofeusFA.Player1Trofeus < 3) CheckCallNextRound(CallNextRound);
+            if (Network.isClient && !CallNextRound && OnlineTrofeusFA.Player1Trofeus < 3 && OnlineTrofeusFA.Player2Trofeus < 3 && OnlineTrofeusFA.Player3Trofeus < 3 && OnlineTrofeusFA.Player4Trofeus < 3) CheckCallNextRound(CallNextRound);
         }
     }
 
@@ -78,7 +78,7 @@ public class ButtonsFinish : MonoBehaviour {
                 OnlineEndGameFA.EndGame = false;
                 OnlineRoundStartFA.RoundStartNow = false;
                 // The server starts the next round only while no player has reached 3 trophies.
-                if (OnlineTrofeusFA.Player1Trofeus < 3 && OnlineTrofeusFA.Player2Trofeus < 3 && OnlineTrofeusFA.Player3Trofeus < 3 && OnlineTrofeusFA.Player1Trofeus < 3) CallNextRound = true;
+                if (OnlineTrofeusFA.Player1Trofeus < 3 && OnlineTrofeusFA.Player2Trofeus < 3 && OnlineTrofeusFA.Player3Trofeus < 3 && OnlineTrofeusFA.Player4Trofeus < 3) CallNextRound = true;
             }
             // This is the offline or abandoned-server case: it ends the match and goes back to the
             // menu.

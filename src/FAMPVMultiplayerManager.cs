@@ -1052,6 +1052,8 @@ public class FAMPVMultiplayerManager : MonoBehaviour
                 MyClientNumber = 4;
             }
         }
+        // The rounds' players read the number from PlayerPrefs, counted from 0 as the quick match saves it.
+        PlayerPrefs.SetString("MyClientNumber", (MyClientNumber - 1).ToString());
     }
 
     [RPC]
