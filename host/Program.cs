@@ -33,6 +33,7 @@ public static class Program
 		OlympicRaceScene.Register();
 		SoccerFlagCannonScenes.Register();
 		FightArenaScenes.Register();
+		BomberChallengeScene.Register();
 		DangerBridgeScenes.Register();
 		BattleBashOnlineScene.Register();
 		Engine.LoadScene(args.Length > 0 ? args[0] : LoadingScreenScene.Name);
@@ -139,11 +140,12 @@ public static class Program
 
 	/// <summary>Rounds where a player watches things move: there the printout tells where the spawned objects and the
 	/// camera are, to the nearest half metre.</summary>
-	static readonly string[] Watched = { "SoccerFunnyRound0", "CannonWarRound0", "CaptureTheFlagRound0", "CaptureTheFlagRound1", "DangerBridgeRound0", "DangerBridgeRound1" };
+	static readonly string[] Watched = { "SoccerFunnyRound0", "CannonWarRound0", "CaptureTheFlagRound0", "CaptureTheFlagRound1", "DangerBridgeRound0", "DangerBridgeRound1", "BomberChallengeRound0" };
 	static string Half(float v) { return ((float)Math.Round(v * 2) / 2 + 0f).ToString("0.0", System.Globalization.CultureInfo.InvariantCulture); }
 
 	static readonly Func<float>[] lives = { () => LifeP1IA.AtualLife, () => LifeP2IA.AtualLife, () => LifeP3IA.AtualLife, () => LifeP4IA.AtualLife };
 	static readonly Func<float>[] livesOnline = { () => LifeP1.AtualLife, () => LifeP2.AtualLife, () => LifeP3.AtualLife, () => LifeP4.AtualLife };
+	static readonly Func<float>[] livesBomber = { () => BomberChallengeP1.Life, () => BomberChallengeP2.Life, () => BomberChallengeP3.Life, () => BomberChallengeP4.Life };
 
 	/// <summary>Prints what changed on screen: texts and fields, panels sliding or growing in or out, buttons shown
 	/// or hidden, each player's character (in the arenas its life and death) and its leaving.</summary>
@@ -160,9 +162,9 @@ public static class Program
 			if (!go.activeInHierarchy) continue;
 			string path = Path(go.transform, index);
 			if (go.name.EndsWith("Panel") && In(go.transform)) now["panel " + path] = "in";
-			Func<float>[] arena = Application.loadedLevelName == BattleBashScene.Name ? lives : Application.loadedLevelName.StartsWith("BattleBashMultiPlayer") || Application.loadedLevelName.StartsWith("FightArenaRound") ? livesOnline : null;
+			Func<float>[] arena = Application.loadedLevelName == BattleBashScene.Name ? lives : Application.loadedLevelName.StartsWith("BattleBashMultiPlayer") || Application.loadedLevelName.StartsWith("FightArenaRound") ? livesOnline : Application.loadedLevelName == "BomberChallengeRound0" ? livesBomber : null;
 			if (Watched.Contains(Application.loadedLevelName) && go.transform.parent == null && (go.name.EndsWith("(Clone)") || go.name == "Main Camera"))
-				now[go.name] = "at (" + Half(go.transform.position.x) + ", " + Half(go.transform.position.y) + ", " + Half(go.transform.position.z) + ")";
+				now[path] = "at (" + Half(go.transform.position.x) + ", " + Half(go.transform.position.y) + ", " + Half(go.transform.position.z) + ")";
 			if (go.name.StartsWith("PlayerP") && go.name.EndsWith("(Clone)") && go.transform.parent == null && go.name.Length == 15)
 			{
 				float life = arena != null ? arena[go.name[7] - '1']() : 1;

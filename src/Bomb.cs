@@ -54,6 +54,9 @@ public class Bomb : MonoBehaviour
 		// Detached so the blast arms are not carried or rotated by the bomb while it rolls;
 		// FixedUpdate keeps them on the bomb's position.
 		ExplosionRange.transform.parent = null;
+		// The other peers' copies hold where they were made until the owner's first update comes.
+		atualPosition = transform.position;
+		atualRotation = transform.rotation;
 		// Fuse between 3 and 3.9 seconds, counted only on the owner.
 		TimeExplosion = Random.Range(3f, 3.9f);
 

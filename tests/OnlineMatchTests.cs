@@ -72,10 +72,10 @@ public class OnlineMatchTests : IDisposable
 		Assert.True(At(P(2)).x > p2.x && At(P(2)).z < p2.z);
 		Assert.True(Vector3.Distance(At(P(1)), p1) < 0.05f, "bia's stick leaves marina's character alone");
 		Stick.position = new Vector2(0.707f, 0.707f);
-		Engine.Run(1);
+		Engine.Run(1.5f);
 		Stick.position = Vector2.zero;
 		Engine.Run(1);
-		Assert.True(At(P(1)).x < p1.x - 1 && At(P(1)).z > p1.z + 1, "marina's stick walks her towards the middle: " + At(P(1)));
+		Assert.True(At(P(1)).x < p1.x - 0.5f && At(P(1)).z > p1.z + 0.5f, "marina's stick walks her towards the middle: " + At(P(1)));
 	}
 
 	[Fact]

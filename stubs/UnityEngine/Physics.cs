@@ -59,7 +59,11 @@ namespace UnityEngine
 			get
 			{
 				Vector3 s = Vector3.Scale(transform.lossyScale, LocalSize);
-				return new Bounds(transform.TransformPoint(LocalCenter), new Vector3(Math.Abs(s.x), Math.Abs(s.y), Math.Abs(s.z)));
+				if (!(this is BoxCollider)) return new Bounds(transform.TransformPoint(LocalCenter), new Vector3(Math.Abs(s.x), Math.Abs(s.y), Math.Abs(s.z)));
+				// a turned box: the world box that holds it
+				Quaternion q = transform.rotation;
+				Vector3 a = q * new Vector3(s.x, 0, 0), b = q * new Vector3(0, s.y, 0), c = q * new Vector3(0, 0, s.z);
+				return new Bounds(transform.TransformPoint(LocalCenter), new Vector3(Math.Abs(a.x) + Math.Abs(b.x) + Math.Abs(c.x), Math.Abs(a.y) + Math.Abs(b.y) + Math.Abs(c.y), Math.Abs(a.z) + Math.Abs(b.z) + Math.Abs(c.z)));
 			}
 		}
 	}
