@@ -22,6 +22,7 @@ public static class Game
 		LoadingScreenAndMyName.enterWithoutCadastro = false;
 		PlayerMovementIA.GoMoveIA = false;
 		LifeP1IA.Respaw = LifeP1IA.ContactAnim1 = LifeP1IA.ContactAnim2 = false;
+		LifeP1.Respaw = LifeP1.ContactAnim1 = LifeP1.ContactAnim2 = false;
 	}
 
 	public static void Open(string scene, Action build)
