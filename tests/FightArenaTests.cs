@@ -67,6 +67,20 @@ public class FightArenaTests : IDisposable
 		}
 	}
 
+	[Fact]
+	public void NextRound_TheClockRunsOut_TheHostsProximaPartidaReloadsTheRoundForBoth_TheClientWaits()
+	{
+		var (ana, bruno) = Round();
+		using (ana) using (bruno)
+		{
+			ana.Sees("FAUI/Gooo \"Go!\"", 35);
+			ana.Sees("ProximaPartidaText \"Proxima Partida\"", 135);
+			bruno.Sees("ProximaPartidaText \"Aguarde\"", 5);
+			ana.Do("press ProximaPartidaText");
+			foreach (Peer p in new[] { ana, bruno }) p.Sees("scene FightArenaRound0 loaded", 10, times: 2);
+		}
+	}
+
 	// ---- the rules, on the scene built here, in this process (each character then is this peer's) ----
 
 	/// <summary>Round index's scene with player me's view; ana, bruno, carla, davi in slots 1-4 with these trophies.

@@ -66,7 +66,7 @@ public class OnlineTests : IDisposable
 		Users(5);
 		using Peer host = Host("marina"), bia = Join("bia"), ana = Join("ana"), lia = Join("lia");
 		host.Sees("text NumeroDeJogadores/NumeroDeJogadoresText \"Connected players: 3\"");
-		host.Sees("text AguardandoJogadores/AguardandoJogadoresText \"Players Ready...\"");
+		host.Sees("text AguardandoJogadores/AguardandoJogadoresText \"Players Ready...\"", times: 3);
 		using Peer rui = Player("rui");
 		rui.Do("press MultiplayerButton", "wait 5").Sees("text PrincipalMenu/MultiplayerStatus \"Creating a game...\"");
 		host.Do("press StartButton");
@@ -81,7 +81,8 @@ public class OnlineTests : IDisposable
 		Users(3);
 		using Peer host = Host("marina"), bia = Join("bia");
 		Peer ana = Join("ana");
-		host.Sees("text AguardandoJogadores/AguardandoJogadoresText \"Players Ready...\"");
+		host.Sees("text NumeroDeJogadores/NumeroDeJogadoresText \"Connected players: 2\"");
+		host.Sees("text AguardandoJogadores/AguardandoJogadoresText \"Players Ready...\"", times: 2);
 		host.Do("press StartButton");
 		bia.Sees("player PlayerP3 life 100");
 		ana.Dispose();

@@ -59,6 +59,7 @@ public sealed class Peer : IDisposable
 		Stopwatch clock = Stopwatch.StartNew();
 		while (Seen.Split(what).Length <= times)
 		{
+			if (process.HasExited) process.WaitForExit();
 			Assert.True(clock.Elapsed.TotalSeconds < seconds && !process.HasExited, "never saw: " + what + "\n" + Seen);
 			System.Threading.Thread.Sleep(50);
 		}
