@@ -40,7 +40,7 @@ public class OlympicRaceTests : IDisposable
 		using (ana) using (bruno)
 		{
 			ana.Do("wait 3").Do(Taps(5));
-			foreach (Peer p in new[] { ana, bruno })
+			foreach (var (p, mine, other) in new[] { (ana, "P1", "P2"), (bruno, "P2", "P1") })
 			{
 				p.Sees("OLYUI/Three \"3\"", 20);
 				p.Sees("OLYUI/Two \"2\"");
@@ -48,8 +48,9 @@ public class OlympicRaceTests : IDisposable
 				p.Sees("OLYUI/Gooo \"GO!\"");
 				p.Sees("P1Speed \"Vel: 5.8 KM/h\"");
 				p.Sees("P2Speed \"Vel: 5.8 KM/h\"");
-				p.Sees("P1Time \"P1: 0.500\"");
-				p.Sees("P2Time \"P2: 0.500\"");
+				p.Sees(mine + "Time \"" + mine + ": 0.500\"");
+				// The other runner's time comes from its peer, at times two steps in one frame: it shows within the same tenth.
+				p.Sees(other + "Time \"" + other + ": 0.5");
 			}
 			string before = ana.Seen.Substring(0, ana.Seen.IndexOf("Gooo \"GO!\""));
 			Assert.DoesNotContain("Vel: 5.8", before);
