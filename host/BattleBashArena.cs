@@ -39,7 +39,7 @@ public static partial class BattleBashScene
 		return go;
 	}
 
-	static BoxCollider Box(GameObject go, Vector3 center, Vector3 size, bool trigger = false)
+	public static BoxCollider Box(GameObject go, Vector3 center, Vector3 size, bool trigger = false)
 	{
 		BoxCollider b = go.AddComponent<BoxCollider>();
 		b.center = center; b.size = size; b.isTrigger = trigger;

@@ -10,6 +10,7 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using static LoadingScreenScene;
+using static BattleBashScene;
 
 public static class BattleBashOnlineScene
 {
@@ -26,7 +27,8 @@ public static class BattleBashOnlineScene
 		Prefab("FABoxGroup", () => Group(true));
 	}
 
-	static void Prefab(string key, Func<GameObject> build) { Engine.RegisterPrefab(key, () => Template(key, build)); }
+	/// <summary>Registers the prefab under its key, made from its template the first time it is asked for.</summary>
+	public static void Prefab(string key, Func<GameObject> build) { Engine.RegisterPrefab(key, () => Template(key, build)); }
 
 	/// <summary>A prefab as its asset holds it: made once, kept out of every scene (under an inactive root that
 	/// outlives scene loads), and copied by Network.Instantiate.</summary>
@@ -44,9 +46,20 @@ public static class BattleBashOnlineScene
 		return t;
 	}
 
-	static GameObject Node(string name, Transform parent, params Type[] components) { return LoadingScreenScene.Node(name, parent, components); }
-	static Text Text(string name, Transform parent) { return Node(name, parent, typeof(Text)).GetComponent<Text>(); }
-	static GameObject Hidden(GameObject go) { go.SetActive(false); return go; }
+	/// <summary>An online round's lead-in on "RoundStart" (OnlineRoundStartOLY, BOC or DAB), with its 3, 2, 1 and
+	/// Go under ui, hidden until their second.</summary>
+	public static T RoundStart<T>(Transform ui, NetworkManagerInGame manager, GameObject cam) where T : OnlineRoundStart<T>
+	{
+		T start = Node("RoundStart", null, typeof(NetworkView)).AddComponent<T>();
+		start.NetworkManagerInGame = manager;
+		start.CameraAudioSource = cam.GetComponent<AudioSource>();
+		start.ThreeSound = new AudioClip { name = "ThreeSound" };
+		start.Three = Hidden(Text("Three", ui, "3").gameObject);
+		start.Two = Hidden(Text("Two", ui, "2").gameObject);
+		start.One = Hidden(Text("One", ui, "1").gameObject);
+		start.Gooo = Hidden(Text("Gooo", ui, "GO!").gameObject);
+		return start;
+	}
 
 	static readonly Type[][] Scripts =
 	{
@@ -55,8 +68,6 @@ public static class BattleBashOnlineScene
 		new[] { typeof(Player3Movement), typeof(StaminaP3), typeof(Player3Animations), typeof(TakeObjectP3), typeof(LifeP3), typeof(HitObjectsP3) },
 		new[] { typeof(Player4Movement), typeof(StaminaP4), typeof(Player4Animations), typeof(TakeObjectP4), typeof(LifeP4), typeof(HitObjectsP4) },
 	};
-
-	static GameObject Node(string name, Transform parent, Vector3 at, params Type[] components) { return BattleBashScene.Node(name, parent, at, components); }
 
 	/// <summary>Player n's character as its prefab holds it: body collider, rigidbody and animator, its network
 	/// view observing the transform (so every peer sees the owner move it), hand, throwing hand, ray point,

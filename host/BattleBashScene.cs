@@ -17,7 +17,12 @@ public static partial class BattleBashScene
 	public static void Register() { Engine.RegisterScene(Name, Build); }
 
 	static GameObject Node(string name, Transform parent, params Type[] components) { return LoadingScreenScene.Node(name, parent, components); }
-	static Text Text(string name, Transform parent) { return Node(name, parent, typeof(Text)).GetComponent<Text>(); }
+	public static Text Text(string name, Transform parent, string text = "")
+	{
+		Text t = Node(name, parent, typeof(Text)).GetComponent<Text>();
+		t.text = text;
+		return t;
+	}
 	static GameObject Button(string name, Transform parent, params Action[] onClick)
 	{
 		GameObject go = ButtonNode(name, parent, onClick[0]);
@@ -32,7 +37,7 @@ public static partial class BattleBashScene
 		if (change != null) t.onValueChanged.AddListener(v => change());
 		return t;
 	}
-	static GameObject Hidden(GameObject go) { go.SetActive(false); return go; }
+	public static GameObject Hidden(GameObject go) { go.SetActive(false); return go; }
 	static ButtonsMenuPositionControl Slides(GameObject go, Vector3 at, bool gameplay, int side)
 	{
 		go.transform.localPosition = at;

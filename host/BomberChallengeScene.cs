@@ -13,6 +13,8 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
+using static BattleBashScene;
+using static BattleBashOnlineScene;
 
 public static class BomberChallengeScene
 {
@@ -33,23 +35,7 @@ public static class BomberChallengeScene
 
 	const string BombKey = "BomberChallenge/Bomb";
 	static string Key(int n) { return "BomberChallenge/PlayerP" + n; }
-	static void Prefab(string key, Func<GameObject> build) { Engine.RegisterPrefab(key, () => Template(key, build)); }
-	static GameObject Template(string key, Func<GameObject> build) { return BattleBashOnlineScene.Template(key, build); }
 
-	static GameObject Node(string name, Transform parent, Vector3 at, params Type[] components) { return BattleBashScene.Node(name, parent, at, components); }
-	static GameObject Hidden(GameObject go) { go.SetActive(false); return go; }
-	static Text Text(string name, Transform parent, string text = "")
-	{
-		Text t = LoadingScreenScene.Node(name, parent, typeof(Text)).GetComponent<Text>();
-		t.text = text;
-		return t;
-	}
-	static BoxCollider Box(GameObject go, Vector3 center, Vector3 size, bool trigger = false)
-	{
-		BoxCollider b = go.AddComponent<BoxCollider>();
-		b.center = center; b.size = size; b.isTrigger = trigger;
-		return b;
-	}
 
 	static readonly Type[] Scripts = { typeof(BomberChallengeP1), typeof(BomberChallengeP2), typeof(BomberChallengeP3), typeof(BomberChallengeP4) };
 	static readonly Type[] Hits = { typeof(HitObjectsP1), typeof(HitObjectsP2), typeof(HitObjectsP3), typeof(HitObjectsP4) };
@@ -152,10 +138,6 @@ public static class BomberChallengeScene
 			GameObject button = LoadingScreenScene.Node("TouchButton" + i, ui, typeof(Button), typeof(BOCTouchButtons));
 			button.GetComponent<Button>().onClick.AddListener(button.GetComponent<BOCTouchButtons>().OnClick);
 		}
-		GameObject three = Hidden(Text("Three", ui, "3").gameObject);
-		GameObject two = Hidden(Text("Two", ui, "2").gameObject);
-		GameObject one = Hidden(Text("One", ui, "1").gameObject);
-		GameObject go = Hidden(Text("Gooo", ui, "GO!").gameObject);
 		GameObject waiting = Hidden(Text("AguardandoJogadores", ui, "Aguardando jogadores...").gameObject);
 		GameObject lost = Hidden(Text("ConexaoPerdida", canvas, "Conexao perdida.").gameObject);
 
@@ -173,11 +155,7 @@ public static class BomberChallengeScene
 		manager.ConexaoPerdida = lost;
 
 		// The start's lead-in.
-		OnlineRoundStartBOC start = LoadingScreenScene.Node("RoundStart", null, typeof(NetworkView)).AddComponent<OnlineRoundStartBOC>();
-		start.NetworkManagerInGame = manager;
-		start.CameraAudioSource = cam.GetComponent<AudioSource>();
-		start.ThreeSound = new AudioClip { name = "ThreeSound" };
-		start.Three = three; start.Two = two; start.One = one; start.Gooo = go;
+		RoundStart<OnlineRoundStartBOC>(ui, manager, cam);
 
 		// The round's end.
 		OnlineEndGameBOC endGame = LoadingScreenScene.Node("EndGame", null).AddComponent<OnlineEndGameBOC>();

@@ -12,6 +12,8 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
+using static BattleBashScene;
+using static BattleBashOnlineScene;
 
 public static class DangerBridgeScenes
 {
@@ -31,23 +33,7 @@ public static class DangerBridgeScenes
 		foreach (string ball in Balls) { string b = ball; Prefab("DangerBridge/" + b, () => Ball(b)); }
 	}
 
-	static void Prefab(string key, Func<GameObject> build) { Engine.RegisterPrefab(key, () => Template(key, build)); }
-	static GameObject Template(string key, Func<GameObject> build) { return BattleBashOnlineScene.Template(key, build); }
 
-	static GameObject Node(string name, Transform parent, Vector3 at, params Type[] components) { return BattleBashScene.Node(name, parent, at, components); }
-	static GameObject Hidden(GameObject go) { go.SetActive(false); return go; }
-	static Text Text(string name, Transform parent, string text = "")
-	{
-		Text t = LoadingScreenScene.Node(name, parent, typeof(Text)).GetComponent<Text>();
-		t.text = text;
-		return t;
-	}
-	static BoxCollider Box(GameObject go, Vector3 center, Vector3 size, bool trigger = false)
-	{
-		BoxCollider b = go.AddComponent<BoxCollider>();
-		b.center = center; b.size = size; b.isTrigger = trigger;
-		return b;
-	}
 
 	/// <summary>Scene DangerBridgeRound0 or 1 as its scene file holds it.</summary>
 	public static void Build()
@@ -77,10 +63,6 @@ public static class DangerBridgeScenes
 		fire.GetComponent<Button>().onClick.AddListener(fire.GetComponent<DABButtons>().OnClick);
 		LoadingScreenScene.Node("PowerCanhaoBar", ui, typeof(Image));
 		LoadingScreenScene.Node("ReloadingBar", ui, typeof(Image));
-		GameObject three = Hidden(Text("Three", ui, "3").gameObject);
-		GameObject two = Hidden(Text("Two", ui, "2").gameObject);
-		GameObject one = Hidden(Text("One", ui, "1").gameObject);
-		GameObject go = Hidden(Text("Gooo", ui, "GO!").gameObject);
 		GameObject waiting = Hidden(Text("AguardandoJogadores", ui, "Aguardando jogadores...").gameObject);
 		GameObject lost = Hidden(Text("ConexaoPerdida", canvas, "Conexao perdida.").gameObject);
 		Text win1 = Text("Player1WinText", canvas), win2 = Text("Player2WinText", canvas);
@@ -95,11 +77,7 @@ public static class DangerBridgeScenes
 		m.AguardandoJogadoresGO = waiting;
 		m.ConexaoPerdida = lost;
 
-		OnlineRoundStartDAB start = LoadingScreenScene.Node("RoundStart", null, typeof(NetworkView)).AddComponent<OnlineRoundStartDAB>();
-		start.NetworkManagerInGame = m;
-		start.CameraAudioSource = cam.GetComponent<AudioSource>();
-		start.ThreeSound = new AudioClip { name = "ThreeSound" };
-		start.Three = three; start.Two = two; start.One = one; start.Gooo = go;
+		RoundStart<OnlineRoundStartDAB>(ui, m, cam);
 
 		OnlineEndGameDAB end = LoadingScreenScene.Node("EndGame", null, typeof(NetworkView)).AddComponent<OnlineEndGameDAB>();
 		end.Player1WinTextGO = win1;

@@ -13,6 +13,8 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
+using static BattleBashScene;
+using static BattleBashOnlineScene;
 
 public static class FightArenaScenes
 {
@@ -30,23 +32,9 @@ public static class FightArenaScenes
 		Prefab("FightArena/FABoxGroup", () => BattleBashOnlineScene.Group(true));
 	}
 
-	static void Prefab(string key, Func<GameObject> build) { Engine.RegisterPrefab(key, () => Template(key, build)); }
-	static GameObject Template(string key, Func<GameObject> build) { return BattleBashOnlineScene.Template(key, build); }
 
 	static GameObject Node(string name, Transform parent, params Type[] components) { return LoadingScreenScene.Node(name, parent, components); }
-	static GameObject Hidden(GameObject go) { go.SetActive(false); return go; }
-	static Text Text(string name, Transform parent, string text = "")
-	{
-		Text t = Node(name, parent, typeof(Text)).GetComponent<Text>();
-		t.text = text;
-		return t;
-	}
 
-	static void Box(GameObject go, Vector3 center, Vector3 size)
-	{
-		BoxCollider b = go.AddComponent<BoxCollider>();
-		b.center = center; b.size = size;
-	}
 
 	/// <summary>The floor and the walls of a square arena of half width half, as one collider object.</summary>
 	static void Arena(float half)

@@ -7,6 +7,7 @@ using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using static LoadingScreenScene;
+using static BattleBashScene;
 
 public static class LobbyScenes
 {
@@ -28,13 +29,6 @@ public static class LobbyScenes
 		Engine.RegisterScene("MultiPlayerCreateRoom", Prototype);
 	}
 
-	static Text Text(string name, Transform parent, string text = "")
-	{
-		Text t = Node(name, parent, typeof(Text)).GetComponent<Text>();
-		t.text = text;
-		return t;
-	}
-	static GameObject Hidden(GameObject go) { go.SetActive(false); return go; }
 	static GameObject Camera() { GameObject cam = Node("Main Camera", null, typeof(Camera), typeof(AudioSource)); cam.tag = "MainCamera"; return cam; }
 	static Transform Canvas() { return Node("Canvas", null, typeof(RectTransform), typeof(Canvas)).transform; }
 	static Action Show(GameObject[] show, GameObject[] hide) { return () => { foreach (GameObject go in hide) go.SetActive(false); foreach (GameObject go in show) go.SetActive(true); }; }

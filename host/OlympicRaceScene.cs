@@ -12,6 +12,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using static LoadingScreenScene;
+using static BattleBashScene;
+using static BattleBashOnlineScene;
 
 public static class OlympicRaceScene
 {
@@ -32,14 +34,6 @@ public static class OlympicRaceScene
 
 	static GameObject Runner(int n) { return BattleBashOnlineScene.Template(Key(n), () => BuildRunner(n)); }
 
-	static GameObject Node(string name, Transform parent, Vector3 at, params Type[] components) { return BattleBashScene.Node(name, parent, at, components); }
-	static GameObject Hidden(GameObject go) { go.SetActive(false); return go; }
-	static Text Text(string name, Transform parent, string text = "")
-	{
-		Text t = LoadingScreenScene.Node(name, parent, typeof(Text)).GetComponent<Text>();
-		t.text = text;
-		return t;
-	}
 
 	static readonly Type[] Scripts = { typeof(OlympicRaceP1), typeof(OlympicRaceP2), typeof(OlympicRaceP3), typeof(OlympicRaceP4) };
 
@@ -99,10 +93,6 @@ public static class OlympicRaceScene
 		GameObject run = ButtonNode("TouchButton1", ui.transform, () => { });
 		OLYButtons runButton = run.AddComponent<OLYButtons>();
 		run.GetComponent<Button>().onClick.AddListener(runButton.OnClick);
-		GameObject three = Hidden(Text("Three", ui.transform, "3").gameObject);
-		GameObject two = Hidden(Text("Two", ui.transform, "2").gameObject);
-		GameObject one = Hidden(Text("One", ui.transform, "1").gameObject);
-		GameObject go = Hidden(Text("Gooo", ui.transform, "GO!").gameObject);
 		GameObject waiting = Hidden(Text("AguardandoJogadores", ui.transform, "Aguardando jogadores...").gameObject);
 		GameObject lost = Hidden(Text("ConexaoPerdida", canvas, "Conexao perdida.").gameObject);
 
@@ -146,11 +136,7 @@ public static class OlympicRaceScene
 		manager.ConexaoPerdida = lost;
 
 		// The start's lead-in.
-		OnlineRoundStartOLY start = LoadingScreenScene.Node("RoundStart", null, typeof(NetworkView)).AddComponent<OnlineRoundStartOLY>();
-		start.NetworkManagerInGame = manager;
-		start.CameraAudioSource = cam.GetComponent<AudioSource>();
-		start.ThreeSound = new AudioClip { name = "ThreeSound" };
-		start.Three = three; start.Two = two; start.One = one; start.Gooo = go;
+		RoundStart<OnlineRoundStartOLY>(ui.transform, manager, cam);
 
 		// The race's end and the trophies (turned on by the end).
 		GameObject endGO = LoadingScreenScene.Node("EndGame", null, typeof(NetworkView));

@@ -19,6 +19,8 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
+using static BattleBashScene;
+using static BattleBashOnlineScene;
 
 public static class SoccerFlagCannonScenes
 {
@@ -51,24 +53,7 @@ public static class SoccerFlagCannonScenes
 		Prefab("CannonWar/CAWCanhaoGOP2", () => Cannon(2));
 	}
 
-	static void Prefab(string key, Func<GameObject> build) { Engine.RegisterPrefab(key, () => Template(key, build)); }
-	static GameObject Template(string key, Func<GameObject> build) { return BattleBashOnlineScene.Template(key, build); }
 
-	static GameObject Node(string name, Transform parent, Vector3 at, params Type[] components) { return BattleBashScene.Node(name, parent, at, components); }
-	static GameObject Hidden(GameObject go) { go.SetActive(false); return go; }
-	static Text Text(string name, Transform parent, string text)
-	{
-		Text t = LoadingScreenScene.Node(name, parent, typeof(Text)).GetComponent<Text>();
-		t.text = text;
-		return t;
-	}
-
-	static BoxCollider Box(GameObject go, Vector3 center, Vector3 size, bool trigger = false)
-	{
-		BoxCollider b = go.AddComponent<BoxCollider>();
-		b.center = center; b.size = size; b.isTrigger = trigger;
-		return b;
-	}
 
 	/// <summary>A floor of half sizes x, z with walls around it, as one collider object.</summary>
 	static GameObject Ground(string name, float x, float z)
