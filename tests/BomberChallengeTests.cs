@@ -16,11 +16,7 @@ public class BomberChallengeTests : IDisposable
 	{
 		Peer ana = LobbyTests.Host("ana", "Bombas", Enumerable.Repeat("press SetaDireitaMiniGames", 5).ToArray());
 		ana.Sees("NameOfMiniGameText \"Bomber Challenge\"");
-		Peer bruno = LobbyTests.Join(LobbyTests.Player("bruno"));
-		bruno.Sees("NameP2Text \"bruno\"");
-		bruno.Do("press JogarButton");
-		ana.Sees("JogarButtonText \"Jogar\"");
-		ana.Do("press JogarButton");
+		Peer bruno = LobbyTests.JoinReadyAndStart(ana);
 		foreach (Peer p in new[] { ana, bruno })
 		{
 			p.Sees("scene LoadingScreen6 loaded");

@@ -22,11 +22,7 @@ public class DangerBridgeTests : IDisposable
 	{
 		using Peer ana = LobbyTests.Host("ana", "Ponte", "press SetaDireitaMiniGames");
 		ana.Sees("NameOfMiniGameText \"Danger Bridge\"");
-		using Peer bruno = LobbyTests.Join(LobbyTests.Player("bruno"));
-		bruno.Sees("NameP2Text \"bruno\"");
-		bruno.Do("press JogarButton");
-		ana.Sees("JogarButtonText \"Jogar\"");
-		ana.Do("press JogarButton");
+		using Peer bruno = LobbyTests.JoinReadyAndStart(ana);
 		foreach (Peer p in new[] { ana, bruno })
 		{
 			p.Sees("scene LoadingScreen2 loaded");

@@ -15,11 +15,7 @@ public class FightArenaTests : IDisposable
 	static (Peer, Peer) Round()
 	{
 		Peer ana = LobbyTests.Host("ana", "Luta");
-		Peer bruno = LobbyTests.Join(LobbyTests.Player("bruno"));
-		bruno.Sees("NameP2Text \"bruno\"");
-		bruno.Do("press JogarButton");
-		ana.Sees("JogarButtonText \"Jogar\"");
-		ana.Do("press JogarButton");
+		Peer bruno = LobbyTests.JoinReadyAndStart(ana);
 		foreach (Peer p in new[] { ana, bruno }) p.Sees("scene FightArenaRound0 loaded", 30);
 		return (ana, bruno);
 	}

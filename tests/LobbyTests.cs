@@ -26,6 +26,17 @@ public class LobbyTests
 	/// <summary>Refreshes the room list and picks the first room.</summary>
 	internal static Peer Join(Peer p) { return p.Do("press BuscarButton", "press AtualizarButton", "wait 1", "press RoomName(Clone)", "wait 1"); }
 
+	/// <summary>bruno joins the host's room and gets ready; the host starts its mini-game.</summary>
+	internal static Peer JoinReadyAndStart(Peer host)
+	{
+		Peer bruno = Join(Player("bruno"));
+		bruno.Sees("NameP2Text \"bruno\"");
+		bruno.Do("press JogarButton");
+		host.Sees("JogarButtonText \"Jogar\"");
+		host.Do("press JogarButton");
+		return bruno;
+	}
+
 	[Fact]
 	public void CreateRoom_RegistersItWithTheMiniGamesCodeAndShowsTheHostInSlot1()
 	{

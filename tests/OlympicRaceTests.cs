@@ -13,11 +13,7 @@ public class OlympicRaceTests : IDisposable
 	static (Peer, Peer) Race()
 	{
 		Peer ana = LobbyTests.Host("ana", "Corrida", "press SetaDireitaMiniGames", "press SetaDireitaMiniGames");
-		Peer bruno = LobbyTests.Join(LobbyTests.Player("bruno"));
-		bruno.Sees("NameP2Text \"bruno\"");
-		bruno.Do("press JogarButton");
-		ana.Sees("JogarButtonText \"Jogar\"");
-		ana.Do("press JogarButton");
+		Peer bruno = LobbyTests.JoinReadyAndStart(ana);
 		foreach (Peer p in new[] { ana, bruno }) p.Sees("scene OlympicRaceRound0 loaded", 30);
 		return (ana, bruno);
 	}

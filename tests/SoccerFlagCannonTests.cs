@@ -17,11 +17,7 @@ public class SoccerFlagCannonTests : IDisposable
 	static (Peer, Peer) Round(string loading, string round, params string[] arrows)
 	{
 		Peer ana = LobbyTests.Host("ana", "Sala", arrows);
-		Peer bruno = LobbyTests.Join(LobbyTests.Player("bruno"));
-		bruno.Sees("NameP2Text \"bruno\"");
-		bruno.Do("press JogarButton");
-		ana.Sees("JogarButtonText \"Jogar\"");
-		ana.Do("press JogarButton");
+		Peer bruno = LobbyTests.JoinReadyAndStart(ana);
 		foreach (Peer p in new[] { ana, bruno })
 		{
 			p.Sees("scene " + loading + " loaded");
