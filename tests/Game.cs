@@ -1,6 +1,8 @@
 // Test helpers: a fresh start of the game on the engine stand-in, and the player's hands.
 using System;
 using System.IO;
+using System.Runtime.CompilerServices;
+using System.Text;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -59,4 +61,17 @@ public static class Game
 		finally { Console.SetIn(inBefore); Console.SetOut(outBefore); }
 		return output.ToString();
 	}
+}
+
+/// <summary>Fails the test whose scenario made a script throw: the engine stand-in prints each such exception as a line
+/// on standard error.</summary>
+sealed class ScriptFaults : TextWriter
+{
+	readonly TextWriter to = Console.Error;
+	public override Encoding Encoding { get { return to.Encoding; } }
+	public override void Write(char c) { to.Write(c); }
+	public override void WriteLine(string line) { Assert.False(Peer.IsFault(line), "a script threw: " + line); to.WriteLine(line); }
+
+	[ModuleInitializer]
+	internal static void Watch() { Console.SetError(new ScriptFaults()); }
 }

@@ -62,6 +62,19 @@ public class LobbyTests
 	}
 
 	[Fact]
+	public void Refresh_PressedAgainWhileTheFirstRuns_PrintsTheScriptsExceptionAndTheLobbyGoesOn()
+	{
+		using Peer ana = Host("ana", "Sala1");
+		using Peer bruno = Player("bruno").Do("press BuscarButton", "press AtualizarButton", "wait 9.5", "press AtualizarButton", "wait 5");
+		bruno.Sees("! NullReferenceException: Object reference not set to an instance of an object. (at FAMPVMultiplayerManager.InstantiateServer)", 60);
+		// That pass ended with its exception and left its CallMyCoroutineOneTime set, so this screen builds no new
+		// list; the entry it left still picks the room, which the next refresh joins.
+		bruno.Do("press RoomName(Clone)", "press AtualizarButton", "wait 2");
+		bruno.Sees("NameP2Text \"bruno\"");
+		ana.Sees("NameP2Text \"bruno\"");
+	}
+
+	[Fact]
 	public void Join_ShowsEveryNameInItsSlotOnEveryPeer_AndAFullRoomCantBeJoined()
 	{
 		using Peer ana = Host("ana", "Sala1");

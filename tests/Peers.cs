@@ -1,12 +1,14 @@
 // Online players for the tests: each one a run of the start program in its own process, with its own
 // PlayerPrefs file, as each player has their own device; all of them use the stand-in server of this process.
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using Xunit;
 
 public sealed class Peer : IDisposable
@@ -14,6 +16,10 @@ public sealed class Peer : IDisposable
 	readonly Process process;
 	readonly StringBuilder seen = new StringBuilder();
 	readonly string prefs = Path.GetTempFileName();
+	readonly List<string> awaited = new List<string>();
+
+	/// <summary>A script's exception as the engine stand-in prints it.</summary>
+	public static bool IsFault(string line) { return Regex.IsMatch(line, @"^\w*Exception: .* \(at \S+\)$"); }
 
 	/// <summary>Starts the program at the given scene with these PlayerPrefs; the game listens on a free port.</summary>
 	public Peer(string scene, params (string key, object value)[] playerPrefs)
@@ -53,15 +59,19 @@ public sealed class Peer : IDisposable
 		return this;
 	}
 
-	/// <summary>Waits until the program has printed this (that many times), at most the given seconds of wall-clock time.</summary>
+	/// <summary>Waits until the program has printed this (that many times), at most the given seconds of wall-clock time;
+	/// fails at once where a script threw, unless the test waits for that exception.</summary>
 	public void Sees(string what, float seconds = 20, int times = 1)
 	{
 		Stopwatch clock = Stopwatch.StartNew();
-		while (Seen.Split(what).Length <= times)
+		awaited.Add(what);
+		for (; ; System.Threading.Thread.Sleep(50))
 		{
+			string fault = Seen.Split('\n').FirstOrDefault(l => l.StartsWith("! ") && IsFault(l.Substring(2)) && !awaited.Any(l.Contains));
+			Assert.True(fault == null, "a script threw: " + fault + "\n" + Seen);
+			if (Seen.Split(what).Length > times) return;
 			if (process.HasExited) process.WaitForExit();
 			Assert.True(clock.Elapsed.TotalSeconds < seconds && !process.HasExited, "never saw: " + what + "\n" + Seen);
-			System.Threading.Thread.Sleep(50);
 		}
 	}
 

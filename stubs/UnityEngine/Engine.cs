@@ -166,9 +166,25 @@ namespace UnityEngine
 			for (int i = 0; i < ps.Length; i++) a[i] = i < args.Length ? args[i] : (ps[i].HasDefaultValue ? ps[i].DefaultValue : null);
 			object r;
 			try { r = m.Invoke(mb, a); }
-			catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+			catch (TargetInvocationException e) { Report(e.InnerException, mb.GetType().Name + "." + name); return true; }
 			if (r is IEnumerator routine) StartCoroutine(mb, routine);
 			return true;
+		}
+
+		/// <summary>As the engine does with a script's exception: one line on standard error, and only that call or
+		/// coroutine ends.</summary>
+		internal static void Report(Exception e, string where)
+		{
+			Console.Error.WriteLine(e.GetType().Name + ": " + e.Message.Replace('\n', ' ') + " (at " + where + ")");
+		}
+
+		/// <summary>Calls each handler a control holds; a handler's exception ends that handler only.</summary>
+		internal static void Handle(Delegate handlers, params object[] args)
+		{
+			if (handlers != null)
+				foreach (Delegate d in handlers.GetInvocationList())
+					try { d.DynamicInvoke(args); }
+					catch (TargetInvocationException e) { Report(e.InnerException, d.Method.DeclaringType.Name + "." + d.Method.Name); }
 		}
 
 		/// <summary>Sends an engine or network message to every active script that declares it.</summary>
@@ -357,7 +373,10 @@ namespace UnityEngine
 			while (stack.Count > 0 && !done)
 			{
 				IEnumerator top = stack.Peek();
-				if (!top.MoveNext()) { stack.Pop(); continue; }
+				bool more;
+				try { more = top.MoveNext(); }
+				catch (Exception e) { string name = top.GetType().Name; Engine.Report(e, owner.GetType().Name + "." + name.Substring(1, Math.Max(name.IndexOf('>') - 1, 0))); break; }
+				if (!more) { stack.Pop(); continue; }
 				object y = top.Current;
 				if (y is IEnumerator nested) { stack.Push(nested); continue; }
 				waitingOn = y;

@@ -30,7 +30,7 @@ namespace UnityEngine.UI
 		{
 			event System.Action<string> listeners;
 			public void AddListener(System.Action<string> call) { listeners += call; }
-			public void Invoke(string text) { listeners?.Invoke(text); }
+			public void Invoke(string text) { Engine.Handle(listeners, text); }
 		}
 
 		string _text = "";
@@ -60,7 +60,7 @@ namespace UnityEngine.UI
 		{
 			event System.Action<bool> listeners;
 			public void AddListener(System.Action<bool> call) { listeners += call; }
-			public void Invoke(bool on) { listeners?.Invoke(on); }
+			public void Invoke(bool on) { Engine.Handle(listeners, on); }
 		}
 
 		bool _isOn;
@@ -101,7 +101,7 @@ namespace UnityEngine.UI
 		{
 			event System.Action listeners;
 			public void AddListener(System.Action call) { listeners += call; }
-			public void Invoke() { listeners?.Invoke(); }
+			public void Invoke() { Engine.Handle(listeners); }
 
 			/// <summary>Instantiate's copy: a listener on a component inside the copied object calls the copy's component.</summary>
 			internal ButtonClickedEvent Copy(System.Collections.Generic.Dictionary<object, object> map)
