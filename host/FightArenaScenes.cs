@@ -48,6 +48,16 @@ public static class FightArenaScenes
 		}
 	}
 
+	/// <summary>What the players' scripts read, "GameControlOnline": the match begun and not ended; the match's own
+	/// flow is not the round's.</summary>
+	internal static void MatchBegun()
+	{
+		GameObject controlGO = Node("GameControlOnline", null, typeof(NetworkView));
+		GameOnlineControl control = controlGO.AddComponent<GameOnlineControl>();
+		control.enabled = false;
+		control.GameOnlineStarted = true;
+	}
+
 	/// <summary>A Fight Arena round's scene, its arena of half width half, as the scene file holds it.</summary>
 	public static void Build(float half)
 	{
@@ -58,11 +68,7 @@ public static class FightArenaScenes
 		Arena(half);
 		Transform canvas = Node("Canvas", null, typeof(RectTransform), typeof(Canvas)).transform;
 
-		// What the players' scripts read: the match begun and not ended; the match's own flow is not this round's.
-		GameObject controlGO = Node("GameControlOnline", null, typeof(NetworkView));
-		GameOnlineControl control = controlGO.AddComponent<GameOnlineControl>();
-		control.enabled = false;
-		control.GameOnlineStarted = true;
+		MatchBegun();
 
 		// The round's screen: the controls, the clock with its lead-in, the wait for the players.
 		Transform ui = Node("FAUI", canvas).transform;

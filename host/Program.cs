@@ -162,7 +162,7 @@ public static class Program
 			if (!go.activeInHierarchy) continue;
 			string path = Path(go.transform, index);
 			if (go.name.EndsWith("Panel") && In(go.transform)) now["panel " + path] = "in";
-			Func<float>[] arena = Application.loadedLevelName == BattleBashScene.Name ? lives : Application.loadedLevelName.StartsWith("BattleBashMultiPlayer") || Application.loadedLevelName.StartsWith("FightArenaRound") ? livesOnline : Application.loadedLevelName == "BomberChallengeRound0" ? livesBomber : null;
+			Func<float>[] arena = Application.loadedLevelName == BattleBashScene.Name ? lives : Application.loadedLevelName.StartsWith("BattleBashMultiPlayer") || Application.loadedLevelName.StartsWith("FightArenaRound") || Application.loadedLevelName.StartsWith("CaptureTheFlagRound") ? livesOnline : Application.loadedLevelName == "BomberChallengeRound0" ? livesBomber : null;
 			if (Watched.Contains(Application.loadedLevelName) && go.transform.parent == null && (go.name.EndsWith("(Clone)") || go.name == "Main Camera"))
 				now[path] = "at (" + Half(go.transform.position.x) + ", " + Half(go.transform.position.y) + ", " + Half(go.transform.position.z) + ")";
 			if (go.name.StartsWith("PlayerP") && go.name.EndsWith("(Clone)") && go.transform.parent == null && go.name.Length == 15)

@@ -4,9 +4,10 @@
 //   players' wall probe knows), the stick and the soccer buttons (TouchButton1 kick, 2 run, 3 jump, 4 crouch:
 //   SOCTouchButtons), and the prefabs "SoccerFunny/PlayerP1".."P4" (1 and 2 carry SoccerFunnyP1/P2) and
 //   "SoccerBall", which the host spawns at the centre.
-// - Capture the Flag (CaptureTheFlagRound0/1): the arena, the ball return (ReturnObjects), and the prefabs
-//   "CaptureTheFlag/PlayerP1".."P4", "CaptureTheFlag/FABallGroup" and "CaptureTheFlag/FlagBase". The players are
-//   bodies only: their Fight Arena scripts belong to the online match's characters.
+// - Capture the Flag (CaptureTheFlagRound0/1): the arena (the collider "FightArenaRound0"), the match begun
+//   ("GameControlOnline", as Fight Arena's), the online arena's controls (stick, touch buttons 1-4, stamina), the
+//   ball return (ReturnObjects), and the prefabs "CaptureTheFlag/PlayerP1".."P4" (the online match's
+//   characters), "CaptureTheFlag/FABallGroup" (the online arena's beach balls) and "CaptureTheFlag/FlagBase".
 // - Cannon War (CannonWarRound0): the camera (CAWCamera) easing from its start pose to the view over the field,
 //   and the prefabs "CannonWar/PlayerP1".."P4" and "CannonWar/CAWCanhaoGOP1"/"P2", each player's cannon on its
 //   side of the field.
@@ -43,11 +44,11 @@ public static class SoccerFlagCannonScenes
 		{
 			int player = n;
 			Prefab("SoccerFunny/PlayerP" + n, () => SoccerPlayer(player));
-			Prefab("CaptureTheFlag/PlayerP" + n, () => Body(player));
+			Prefab("CaptureTheFlag/PlayerP" + n, () => Character(player));
 			Prefab("CannonWar/PlayerP" + n, () => Body(player));
 		}
 		Prefab("SoccerBall", SoccerBall);
-		Prefab("CaptureTheFlag/FABallGroup", BallGroup);
+		Prefab("CaptureTheFlag/FABallGroup", () => Group(false));
 		Prefab("CaptureTheFlag/FlagBase", FlagBase);
 		Prefab("CannonWar/CAWCanhaoGOP1", () => Cannon(1));
 		Prefab("CannonWar/CAWCanhaoGOP2", () => Cannon(2));
@@ -158,15 +159,17 @@ public static class SoccerFlagCannonScenes
 
 	// ---- Capture the Flag ----
 
-	/// <summary>Scene CaptureTheFlagRound0 or 1 (an arena of half sizes x, z): the camera, the arena, the ball
-	/// return (a trigger over the arena and three throw-in points, enabled by the set-up), and the set-up (the
-	/// host spawns the balls and the flag base, which it moves to the centre).</summary>
+	/// <summary>Scene CaptureTheFlagRound0 or 1 (an arena of half sizes x, z): the camera, the arena, the match
+	/// begun, the controls, the ball return (a trigger over the arena and three throw-in points, enabled by the
+	/// set-up), and the set-up (the host spawns the balls and the flag base, which it moves to the centre).</summary>
 	static void FlagRound(float x, float z)
 	{
 		Camera(new Vector3(0, 14, -z - 4), new Vector3(50, 0, 0));
-		Ground("CaptureTheFlagArena", x, z);
-		var (ui, m) = SetUp("CAFUI", "CaptureTheFlag/", Body, Vector3.zero);
-		m.BallGrougPrefab = Template("CaptureTheFlag/FABallGroup", BallGroup);
+		Ground("FightArenaRound0", x, z);
+		FightArenaScenes.MatchBegun();
+		var (ui, m) = SetUp("CAFUI", "CaptureTheFlag/", Character, Vector3.zero);
+		Controls(ui);
+		m.BallGrougPrefab = Template("CaptureTheFlag/FABallGroup", () => Group(false));
 		m.FlagPrefab = Template("CaptureTheFlag/FlagBase", FlagBase);
 		GameObject area = Node("ReturnObjects", null, new Vector3(0, Floor + 2.5f, 0), typeof(NetworkView));
 		Box(area, Vector3.zero, new Vector3(2 * x, 5, 2 * z), true);
@@ -180,22 +183,6 @@ public static class SoccerFlagCannonScenes
 			t.position = new Vector3(0, Floor + 4, 0) - t.forward * (Math.Min(x, z) + 1.5f);
 		}
 		r.ReturnPoint1 = points[0]; r.ReturnPoint2 = points[1]; r.ReturnPoint3 = points[2];
-	}
-
-	/// <summary>The eight beach balls BolaPraia..BolaPraia8 on a ring of radius 3 (the group is made 2 above the
-	/// centre), each rolling and seen by every peer where the host has it.</summary>
-	static GameObject BallGroup()
-	{
-		GameObject g = Node("FABallGroup", null, Vector3.zero, typeof(NetworkView));
-		for (int i = 0; i < 8; i++)
-		{
-			GameObject b = Node(i == 0 ? "BolaPraia" : "BolaPraia" + (i + 1), g.transform, new Vector3(3 * (float)Math.Cos(i * Math.PI / 4), Floor + 0.3f - 2, 3 * (float)Math.Sin(i * Math.PI / 4)),
-				typeof(NetworkView), typeof(Rigidbody), typeof(SphereCollider));
-			b.GetComponent<NetworkView>().observed = b.transform;
-			b.GetComponent<SphereCollider>().radius = 0.3f;
-			b.GetComponent<Rigidbody>().drag = 0.5f;
-		}
-		return g;
 	}
 
 	/// <summary>The flag's base with the flag on it; every peer sees it where the host puts it.</summary>

@@ -67,18 +67,24 @@ public class SoccerFlagCannonTests : IDisposable
 	}
 
 	[Fact]
-	public void CaptureTheFlag_SetsUpFromTheLobby_PlayersAtTheirSpots_TheBallsAndTheFlagBaseAtTheCentre()
+	public void CaptureTheFlag_SetsUpFromTheLobby_PlayersAtTheirSpots_TheHostTakesABallAndHitsTheOtherForBoth()
 	{
 		var (ana, bruno) = Round("LoadingScreen4", "CaptureTheFlagRound0", Right(3));
 		using (ana) using (bruno)
+		{
 			foreach (Peer p in new[] { ana, bruno })
 			{
 				p.Sees("FABallGroup(Clone) at (0.0, 2.0, 0.0)", 10);
 				p.Sees("FlagBase(Clone) at (0.0, -0.5, 0.0)", 10);
 				p.Sees("PlayerP1(Clone) at (9.0, -0.5, 0.0)", 10);
 				p.Sees("PlayerP2(Clone) at (-9.0, -0.5, 0.0)");
+				p.Sees("player PlayerP2 life 100");
 				p.Sees("AguardandoJogadores cleared", 10);
 			}
+			// ana walks ahead (she faces -x) into the ring's ball at (3, 0), takes it and throws it at bruno.
+			ana.Do("stick 0 1", "wait 3", "stick 0 0", "wait 0.5", "touch 1");
+			foreach (Peer p in new[] { ana, bruno }) p.Sees("player PlayerP2 life 90", 10);
+		}
 	}
 
 	[Fact]
@@ -100,7 +106,7 @@ public class SoccerFlagCannonTests : IDisposable
 
 	static void Scene(string name, int me)
 	{
-		Game.Fresh();
+		Game.Fresh(("MyClientNumber", (me - 1).ToString()));
 		SoccerFlagCannonScenes.Register();
 		FAMPVMultiplayerManager.MyClientNumber = me;
 		SoccerFunnyP1.IsRunning = SoccerFunnyP1.Jump = SoccerFunnyP1.IsDown = SoccerFunnyP1.KickSoccerBall = false;
