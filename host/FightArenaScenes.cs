@@ -32,9 +32,7 @@ public static class FightArenaScenes
 		Prefab("FightArena/FABoxGroup", () => BattleBashOnlineScene.Group(true));
 	}
 
-
 	static GameObject Node(string name, Transform parent, params Type[] components) { return LoadingScreenScene.Node(name, parent, components); }
-
 
 	/// <summary>The floor and the walls of a square arena of half width half, as one collider object.</summary>
 	static void Arena(float half)

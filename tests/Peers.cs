@@ -67,9 +67,10 @@ public sealed class Peer : IDisposable
 		awaited.Add(what);
 		for (; ; System.Threading.Thread.Sleep(50))
 		{
-			string fault = Seen.Split('\n').FirstOrDefault(l => l.StartsWith("! ") && IsFault(l.Substring(2)) && !awaited.Any(l.Contains));
-			Assert.True(fault == null, "a script threw: " + fault + "\n" + Seen);
-			if (Seen.Split(what).Length > times) return;
+			string now = Seen;
+			string fault = now.Split('\n').FirstOrDefault(l => l.StartsWith("! ") && IsFault(l.Substring(2)) && !awaited.Any(l.Contains));
+			Assert.True(fault == null, "a script threw: " + fault + "\n" + now);
+			if (now.Split(what).Length > times) return;
 			if (process.HasExited) process.WaitForExit();
 			Assert.True(clock.Elapsed.TotalSeconds < seconds && !process.HasExited, "never saw: " + what + "\n" + Seen);
 		}
