@@ -284,31 +284,31 @@ public class BallsCheckStatusPractice : MonoBehaviour
         // no player keeps credit for a slow ball. For example, a ball thrown at 14 stays harmful
         // until physics brings its speed under 10.
         if (BolaPraiaCauseDanos)
-        if (BolaPraiaRig.velocity.magnitude >= 10) { } else { BolaPraiaCauseDanos = false; Player1ThrowedBolaPraia = false; Player2ThrowedBolaPraia = false; Player3ThrowedBolaPraia = false; Player4ThrowedBolaPraia = false;  }
+        if (BolaPraiaRig && BolaPraiaRig.velocity.magnitude >= 10) { } else { BolaPraiaCauseDanos = false; Player1ThrowedBolaPraia = false; Player2ThrowedBolaPraia = false; Player3ThrowedBolaPraia = false; Player4ThrowedBolaPraia = false;  }
 
         // Same rule as the first ball: any speed of 10 or more keeps this ball harmful.
         if (BolaPraia2CauseDanos)
-        if (BolaPraia2Rig.velocity.magnitude >= 10) { } else { BolaPraia2CauseDanos = false; Player1ThrowedBolaPraia2 = false; Player2ThrowedBolaPraia2 = false; Player3ThrowedBolaPraia2 = false; Player4ThrowedBolaPraia2 = false;  }
+        if (BolaPraia2Rig && BolaPraia2Rig.velocity.magnitude >= 10) { } else { BolaPraia2CauseDanos = false; Player1ThrowedBolaPraia2 = false; Player2ThrowedBolaPraia2 = false; Player3ThrowedBolaPraia2 = false; Player4ThrowedBolaPraia2 = false;  }
 
         if (BolaPraia3CauseDanos)
-        if (BolaPraia3Rig.velocity.magnitude >= 10) { } else { BolaPraia3CauseDanos = false; Player1ThrowedBolaPraia3 = false; Player2ThrowedBolaPraia3 = false; Player3ThrowedBolaPraia3 = false; Player4ThrowedBolaPraia3 = false;  }
+        if (BolaPraia3Rig && BolaPraia3Rig.velocity.magnitude >= 10) { } else { BolaPraia3CauseDanos = false; Player1ThrowedBolaPraia3 = false; Player2ThrowedBolaPraia3 = false; Player3ThrowedBolaPraia3 = false; Player4ThrowedBolaPraia3 = false;  }
 
         if (BolaPraia4CauseDanos)
-        if (BolaPraia4Rig.velocity.magnitude >= 10) { } else { BolaPraia4CauseDanos = false; Player1ThrowedBolaPraia4 = false; Player2ThrowedBolaPraia4 = false; Player3ThrowedBolaPraia4 = false; Player4ThrowedBolaPraia4 = false;  }
+        if (BolaPraia4Rig && BolaPraia4Rig.velocity.magnitude >= 10) { } else { BolaPraia4CauseDanos = false; Player1ThrowedBolaPraia4 = false; Player2ThrowedBolaPraia4 = false; Player3ThrowedBolaPraia4 = false; Player4ThrowedBolaPraia4 = false;  }
 
         if (BolaPraia5CauseDanos)
-        if (BolaPraia5Rig.velocity.magnitude >= 10) { } else { BolaPraia5CauseDanos = false; Player1ThrowedBolaPraia5 = false; Player2ThrowedBolaPraia5 = false; Player3ThrowedBolaPraia5 = false; Player4ThrowedBolaPraia5 = false;  }
+        if (BolaPraia5Rig && BolaPraia5Rig.velocity.magnitude >= 10) { } else { BolaPraia5CauseDanos = false; Player1ThrowedBolaPraia5 = false; Player2ThrowedBolaPraia5 = false; Player3ThrowedBolaPraia5 = false; Player4ThrowedBolaPraia5 = false;  }
         
         if (BolaPraia6CauseDanos)
-        if (BolaPraia6Rig.velocity.magnitude >= 10) { } else { BolaPraia6CauseDanos = false; Player1ThrowedBolaPraia6 = false; Player2ThrowedBolaPraia6 = false; Player3ThrowedBolaPraia6 = false; Player4ThrowedBolaPraia6 = false;  }
+        if (BolaPraia6Rig && BolaPraia6Rig.velocity.magnitude >= 10) { } else { BolaPraia6CauseDanos = false; Player1ThrowedBolaPraia6 = false; Player2ThrowedBolaPraia6 = false; Player3ThrowedBolaPraia6 = false; Player4ThrowedBolaPraia6 = false;  }
         
         if (BolaPraia7CauseDanos)
-        if (BolaPraia7Rig.velocity.magnitude >= 10) { } else { BolaPraia7CauseDanos = false; Player1ThrowedBolaPraia7 = false; Player2ThrowedBolaPraia7 = false; Player3ThrowedBolaPraia7 = false; Player4ThrowedBolaPraia7 = false; } 
+        if (BolaPraia7Rig && BolaPraia7Rig.velocity.magnitude >= 10) { } else { BolaPraia7CauseDanos = false; Player1ThrowedBolaPraia7 = false; Player2ThrowedBolaPraia7 = false; Player3ThrowedBolaPraia7 = false; Player4ThrowedBolaPraia7 = false; } 
         
         // The threshold of 10 is written out separately for each of the eight balls, so changing
         // it means editing all eight lines.
         if (BolaPraia8CauseDanos)
-        if (BolaPraia8Rig.velocity.magnitude >= 10) { } else { BolaPraia8CauseDanos = false; Player1ThrowedBolaPraia8 = false; Player2ThrowedBolaPraia8 = false; Player3ThrowedBolaPraia8 = false; Player4ThrowedBolaPraia8 = false; }
+        if (BolaPraia8Rig && BolaPraia8Rig.velocity.magnitude >= 10) { } else { BolaPraia8CauseDanos = false; Player1ThrowedBolaPraia8 = false; Player2ThrowedBolaPraia8 = false; Player3ThrowedBolaPraia8 = false; Player4ThrowedBolaPraia8 = false; }
 
 
 
