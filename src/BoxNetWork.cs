@@ -188,13 +188,16 @@ public class BoxNetWork : MonoBehaviour
 
     /// <summary>
     /// Runs once per break on every peer whose Fracture flag turns true, owner or not, because
-    /// FixedUpdate checks the flags without an ownership test. The RPC at the top pushes this
-    /// peer's current Fracture and Restructure values to all peers, itself included, so remote
+    /// FixedUpdate checks the flags without an ownership test. On the owner, the RPC at the top pushes
+    /// its current Fracture and Restructure values to all peers, itself included, so remote
     /// copies raise Fracture and start their own copy of this effect.
     /// </summary>
     public virtual IEnumerator BoxFractureEffect()
     {
-        this.NetView.RPC("OnlineFracture", RPCMode.All, new object[] {this.Fracture, this.Restructure});
+        if (this.NetView.isMine)
+        {
+            this.NetView.RPC("OnlineFracture", RPCMode.All, new object[] {this.Fracture, this.Restructure});
+        }
         this.ThisCollider.enabled = false;
         this.FakeShadowGO.SetActive(false);
         if (this.gameObject.name == "BolaPraia" || this.gameObject.name == "BolaPraia2")
@@ -270,13 +273,16 @@ public class BoxNetWork : MonoBehaviour
 
     /// <summary>
     /// Started on the frame after BoxFractureEffect sets Restructure, about 3 seconds after the
-    /// break. Its RPC sends Fracture and Restructure both true, which keeps remote copies in step.
+    /// break. On the owner, its RPC sends Fracture and Restructure both true, which keeps remote copies in step.
     /// The flags are cleared only at the very end, after about 0.2 seconds of waits, and that
     /// clearing is local and is not sent out.
     /// </summary>
     public virtual IEnumerator BoxRestructureEffect()
     {
-        this.NetView.RPC("OnlineFracture", RPCMode.All, new object[] {this.Fracture, this.Restructure});
+        if (this.NetView.isMine)
+        {
+            this.NetView.RPC("OnlineFracture", RPCMode.All, new object[] {this.Fracture, this.Restructure});
+        }
         // The crate respawns at a fixed world point, 10 units above the origin, so it falls back
         // into play once its constraints are lifted.
         this.transform.position = new Vector3(0f, 10f, 0f);
