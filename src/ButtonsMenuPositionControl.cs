@@ -75,7 +75,7 @@ public class ButtonsMenuPositionControl : MonoBehaviour
 		
 		// Menu buttons leave when ThrowButtons is true and options are hidden. Gameplay buttons do
 		// the opposite and arrive when ThrowButtons is true and the player is not customizing.
-		if(ThisIsButtonsOfGameplay == false){
+		if(ThisIsButtonsOfGameplay == false && ThisIsOptionsScreen == false){
 			
 			
 			if(ThrowButtons == true && ShowOptiosScreen == false){

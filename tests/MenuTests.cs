@@ -94,7 +94,7 @@ public class MenuTests
 		Assert.True(GameObject.Find("CustomizePanel").transform.localScale.x >= 1);
 		swipe.SwipeLeft();
 		swipe.SwipeRight();
-		Engine.Run(1f);
+		Engine.Run(2f);
 		Assert.False(ButtonsMenuPositionControl.CustomizeCharacter);
 		Assert.True(GameObject.Find("CustomizePanel").transform.localScale.x <= 0);
 		Assert.Equal(0, At("OptionsPanel").y, 1);
