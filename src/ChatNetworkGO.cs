@@ -26,7 +26,7 @@ public class ChatNetworkGO : MonoBehaviour {
 		MyAudioSource.PlayOneShot(Click2Sound) ;
 		// Chat objects arriving while chat reception is muted are discarded, so buffered messages
 		// replayed on connect are never shown.
-		if(NetWorkChatNoMineReceive.DontReceiveChat) {
+		if(NetWorkChatNoMineReceive.DontReceiveChat && !GetComponent<NetworkView>().isMine) {
 			Destroy(gameObject);
 			yield break;
 		}
