@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.UI;
@@ -584,8 +585,11 @@ public class Database : MonoBehaviour
 			if (NomeDeUsuarioLoginField.text.Length > 3 && SenhaLoginField.text.Length > 3 && !ConnectionFailed)
 			{
 				OkButtonLoginUserGO.SetActive(true);
-				NomeDeUsuario = NomeDeUsuarioLoginField.text;
-				Senha = SenhaLoginField.text;
+				if (!GameObject.Find("PrincipalMenu").GetComponent<LoadingScreenAndMyName>().CreateUserGOCenter)
+				{
+					NomeDeUsuario = NomeDeUsuarioLoginField.text;
+					Senha = SenhaLoginField.text;
+				}
 			}
 			else
 			{
@@ -789,7 +793,7 @@ public class Database : MonoBehaviour
 				GameObject PointsGO = atualRankingPlayers.transform.Find("Points").gameObject;
 				int CurrentPlayerPoints = int.Parse(RankingText[rowStart + 1]);
 				PointsGO.GetComponent<Text>().text = CurrentPlayerPoints.ToString("n0");
-				float RankingPorcentagem = float.Parse(RankingText[rowStart + 2]);
+				float RankingPorcentagem = float.Parse(RankingText[rowStart + 2], CultureInfo.InvariantCulture);
 				GameObject AccuracyGO = atualRankingPlayers.transform.Find("BestTime").gameObject;
 				if (RankingPorcentagem > 0f)
 				{

@@ -47,9 +47,13 @@ public class AccountTests : IDisposable
 	static bool BattleBashLoads(float seconds) { return Engine.RunUntil(() => Application.loadedLevelName == "BattleBash", seconds); }
 
 	[Fact]
-	public void RegisterJoinsTheUserMailsTheCodeAndPrefillsTheLogin()
+	public void RegisterJoinsTheUserMailsTheCodeAndPrefillsTheLogin_WhatWasTypedToLogInFirstIsNotSent()
 	{
 		OpenFirstScene();
+		Game.Press("EntrarButton");
+		Game.Type("InputFieldNameLogin", "ana1");
+		Game.Type("InputFieldSenhaLogin", "segredo9");
+		Game.Press("BackLoginUser");
 		Game.Press("CadastrarButton");
 		Register("marina", "segredo1", "segredo1", "marina@mail.example");
 		Game.Press("OkButtonCreateUser");
