@@ -1194,7 +1194,8 @@ public class FAMPVMultiplayerManager : MonoBehaviour
         // OnGUI checks this flag before starting this coroutine, so only one pass begins per
         // opening of the flag.
         CallMyCoroutineOneTime = true;
-        for (int i = 0; i < hostList.Length; i++)
+        HostData[] hosts = hostList;
+        for (int i = 0; i < hosts.Length; i++)
         {
             AtualizandoListaTextGO.SetActive(true);
             EventSystemControl.SetActive(false);
@@ -1210,7 +1211,7 @@ public class FAMPVMultiplayerManager : MonoBehaviour
             ServerPosition -= 50;
             NewRoomNameListGO.transform.parent = SearchRoom.transform;
             NewRoomNameListGO.transform.localScale = new Vector3(1, 1, 1);
-            (NewRoomNameListGO.GetComponent(typeof(Text)) as Text).text = hostList[i].gameName;
+            (NewRoomNameListGO.GetComponent(typeof(Text)) as Text).text = hosts[i].gameName;
             var positionY = NewRoomNameListGO.transform.localPosition;
             positionY.y = ServerPosition;
             NewRoomNameListGO.transform.localPosition = positionY;
@@ -1222,11 +1223,10 @@ public class FAMPVMultiplayerManager : MonoBehaviour
             NewRoomNameListGO.transform.localPosition = positionX;
             ServerPosition = ServerNewPositon;
             yield return new WaitForSeconds(0.1f);
-            // Clearing the flag after each entry lets OnGUI start another InstantiateServer pass
-            // while this one is still looping. OnGUI only does so while fewer "Rooms" objects
-            // exist than listed hosts.
-            CallMyCoroutineOneTime = false;
         }
+        // Clearing the flag once every entry is built lets OnGUI start another InstantiateServer
+        // pass. OnGUI only does so while fewer "Rooms" objects exist than listed hosts.
+        CallMyCoroutineOneTime = false;
     }
 
     public virtual void CancelReturnToMenu()

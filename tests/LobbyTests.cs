@@ -62,13 +62,11 @@ public class LobbyTests
 	}
 
 	[Fact]
-	public void Refresh_PressedAgainWhileTheFirstRuns_PrintsTheScriptsExceptionAndTheLobbyGoesOn()
+	public void Refresh_PressedAgainWhileTheFirstRuns_ListsTheRoomAgainAndItsEntryJoinsIt()
 	{
 		using Peer ana = Host("ana", "Sala1");
 		using Peer bruno = Player("bruno").Do("press BuscarButton", "press AtualizarButton", "wait 9.5", "press AtualizarButton", "wait 5");
-		bruno.Sees("! NullReferenceException: Object reference not set to an instance of an object. (at FAMPVMultiplayerManager.InstantiateServer)", 60);
-		// That pass ended with its exception and left its CallMyCoroutineOneTime set, so this screen builds no new
-		// list; the entry it left still picks the room, which the next refresh joins.
+		bruno.Sees("SearchRoom/RoomName(Clone) \"Sala1\"", 60, 2);
 		bruno.Do("press RoomName(Clone)", "press AtualizarButton", "wait 2");
 		bruno.Sees("NameP2Text \"bruno\"");
 		ana.Sees("NameP2Text \"bruno\"");
