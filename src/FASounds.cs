@@ -35,6 +35,11 @@ public class FASounds : MonoBehaviour
 		CallStartGame = true;
 	}
 	
+	private bool OffLineRoundEnded ()
+	{
+		return GameControlOfflineGO.GetComponent<GameOffLineControl>().GameOffLineEnded;
+	}
+	
 	public virtual IEnumerator CheckEndGame ()
 	{
 		// Started before the intro in networked arenas, so the end of the match is caught even if
@@ -125,7 +130,7 @@ public class FASounds : MonoBehaviour
 			// 1 or less.
 			if (GameControlOfflineGO.GetComponent<GameOffLineControl>().gameMode == 0) {
 				
-					while (!GameControlOfflineGO.GetComponent<GameOffLineControl>().CriticalSound)
+					while (!GameControlOfflineGO.GetComponent<GameOffLineControl>().CriticalSound && !OffLineRoundEnded())
 						yield return null;
 					
 					// Yield comes before each step, so the ramp spreads over frames. From a pitch
@@ -135,7 +140,7 @@ public class FASounds : MonoBehaviour
 						MusicsBattleAudioSource.pitch+=0.01f;
 					}
 					
-					while (!GameControlOfflineGO.GetComponent<GameOffLineControl>().VeryCriticalSound)
+					while (!GameControlOfflineGO.GetComponent<GameOffLineControl>().VeryCriticalSound && !OffLineRoundEnded())
 						yield return null;
 					
 					// From about 1.2 to 1.5 is about 30 more frames.
@@ -144,7 +149,7 @@ public class FASounds : MonoBehaviour
 						MusicsBattleAudioSource.pitch+=0.01f;
 					}
 			} else {
-					while (GameControlOfflineGO.GetComponent<GameOffLineControl>().TimeRound > 30)
+					while (GameControlOfflineGO.GetComponent<GameOffLineControl>().TimeRound > 30 && !OffLineRoundEnded())
 							yield return null;
 					
 					while (MusicsBattleAudioSource.pitch < 1.2f) {
@@ -152,7 +157,7 @@ public class FASounds : MonoBehaviour
 						MusicsBattleAudioSource.pitch+=0.01f;
 					}
 					
-					while (GameControlOfflineGO.GetComponent<GameOffLineControl>().TimeRound > 10)
+					while (GameControlOfflineGO.GetComponent<GameOffLineControl>().TimeRound > 10 && !OffLineRoundEnded())
 							yield return null;
 					
 					while (MusicsBattleAudioSource.pitch < 1.5f) {
@@ -160,7 +165,7 @@ public class FASounds : MonoBehaviour
 						MusicsBattleAudioSource.pitch+=0.01f;
 					}
 					
-					while (GameControlOfflineGO.GetComponent<GameOffLineControl>().TimeRound > 1)
+					while (GameControlOfflineGO.GetComponent<GameOffLineControl>().TimeRound > 1 && !OffLineRoundEnded())
 							yield return null;
 					
 					// Winds the music down from about 1.5 toward silence over roughly 150 frames,

@@ -141,6 +141,7 @@ public class OfflineMatchTests
 		Assert.Equal(200, C.PlayerPoints);
 		Assert.True(Engine.RunUntil(() => C.GameOffLineEnded, 12));
 		Assert.True(C.Player1Win);
+		Assert.True(Engine.RunUntil(() => Music("MusicsFinish").isPlaying, 3));
 		Assert.True(Engine.RunUntil(() => GameObject.Find("Resultados"), 4));
 		Engine.Run(0.5f);
 		Assert.Equal("Points: 200.00Pts", Game.Text("PointsResult"));
