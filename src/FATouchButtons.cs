@@ -45,13 +45,13 @@ public void OnClick(){
 		}
 
 		if (MyClientNumber == 2 && Network.isClient && TakeObjectP3.Pegou) {
-	VoiceSoundsP2.EnableAttackSoundGO = true;
+	VoiceSoundsP3.EnableAttackSoundGO = true;
 			TakeObjectP3.LanceObjeto = true;
 			Player3Movement.IsThrowObject = true;
 		}
 
 		if (MyClientNumber == 3 && Network.isClient && TakeObjectP4.Pegou) {
-	VoiceSoundsP2.EnableAttackSoundGO = true;
+	VoiceSoundsP4.EnableAttackSoundGO = true;
 			TakeObjectP4.LanceObjeto = true;
 			Player4Movement.IsThrowObject = true;
 		}

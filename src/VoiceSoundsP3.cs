@@ -342,10 +342,11 @@ public virtual void Main() {
 }
 } //OlympicRaceP3
 /// <summary>
-/// Player 3's voice: set to play the defense sound.
+/// Player 3's voice: set to play the attack or the defense sound.
 /// </summary>
 [System.Serializable]
 public class VoiceSoundsP3 : UnityEngine.MonoBehaviour
 {
+public static bool EnableAttackSoundGO;
 public static bool EnableDefenseSoundGO;
 } //VoiceSoundsP3
