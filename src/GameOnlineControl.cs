@@ -631,7 +631,7 @@ public class GameOnlineControl : MonoBehaviour
 			OnlineStartCountTime(StartCountTime, TimeForStart);
 
 		//para iniciar a partida com o objetivo grande
-		if (StartCountTime)
+		if (StartCountTime && !Network.isServer)
 			TimeForStart -= Time.fixedDeltaTime;
 
 		if (TimeForStart < 3 && TimeForStart > 2)
