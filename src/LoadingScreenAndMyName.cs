@@ -136,6 +136,7 @@ public class LoadingScreenAndMyName : MonoBehaviour
 		
 		 if(Application.loadedLevelName == "LoadingScreenMP")
 		 {
+		 CallGoForGameOneTime = true;
 		 GOForGame = true;
 		 StartCoroutine(StartGameMP());
 		 }
