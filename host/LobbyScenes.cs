@@ -213,11 +213,12 @@ public static class LobbyScenes
 		Engine.RegisterPrefab(line.name, () => line);
 	}
 
-	/// <summary>The prototype lobby: MultiPlayerCreateRoom's IMGUI buttons, the players it spawns, the fruit.</summary>
+	/// <summary>The prototype lobby: MultiPlayerCreateRoom's IMGUI buttons, its room name field, the players it spawns, the fruit.</summary>
 	static void Prototype()
 	{
 		Camera();
 		MultiPlayerCreateRoom p = Node("MultiPlayerCreateRoom", null, typeof(NetworkView)).AddComponent<MultiPlayerCreateRoom>();
+		p.InputFieldNomeSala = Node("InputFieldNomeSala", null, typeof(InputField)).GetComponent<InputField>();
 		Transform prefabs = Hidden(Node("Prefabs", null)).transform;
 		GameObject[] players = new GameObject[5];
 		for (int i = 1; i <= 4; i++) players[i] = Node("PlayerP" + i, prefabs, typeof(NetworkView));

@@ -41,9 +41,9 @@ public class MultiPlayerCreateRoom : MonoBehaviour
     /// </summary>
     public virtual void OnGUI()
     {
-        // Reset every GUI pass, so any name typed elsewhere is overwritten before StartServer
-        // registers the room.
-        gameName = "Sem nome";
+        // Read every GUI pass from the input field, falling back to the default name when it is
+        // empty, before StartServer registers the room.
+        gameName = (InputFieldNomeSala != null && InputFieldNomeSala.text != "") ? InputFieldNomeSala.text : "Sem nome";
 
         if (!Network.isClient && !Network.isServer)
         {
@@ -98,8 +98,8 @@ public class MultiPlayerCreateRoom : MonoBehaviour
         if (Network.isClient)
             NumberOfConnectedPlayers(numOfConnectedPlayers);
 
-        // Polling stays on until at least one host arrives, so an empty list leaves the flag set
-        // and blocks further refresh requests.
+        // Polling stays on until at least one host arrives; an empty reply clears the flag in
+        // OnMasterServerEvent.
         if (isRefreshingHostList && MasterServer.PollHostList().Length > 0)
         {
             isRefreshingHostList = false;
@@ -113,6 +113,15 @@ public class MultiPlayerCreateRoom : MonoBehaviour
         {
             isRefreshingHostList = true;
             MasterServer.RequestHostList(typeName);
+        }
+    }
+
+    void OnMasterServerEvent(MasterServerEvent msEvent)
+    {
+        if (msEvent == MasterServerEvent.HostListReceived)
+        {
+            isRefreshingHostList = false;
+            hostList = MasterServer.PollHostList();
         }
     }
 

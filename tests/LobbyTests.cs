@@ -193,13 +193,16 @@ public class LobbyTests
 	}
 
 	[Fact]
-	public void PrototypeLobby_StartServerSpawnsPlayer1_AJoinerSpawnsPlayer2()
+	public void PrototypeLobby_StartServerSpawnsPlayer1InTheNamedRoom_AJoinerSpawnsPlayer2_AlsoAfterARefreshThatFoundNoHost()
 	{
 		Server.Fresh();
 		GamesServer.rooms.Clear();
-		using Peer ana = new Peer("MultiPlayerCreateRoom").Do("click Start Server");
+		using Peer bruno = new Peer("MultiPlayerCreateRoom");
+		bruno.Sees("scene MultiPlayerCreateRoom loaded");
+		bruno.Do("click Refresh Hosts", "wait 1");
+		using Peer ana = new Peer("MultiPlayerCreateRoom").Do("type InputFieldNomeSala Sala1", "click Start Server");
 		ana.Sees("player PlayerP1");
-		using Peer bruno = new Peer("MultiPlayerCreateRoom").Do("click Refresh Hosts", "wait 1", "click Sem nome", "wait 1");
+		bruno.Do("click Refresh Hosts", "wait 1", "click Sala1", "wait 1");
 		bruno.Sees("player PlayerP1");
 		bruno.Sees("player PlayerP2");
 		ana.Sees("player PlayerP2");

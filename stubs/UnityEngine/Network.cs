@@ -32,7 +32,7 @@ namespace UnityEngine
 
 	public enum NetworkConnectionError { NoError, ConnectionFailed, TooManyConnectedPlayers, InvalidPassword, AlreadyConnectedToAnotherServer }
 	public enum NetworkDisconnection { LostConnection, Disconnected }
-	public enum MasterServerEvent { RegistrationFailedNoServer, RegistrationSucceeded }
+	public enum MasterServerEvent { RegistrationFailedNoServer, RegistrationSucceeded, HostListReceived }
 
 	/// <summary>A peer: 0 is the server, then 1, 2, 3 in join order.</summary>
 	public struct NetworkPlayer
@@ -703,10 +703,13 @@ namespace UnityEngine
 				string reply = Ask("master/list", "type", request);
 				request = null;
 				if (reply != null)
+				{
 					hosts = reply.Split('\n', StringSplitOptions.RemoveEmptyEntries).Select(line => line.Split('\t')).Where(f => f.Length >= 6).Select(f => new HostData
 					{
 						gameName = f[0], comment = f[1], connectedPlayers = Number(f[2]), playerLimit = Number(f[3]), ip = new[] { f[4] }, port = Number(f[5])
 					}).ToArray();
+					Engine.Broadcast("OnMasterServerEvent", MasterServerEvent.HostListReceived);
+				}
 			}
 		}
 
