@@ -132,7 +132,7 @@ public class Multiplayer : MonoBehaviour
                             Map = hostList[i].comment;
                         }
                     }
-                    else if (!CallStartServer)
+                    else if (!CallStartServer && !HasOpenHost())
                     {
                         if (SelectedLanguage == 0)
                             MultiplayerStatusText.text = "Criando uma partida...";
@@ -178,6 +178,14 @@ public class Multiplayer : MonoBehaviour
         // clients can join.
         if (Network.isServer && Network.connections.Length > 0)
             Network.maxConnections = 0;
+    }
+
+    private bool HasOpenHost()
+    {
+        for (int j = 0; j < hostList.Length; j++)
+            if (hostList[j].connectedPlayers != hostList[j].playerLimit)
+                return true;
+        return false;
     }
 
     /// <summary>

@@ -8,7 +8,7 @@ public class OnlineTests : IDisposable
 {
 	public void Dispose() { Environment.SetEnvironmentVariable("GAMES_SERVER", null); }
 
-	static readonly string[] Names = { "marina", "bia", "ana", "lia", "rui" };
+	static readonly string[] Names = { "marina", "bia", "ana", "lia", "rui", "eva" };
 
 	/// <summary>The stand-in server with these activated users, each with password segredo1.</summary>
 	internal static void Users(int count)
@@ -61,14 +61,16 @@ public class OnlineTests : IDisposable
 	}
 
 	[Fact]
-	public void ThirdAndFourthPlayersJoinAsTwoAndThreeAndAFifthOpensARoomOfItsOwn()
+	public void ThirdAndFourthPlayersJoinAsTwoAndThreeAndAFifthOpensARoomOfItsOwnThatASixthJoins()
 	{
-		Users(5);
+		Users(6);
 		using Peer host = Host("marina"), bia = Join("bia"), ana = Join("ana"), lia = Join("lia");
 		host.Sees("text NumeroDeJogadores/NumeroDeJogadoresText \"Connected players: 3\"");
 		host.Sees("text AguardandoJogadores/AguardandoJogadoresText \"Players Ready...\"", times: 3);
 		using Peer rui = Player("rui");
 		rui.Do("press MultiplayerButton", "wait 5").Sees("text PrincipalMenu/MultiplayerStatus \"Creating a game...\"");
+		using Peer eva = Join("eva");
+		rui.Sees("text NumeroDeJogadores/NumeroDeJogadoresText \"Connected players: 1\"");
 		host.Do("press StartButton");
 		foreach (Peer p in new[] { host, bia, ana, lia })
 			p.Sees("player PlayerP4 life 100");
