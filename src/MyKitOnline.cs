@@ -58,9 +58,9 @@ public class MyKitOnline : MonoBehaviour
         if (NetView.isMine)
         {
             KitOlympicRace = KitPlayerMenu.KitOlympicRaceSelected;
-            // RPCMode.All also runs MyOnlineKit locally, so the owner's field is set by the same
+            // RPCMode.AllBuffered also runs MyOnlineKit locally, so the owner's field is set by the same
             // path as on the other clients.
-            NetView.RPC("MyOnlineKit", RPCMode.All, KitOlympicRace);
+            NetView.RPC("MyOnlineKit", RPCMode.AllBuffered, KitOlympicRace);
         }
         else
         {
