@@ -122,12 +122,14 @@ public class NetWorkChatNoMineReceive : MonoBehaviour {
 		// Each message sits 15 units below the previous one: the first at y 0, the next at -15,
 		// -30.
 		MessagePosY = (int)ChatNetWorkControlMessages.AtualMessagePosY;
-		ChatOnlineGO.transform.parent = ChatGroup;
-		ChatOnlineGO.transform.localScale = new Vector3(1,1,1);
-		yield return new WaitForSeconds(0.1f);
-		(ChatOnlineGO.GetComponent(typeof(RectTransform)) as RectTransform).anchoredPosition = new Vector2(10, MessagePosY);
-		yield return new WaitForSeconds(0.05f);
+		int messagePosY = MessagePosY;
 		ChatNetWorkControlMessages.AtualMessagePosY -= 15;
+		GameObject chatMessage = ChatOnlineGO;
+		chatMessage.transform.parent = ChatGroup;
+		chatMessage.transform.localScale = new Vector3(1,1,1);
+		yield return new WaitForSeconds(0.1f);
+		(chatMessage.GetComponent(typeof(RectTransform)) as RectTransform).anchoredPosition = new Vector2(10, messagePosY);
+		yield return new WaitForSeconds(0.05f);
 		// The panel grows 30 per message, twice the row step; three messages give height 90.
 		ChatGroupSizeHeight += 30;
 		yield return new WaitForSeconds(0.1f);
@@ -187,12 +189,12 @@ public class NetWorkChatNoMineReceive : MonoBehaviour {
 					ChatNetWorkControlMessages.AtualMessagePosY = 0;
 				}
 			}
-			yield return new WaitForSeconds(0.03f);
-			ChatBackGroundGO.SetActive(false);
-			ChatBackGroundCanvas.enabled = true;
-			ScrollBarCanvas.enabled = true;
-			ChatGroupCanvas.enabled = true;
 		}
+		yield return new WaitForSeconds(0.03f);
+		ChatBackGroundGO.SetActive(false);
+		ChatBackGroundCanvas.enabled = true;
+		ScrollBarCanvas.enabled = true;
+		ChatGroupCanvas.enabled = true;
 	}
 	
 	public virtual void Main() {}
