@@ -149,10 +149,10 @@ public class Player2Animations : MonoBehaviour
 		// Pegar a bandeira antes de Correr
 		if (AnimationEstado == 14 && !PlayOneTime)
 		{
-			// This branch does not set PlayOneTime, so while the code stays 14 the trigger is set
-			// and a coroutine is started every step. Codes 16 to 21 behave the same way.
+			// PlayOneTime stops the trigger from firing again every step while the code stays 14.
 			PlayerAnimator.SetTrigger("CAFTakeFlag");
 			PlayerAnimator.SetBool("Running", false);
+			PlayOneTime = true;
 			StartCoroutine(MyCoroutine());
 		}
 
@@ -165,6 +165,7 @@ public class Player2Animations : MonoBehaviour
 		if (AnimationEstado == 16 && !PlayOneTime)
 		{
 			PlayerAnimator.SetTrigger("SucesfullFlag");
+			PlayOneTime = true;
 			StartCoroutine(MyCoroutine());
 		}
 		// Olympic
@@ -172,6 +173,7 @@ public class Player2Animations : MonoBehaviour
 		{
 			// Code 18 clears OLYRunning and sets OLYRunning2. Code 1 clears both.
 			PlayerAnimator.SetBool("OLYRunning", true);
+			PlayOneTime = true;
 			StartCoroutine(MyCoroutine());
 		}
 
@@ -179,18 +181,21 @@ public class Player2Animations : MonoBehaviour
 		{
 			PlayerAnimator.SetBool("OLYRunning", false);
 			PlayerAnimator.SetBool("OLYRunning2", true);
+			PlayOneTime = true;
 			StartCoroutine(MyCoroutine());
 		}
 		// bomb animation
 		if (AnimationEstado == 19 && !PlayOneTime)
 		{
 			PlayerAnimator.SetTrigger("BOMCreateBomb");
+			PlayOneTime = true;
 			StartCoroutine(MyCoroutine());
 		}
 
 		if (AnimationEstado == 20 && !PlayOneTime)
 		{
 			PlayerAnimator.SetTrigger("BOMKickBomb");
+			PlayOneTime = true;
 			StartCoroutine(MyCoroutine());
 		}
 		// Cancelar a animação de pegar o objeto.
@@ -198,6 +203,7 @@ public class Player2Animations : MonoBehaviour
 		{
 			PlayerAnimator.SetTrigger("CancelTakeObject");
 			PlayerAnimator.ResetTrigger("TakeObject");
+			PlayOneTime = true;
 			StartCoroutine(MyCoroutine());
 		}
 		// Vencedor
