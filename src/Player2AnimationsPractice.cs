@@ -118,12 +118,11 @@ public class Player2AnimationsPractice : MonoBehaviour
 			PlayOneTime=true;
 			StartCoroutine(MyCoroutine());
 		}
-		// Without setting PlayOneTime, this and the later guarded states queue a coroutine on
-		// every step they hold.
 		if((AnimationEstado==14)&&(PlayOneTime==false))
 		{
 			PlayerAnimator.SetTrigger("CAFTakeFlag");
 			PlayerAnimator.SetBool("Running",false);
+			PlayOneTime=true;
 			StartCoroutine(MyCoroutine());
 		}
 		if(AnimationEstado==15)
@@ -134,27 +133,32 @@ public class Player2AnimationsPractice : MonoBehaviour
 		if((AnimationEstado==16)&&(PlayOneTime==false))
 		{
 			PlayerAnimator.SetTrigger("SucesfullFlag");
+			PlayOneTime=true;
 			StartCoroutine(MyCoroutine());
 		}
 		if((AnimationEstado==17)&&(PlayOneTime==false))
 		{
 			PlayerAnimator.SetBool("OLYRunning",true);
+			PlayOneTime=true;
 			StartCoroutine(MyCoroutine());
 		}
 		if((AnimationEstado==18)&&(PlayOneTime==false))
 		{
 			PlayerAnimator.SetBool("OLYRunning",false);
 			PlayerAnimator.SetBool("OLYRunning2",true);
+			PlayOneTime=true;
 			StartCoroutine(MyCoroutine());
 		}
 		if((AnimationEstado==19)&&(PlayOneTime==false))
 		{
 			PlayerAnimator.SetTrigger("BOMCreateBomb");
+			PlayOneTime=true;
 			StartCoroutine(MyCoroutine());
 		}
 		if((AnimationEstado==20)&&(PlayOneTime==false))
 		{
 			PlayerAnimator.SetTrigger("BOMKickBomb");
+			PlayOneTime=true;
 			StartCoroutine(MyCoroutine());
 		}
 	}
