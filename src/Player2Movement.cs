@@ -50,6 +50,7 @@ public class Player2Movement : MonoBehaviour
         Player2Movement.IsTakeFlag = false;
         Player2Movement.IsDropFlag = false;
         Player2Movement.CanTurn = true;
+        Player2Movement.IsDown = false;
         // This is the collider's half-height. The ground ray starts at the object's position and
         // reaches this far plus 0.1.
         distToGround = ThisCollider.bounds.extents.y;
