@@ -109,6 +109,7 @@ this.StartCoroutine_Auto(this.MyCoroutine());
 }
 if (((Player3Animations.AnimationEstado == (int)(14)) && (this.PlayOneTime == false))) {
 this.PlayerAnimator.SetTrigger("CAFTakeFlag");
+this.PlayOneTime = true;
 this.PlayerAnimator.SetBool("Running", false);
 this.StartCoroutine_Auto(this.MyCoroutine());
 }
@@ -118,27 +119,33 @@ this.PlayerAnimator.SetBool("Walking", false);
 }
 if (((Player3Animations.AnimationEstado == (int)(16)) && (this.PlayOneTime == false))) {
 this.PlayerAnimator.SetTrigger("SucesfullFlag");
+this.PlayOneTime = true;
 this.StartCoroutine_Auto(this.MyCoroutine());
 }
 if (((Player3Animations.AnimationEstado == (int)(17)) && (this.PlayOneTime == false))) {
 this.PlayerAnimator.SetBool("OLYRunning", true);
+this.PlayOneTime = true;
 this.StartCoroutine_Auto(this.MyCoroutine());
 }
 if (((Player3Animations.AnimationEstado == (int)(18)) && (this.PlayOneTime == false))) {
 this.PlayerAnimator.SetBool("OLYRunning", false);
 this.PlayerAnimator.SetBool("OLYRunning2", true);
+this.PlayOneTime = true;
 this.StartCoroutine_Auto(this.MyCoroutine());
 }
 if (((Player3Animations.AnimationEstado == (int)(19)) && (this.PlayOneTime == false))) {
 this.PlayerAnimator.SetTrigger("BOMCreateBomb");
+this.PlayOneTime = true;
 this.StartCoroutine_Auto(this.MyCoroutine());
 }
 if (((Player3Animations.AnimationEstado == (int)(20)) && (this.PlayOneTime == false))) {
 this.PlayerAnimator.SetTrigger("BOMKickBomb");
+this.PlayOneTime = true;
 this.StartCoroutine_Auto(this.MyCoroutine());
 }
 if (((Player3Animations.AnimationEstado == (int)(21)) && (this.PlayOneTime == false))) {
 this.PlayerAnimator.SetTrigger("CancelTakeObject");
+this.PlayOneTime = true;
 this.PlayerAnimator.ResetTrigger("TakeObject");
 this.StartCoroutine_Auto(this.MyCoroutine());
 }
