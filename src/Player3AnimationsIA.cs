@@ -113,11 +113,12 @@ public class Player3AnimationsIA : MonoBehaviour
 			PlayOneTime=true;
 			StartCoroutine(MyCoroutine());
 		}
-		// These guarded states never set PlayOneTime, so the trigger and a new coroutine repeat
-		// every step while the state holds.
+		// These guarded states set PlayOneTime, so the trigger and the coroutine run at most once
+		// per two seconds while the state holds.
 		if((AnimationEstado==14)&&(PlayOneTime==false))
 		{
 			PlayerAnimator.SetTrigger("CAFTakeFlag");
+			PlayOneTime=true;
 			PlayerAnimator.SetBool("Running",false);
 			StartCoroutine(MyCoroutine());
 		}
@@ -129,32 +130,38 @@ public class Player3AnimationsIA : MonoBehaviour
 		if((AnimationEstado==16)&&(PlayOneTime==false))
 		{
 			PlayerAnimator.SetTrigger("SucesfullFlag");
+			PlayOneTime=true;
 			StartCoroutine(MyCoroutine());
 		}
 		if((AnimationEstado==17)&&(PlayOneTime==false))
 		{
 			PlayerAnimator.SetBool("OLYRunning",true);
+			PlayOneTime=true;
 			StartCoroutine(MyCoroutine());
 		}
 		if((AnimationEstado==18)&&(PlayOneTime==false))
 		{
 			PlayerAnimator.SetBool("OLYRunning",false);
 			PlayerAnimator.SetBool("OLYRunning2",true);
+			PlayOneTime=true;
 			StartCoroutine(MyCoroutine());
 		}
 		if((AnimationEstado==19)&&(PlayOneTime==false))
 		{
 			PlayerAnimator.SetTrigger("BOMCreateBomb");
+			PlayOneTime=true;
 			StartCoroutine(MyCoroutine());
 		}
 		if((AnimationEstado==20)&&(PlayOneTime==false))
 		{
 			PlayerAnimator.SetTrigger("BOMKickBomb");
+			PlayOneTime=true;
 			StartCoroutine(MyCoroutine());
 		}
 		if((AnimationEstado==21)&&(PlayOneTime==false))
 		{
 			PlayerAnimator.SetTrigger("CancelTakeObject");
+			PlayOneTime=true;
 			PlayerAnimator.ResetTrigger("TakeObject");
 			StartCoroutine(MyCoroutine());
 		}
