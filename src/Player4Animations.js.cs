@@ -148,12 +148,13 @@ public class Player4Animations : MonoBehaviour
 			}
 		}
 			
-		// Unlike 11 to 13, this state leaves PlayOneTime unset. Its trigger is set and MyCoroutine
-		// started again on every step the state holds. States 16 to 21 behave the same.
+		// Like 11 to 13, this state sets PlayOneTime, so its trigger is set and MyCoroutine
+		// started once per 2 s window. States 16 to 21 behave the same.
 		if(AnimationEstado == 14)//TakeFlag CAF
 		{
 			if(PlayOneTime == false){
 				PlayerAnimator.SetTrigger("CAFTakeFlag");
+				PlayOneTime = true;
 				PlayerAnimator.SetBool("Running", false);
 				StartCoroutine(MyCoroutine());
 			}
@@ -169,6 +170,7 @@ public class Player4Animations : MonoBehaviour
 		{
 			if(PlayOneTime == false){
 				PlayerAnimator.SetTrigger("SucesfullFlag");
+				PlayOneTime = true;
 				StartCoroutine(MyCoroutine());
 			}
 		}
@@ -179,6 +181,7 @@ public class Player4Animations : MonoBehaviour
 		{
 			if(PlayOneTime == false){
 				PlayerAnimator.SetBool("OLYRunning", true);
+				PlayOneTime = true;
 				StartCoroutine(MyCoroutine());
 			}
 		}
@@ -188,6 +191,7 @@ public class Player4Animations : MonoBehaviour
 			if(PlayOneTime == false){
 				PlayerAnimator.SetBool("OLYRunning", false);
 				PlayerAnimator.SetBool("OLYRunning2", true);
+				PlayOneTime = true;
 				StartCoroutine(MyCoroutine());
 			}
 		}
@@ -196,6 +200,7 @@ public class Player4Animations : MonoBehaviour
 		{
 			if(PlayOneTime == false){
 				PlayerAnimator.SetTrigger("BOMCreateBomb");
+				PlayOneTime = true;
 				StartCoroutine(MyCoroutine());
 			}
 		}
@@ -204,6 +209,7 @@ public class Player4Animations : MonoBehaviour
 		{
 			if(PlayOneTime == false){
 				PlayerAnimator.SetTrigger("BOMKickBomb");
+				PlayOneTime = true;
 				StartCoroutine(MyCoroutine());
 			}
 		}
@@ -212,6 +218,7 @@ public class Player4Animations : MonoBehaviour
 		{
 			if(PlayOneTime == false){
 				PlayerAnimator.SetTrigger("CancelTakeObject");
+				PlayOneTime = true;
 				PlayerAnimator.ResetTrigger("TakeObject");
 				StartCoroutine(MyCoroutine());
 			}
