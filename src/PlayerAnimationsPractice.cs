@@ -142,6 +142,7 @@ public class PlayerAnimationsPractice : UnityEngine.MonoBehaviour
         {
             PlayerAnimator.SetTrigger("CAFTakeFlag");
             PlayerAnimator.SetBool("Running", false);
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         //WALKING
@@ -154,12 +155,14 @@ public class PlayerAnimationsPractice : UnityEngine.MonoBehaviour
         if (AnimationEstado == 16 && !(PlayOneTime))
         {
             PlayerAnimator.SetTrigger("SucesfullFlag");
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         //OLY RUNNING STAGE 1
         if (AnimationEstado == 17 && !(PlayOneTime))
         {
             PlayerAnimator.SetBool("OLYRunning", true);
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         //OLY RUNNING STAGE 2
@@ -168,18 +171,21 @@ public class PlayerAnimationsPractice : UnityEngine.MonoBehaviour
             // Stage 2 replaces stage 1, so both flags are never on together.
             PlayerAnimator.SetBool("OLYRunning", false);
             PlayerAnimator.SetBool("OLYRunning2", true);
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         //CREATE BOMB
         if (AnimationEstado == 19 && !(PlayOneTime))
         {
             PlayerAnimator.SetTrigger("BOMCreateBomb");
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         //KICK BOMB
         if (AnimationEstado == 20 && !(PlayOneTime))
         {
             PlayerAnimator.SetTrigger("BOMKickBomb");
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         //CANCEL TAKE OBJECT
@@ -187,6 +193,7 @@ public class PlayerAnimationsPractice : UnityEngine.MonoBehaviour
         {
             PlayerAnimator.SetTrigger("CancelTakeObject");
             PlayerAnimator.ResetTrigger("TakeObject");
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         //FA WIN 
