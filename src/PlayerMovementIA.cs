@@ -100,7 +100,7 @@ public class PlayerMovementIA : MonoBehaviour
 
         
 
-		// The joystick is optional here, but OnEndGame calls it and so needs it assigned.
+		// The joystick is optional here; OnEndGame skips it when it is not assigned.
 		if (GameObject.Find ("LeftJoystick")) moveJoystick = (Joystick)GameObject.Find ("LeftJoystick").GetComponent ("Joystick");
 		
 		// Cache component lookup at startup instead of doing this every frame
@@ -127,7 +127,7 @@ public class PlayerMovementIA : MonoBehaviour
 	}
 
     void OnEndGame(){
-		moveJoystick.Disable();
+		if (moveJoystick != null) moveJoystick.Disable();
         enabled=false;        
     }
 
