@@ -179,11 +179,11 @@ public class TakeObject : MonoBehaviour {
 			// Remote copies change only through the RPCs below.
 			if(NetView.isMine){
 				if((bool)LanceObjeto){
+					// Started once per throw, on the first fixed step while TempoLancar is still 1.
+					// It ends when TempoLancar drops below 0.79.
+					if(TempoLancar == 1)
+						StartCoroutine(LanceObjetoCoroutine());
 					TempoLancar -= Time.fixedDeltaTime;
-					// Runs every fixed step while LanceObjeto is true, so several
-					// LanceObjetoCoroutine instances can be waiting at once. Each one ends when
-					// TempoLancar drops below 0.79.
-					StartCoroutine(LanceObjetoCoroutine());
 					PlayerMovement.IsThrowObject = true;
 				} else{
 					PlayerMovement.IsThrowObject = false;
@@ -319,7 +319,7 @@ public class TakeObject : MonoBehaviour {
 						// finishes. The RPC below mirrors the claim so other players cannot start
 						// taking the same ball.
 						BallsCheckStatus.BolaPraiaTemDono = true;
-						StartCoroutine(PegueObjetoCoroutine());
+						StartCoroutine("PegueObjetoCoroutine");
 						// SendColidoObjectsOneTime makes sure the claim RPC goes out once per
 						// attempt. It is cleared again when the take succeeds or after a respawn.
 						if(!SendColidoObjectsOneTime){
@@ -336,7 +336,7 @@ public class TakeObject : MonoBehaviour {
 					if(Colidido.transform.gameObject == BolaPraia2GO && !Pegou && !BallsCheckStatus.BolaPraia2CauseDanos && !BallsCheckStatus.BolaPraia2TemDono && !PlayerMovement.IsDown && !LifeP1.Respaw){
 						PlayerMovement.IsTakeObject = true;
 						BallsCheckStatus.BolaPraia2TemDono = true;
-						StartCoroutine(PegueObjetoCoroutine());
+						StartCoroutine("PegueObjetoCoroutine");
 						if(!SendColidoObjectsOneTime){
 							SendColidoObjectsOneTime = true;
 							NetView.RPC("ColididoBolaPraia2Network", RPCMode.Others);
@@ -349,7 +349,7 @@ public class TakeObject : MonoBehaviour {
 					if(Colidido.transform.gameObject == BolaPraia3GO && !Pegou && !BallsCheckStatus.BolaPraia3CauseDanos && !BallsCheckStatus.BolaPraia3TemDono && !PlayerMovement.IsDown && !LifeP1.Respaw){
 						PlayerMovement.IsTakeObject = true;
 						BallsCheckStatus.BolaPraia3TemDono = true;
-						StartCoroutine(PegueObjetoCoroutine());
+						StartCoroutine("PegueObjetoCoroutine");
 						if(!SendColidoObjectsOneTime){
 							SendColidoObjectsOneTime = true;
 							NetView.RPC("ColididoBolaPraia3Network", RPCMode.Others);
@@ -362,7 +362,7 @@ public class TakeObject : MonoBehaviour {
 					if(Colidido.transform.gameObject == BolaPraia4GO && !Pegou && !BallsCheckStatus.BolaPraia4CauseDanos && !BallsCheckStatus.BolaPraia4TemDono && !PlayerMovement.IsDown && !LifeP1.Respaw){
 						PlayerMovement.IsTakeObject = true;
 						BallsCheckStatus.BolaPraia4TemDono = true;
-						StartCoroutine(PegueObjetoCoroutine());
+						StartCoroutine("PegueObjetoCoroutine");
 						if(!SendColidoObjectsOneTime){
 							SendColidoObjectsOneTime = true;
 							NetView.RPC("ColididoBolaPraia4Network", RPCMode.Others);
@@ -375,7 +375,7 @@ public class TakeObject : MonoBehaviour {
 					if(Colidido.transform.gameObject == BolaPraia5GO && !Pegou && !BallsCheckStatus.BolaPraia5CauseDanos && !BallsCheckStatus.BolaPraia5TemDono && !PlayerMovement.IsDown && !LifeP1.Respaw){
 						PlayerMovement.IsTakeObject = true;
 						BallsCheckStatus.BolaPraia5TemDono = true;
-						StartCoroutine(PegueObjetoCoroutine());
+						StartCoroutine("PegueObjetoCoroutine");
 						if(!SendColidoObjectsOneTime){
 							SendColidoObjectsOneTime = true;
 							NetView.RPC("ColididoBolaPraia5Network", RPCMode.Others);
@@ -388,7 +388,7 @@ public class TakeObject : MonoBehaviour {
 					if(Colidido.transform.gameObject == BolaPraia6GO && !Pegou && !BallsCheckStatus.BolaPraia6CauseDanos && !BallsCheckStatus.BolaPraia6TemDono && !PlayerMovement.IsDown && !LifeP1.Respaw){
 						PlayerMovement.IsTakeObject = true;
 						BallsCheckStatus.BolaPraia6TemDono = true;
-						StartCoroutine(PegueObjetoCoroutine());
+						StartCoroutine("PegueObjetoCoroutine");
 						if(!SendColidoObjectsOneTime){
 							SendColidoObjectsOneTime = true;
 							NetView.RPC("ColididoBolaPraia6Network", RPCMode.Others);
@@ -401,7 +401,7 @@ public class TakeObject : MonoBehaviour {
 					if(Colidido.transform.gameObject == BolaPraia7GO && !Pegou && !BallsCheckStatus.BolaPraia7CauseDanos && !BallsCheckStatus.BolaPraia7TemDono && !PlayerMovement.IsDown && !LifeP1.Respaw){
 						PlayerMovement.IsTakeObject = true;
 						BallsCheckStatus.BolaPraia7TemDono = true;
-						StartCoroutine(PegueObjetoCoroutine());
+						StartCoroutine("PegueObjetoCoroutine");
 						if(!SendColidoObjectsOneTime){
 							SendColidoObjectsOneTime = true;
 							NetView.RPC("ColididoBolaPraia7Network", RPCMode.Others);
@@ -414,7 +414,7 @@ public class TakeObject : MonoBehaviour {
 					if(Colidido.transform.gameObject == BolaPraia8GO && !Pegou && !BallsCheckStatus.BolaPraia8CauseDanos && !BallsCheckStatus.BolaPraia8TemDono && !PlayerMovement.IsDown && !LifeP1.Respaw){
 						PlayerMovement.IsTakeObject = true;
 						BallsCheckStatus.BolaPraia8TemDono = true;
-						StartCoroutine(PegueObjetoCoroutine());
+						StartCoroutine("PegueObjetoCoroutine");
 						if(!SendColidoObjectsOneTime){
 							SendColidoObjectsOneTime = true;
 							NetView.RPC("ColididoBolaPraia8Network", RPCMode.Others);
@@ -428,7 +428,7 @@ public class TakeObject : MonoBehaviour {
 			} else{
 				// CanTakeAgain stays false for the whole respawn. The Restore coroutines set it
 				// back to true once LifeP1.Respaw clears.
-				StopCoroutine(PegueObjetoCoroutine());
+				StopCoroutine("PegueObjetoCoroutine");
 				CanTakeAgain = false;
 				// Only when no take was in progress is the plain restore coroutine started, and
 				// RestoreCanTakeAgainOneTime keeps it from being started every fixed step.
