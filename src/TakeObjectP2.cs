@@ -266,13 +266,13 @@ public class TakeObjectP2 : MonoBehaviour
 			if(NetView.isMine)
 			{
 				// While a throw is pending, TempoLancar runs down and the throw coroutine is
-				// started from this step. LanceObjetoCoroutine waits until TempoLancar drops to
-				// 0.79 before releasing the ball.
+				// started once, on the first such step, while TempoLancar is still 1.
+				// LanceObjetoCoroutine waits until TempoLancar drops to 0.79 before releasing the ball.
 				if((bool) LanceObjeto)
 				{
+					if(TempoLancar == 1)
+						StartCoroutine(LanceObjetoCoroutine());
 					TempoLancar -= Time.fixedDeltaTime;
-					
-					StartCoroutine(LanceObjetoCoroutine());
                     
                     Player2Movement.IsThrowObject = true;
 				}
@@ -407,7 +407,7 @@ public class TakeObjectP2 : MonoBehaviour
 								            // so a second ray hit in the next step fails the
 								            // TemDono test.
 								            BallsCheckStatus.BolaPraiaTemDono = true;
-						                    StartCoroutine(PegueObjetoCoroutine());  
+						                    StartCoroutine("PegueObjetoCoroutine");  
 							
                                             if(!SendColidoObjectsOneTime)
 	                                        {
@@ -445,7 +445,7 @@ public class TakeObjectP2 : MonoBehaviour
 									        // Tocar animação de pegar
 					                        Player2Movement.IsTakeObjectP2 = true;
 							                BallsCheckStatus.BolaPraia2TemDono = true;
-					                        StartCoroutine(PegueObjetoCoroutine());  
+					                        StartCoroutine("PegueObjetoCoroutine");  
 		
                                             if(!SendColidoObjectsOneTime)
 							                {
@@ -476,7 +476,7 @@ public class TakeObjectP2 : MonoBehaviour
 									        // Tocar animação de pegar
 					                        Player2Movement.IsTakeObjectP2 = true;
 							                BallsCheckStatus.BolaPraia3TemDono = true;
-					                        StartCoroutine(PegueObjetoCoroutine());  
+					                        StartCoroutine("PegueObjetoCoroutine");  
 		
                                             if(!SendColidoObjectsOneTime)
 							                {
@@ -507,7 +507,7 @@ public class TakeObjectP2 : MonoBehaviour
 									        // Tocar animação de pegar
 					                        Player2Movement.IsTakeObjectP2 = true;
 							                BallsCheckStatus.BolaPraia4TemDono = true;
-					                        StartCoroutine(PegueObjetoCoroutine());  
+					                        StartCoroutine("PegueObjetoCoroutine");  
 		
                                             if(!SendColidoObjectsOneTime)
 							                {
@@ -538,7 +538,7 @@ public class TakeObjectP2 : MonoBehaviour
 									        // Tocar animação de pegar
 					                        Player2Movement.IsTakeObjectP2 = true;
 							                BallsCheckStatus.BolaPraia5TemDono = true;
-					                        StartCoroutine(PegueObjetoCoroutine());  
+					                        StartCoroutine("PegueObjetoCoroutine");  
 		
                                             if(!SendColidoObjectsOneTime)
 							                {
@@ -569,7 +569,7 @@ public class TakeObjectP2 : MonoBehaviour
                                             // Tocar animação de pegar
 					                        Player2Movement.IsTakeObjectP2 = true;
 							                BallsCheckStatus.BolaPraia6TemDono = true;
-					                        StartCoroutine(PegueObjetoCoroutine());  
+					                        StartCoroutine("PegueObjetoCoroutine");  
 		
                                             if(!SendColidoObjectsOneTime)
 							                {
@@ -600,7 +600,7 @@ public class TakeObjectP2 : MonoBehaviour
 									        // Tocar animação de pegar
 					                        Player2Movement.IsTakeObjectP2 = true;
 							                BallsCheckStatus.BolaPraia7TemDono = true;
-					                        StartCoroutine(PegueObjetoCoroutine());  
+					                        StartCoroutine("PegueObjetoCoroutine");  
 		
                                             if(!SendColidoObjectsOneTime)
 							                {
@@ -631,7 +631,7 @@ public class TakeObjectP2 : MonoBehaviour
 									        // Tocar animação de pegar
 					                        Player2Movement.IsTakeObjectP2 = true;
 							                BallsCheckStatus.BolaPraia8TemDono = true;
-					                        StartCoroutine(PegueObjetoCoroutine());  
+					                        StartCoroutine("PegueObjetoCoroutine");  
 		
                                             if(!SendColidoObjectsOneTime)
 							                {
@@ -655,7 +655,7 @@ public class TakeObjectP2 : MonoBehaviour
 					// Respawn branch, run on every fixed step while LifeP2.Respaw is true. It
 					// cancels any grab in progress, resets the timers and flags, and drops a held
 					// ball.
-					StopCoroutine(PegueObjetoCoroutine());
+					StopCoroutine("PegueObjetoCoroutine");
 					CanTakeAgain = false;
 					
 					// When no grab was in progress, CanTakeAgain is restored once Respaw ends. The
