@@ -300,11 +300,13 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 			if (NetView.isMine)
 			{
 				// While the throw flag is set, TempoLancar counts down in fixed steps.
-				// LanceObjetoCoroutine waits on this countdown before it releases the ball.
+				// LanceObjetoCoroutine, started on the first step while TempoLancar is still 1, waits
+				// on this countdown before it releases the ball.
 				if ((bool)LanceObjeto)
 				{
+					if (TempoLancar == 1f)
+						StartCoroutine(LanceObjetoCoroutine());
 					TempoLancar -= UnityEngine.Time.fixedDeltaTime;
-					StartCoroutine(LanceObjetoCoroutine());
 					Player3Movement.IsThrowObject = true;
 				}
 				else
@@ -466,7 +468,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 						{
 							Player3Movement.IsTakeObjectP3 = true;
 							BallsCheckStatus.BolaPraiaTemDono = true;
-							StartCoroutine(PegueObjetoCoroutine());
+							StartCoroutine("PegueObjetoCoroutine");
 							// SendColidoObjectsOneTime keeps the claim RPC from going out again
 							// while the pickup is still pending. It is cleared when the take
 							// completes or after a respawn.
@@ -487,7 +489,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 						{
 							Player3Movement.IsTakeObjectP3 = true;
 							BallsCheckStatus.BolaPraia2TemDono = true;
-							StartCoroutine(PegueObjetoCoroutine());
+							StartCoroutine("PegueObjetoCoroutine");
 							if (!SendColidoObjectsOneTime)
 							{
 								SendColidoObjectsOneTime = true;
@@ -502,7 +504,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 						{
 							Player3Movement.IsTakeObjectP3 = true;
 							BallsCheckStatus.BolaPraia3TemDono = true;
-							StartCoroutine(PegueObjetoCoroutine());
+							StartCoroutine("PegueObjetoCoroutine");
 							if (!SendColidoObjectsOneTime)
 							{
 								SendColidoObjectsOneTime = true;
@@ -517,7 +519,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 						{
 							Player3Movement.IsTakeObjectP3 = true;
 							BallsCheckStatus.BolaPraia4TemDono = true;
-							StartCoroutine(PegueObjetoCoroutine());
+							StartCoroutine("PegueObjetoCoroutine");
 							if (!SendColidoObjectsOneTime)
 							{
 								SendColidoObjectsOneTime = true;
@@ -532,7 +534,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 						{
 							Player3Movement.IsTakeObjectP3 = true;
 							BallsCheckStatus.BolaPraia5TemDono = true;
-							StartCoroutine(PegueObjetoCoroutine());
+							StartCoroutine("PegueObjetoCoroutine");
 							if (!SendColidoObjectsOneTime)
 							{
 								SendColidoObjectsOneTime = true;
@@ -547,7 +549,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 						{
 							Player3Movement.IsTakeObjectP3 = true;
 							BallsCheckStatus.BolaPraia6TemDono = true;
-							StartCoroutine(PegueObjetoCoroutine());
+							StartCoroutine("PegueObjetoCoroutine");
 							if (!SendColidoObjectsOneTime)
 							{
 								SendColidoObjectsOneTime = true;
@@ -562,7 +564,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 						{
 							Player3Movement.IsTakeObjectP3 = true;
 							BallsCheckStatus.BolaPraia7TemDono = true;
-							StartCoroutine(PegueObjetoCoroutine());
+							StartCoroutine("PegueObjetoCoroutine");
 							if (!SendColidoObjectsOneTime)
 							{
 								SendColidoObjectsOneTime = true;
@@ -577,7 +579,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 						{
 							Player3Movement.IsTakeObjectP3 = true;
 							BallsCheckStatus.BolaPraia8TemDono = true;
-							StartCoroutine(PegueObjetoCoroutine());
+							StartCoroutine("PegueObjetoCoroutine");
 							if (!SendColidoObjectsOneTime)
 							{
 								SendColidoObjectsOneTime = true;
@@ -595,7 +597,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 					// Respawn branch, which repeats every fixed step while LifeP3.Respaw is true.
 					// Each per-ball block clears its own flag, so its RPCs go out only once per
 					// respawn.
-					StopCoroutine(PegueObjetoCoroutine());
+					StopCoroutine("PegueObjetoCoroutine");
 					CanTakeAgain = false;
 					// No ball was being approached, so only pickups need to be re-enabled after
 					// the respawn. The one-time flag stops a new coroutine from starting on each
