@@ -204,12 +204,11 @@ public class TakeObjectP4 : MonoBehaviour {
 			{
 				if((bool)LanceObjeto)
 				{
-					// A new LanceObjetoCoroutine is started on every fixed step while LanceObjeto
-					// stays true. They all wait on the same TempoLancar. The first to pass the
-					// threshold clears the PegouBolaPraia flags, so the ones after it find no ball
-					// to release.
+					// LanceObjetoCoroutine is started only on the first fixed step of a throw,
+					// while TempoLancar is still at its starting value of 1.
+					if(TempoLancar == 1)
+						StartCoroutine(LanceObjetoCoroutine());
 					TempoLancar -= Time.fixedDeltaTime;
-					StartCoroutine(LanceObjetoCoroutine());
 					Player4Movement.IsThrowObject = true;
 				}
 				else Player4Movement.IsThrowObject = false;
@@ -399,7 +398,7 @@ public class TakeObjectP4 : MonoBehaviour {
 							// hit on the next step fails the TemDono test and does not start a
 							// second coroutine.
 							BallsCheckStatus.BolaPraiaTemDono = true;
-							StartCoroutine(PegueObjetoCoroutine());
+							StartCoroutine("PegueObjetoCoroutine");
 							
 							if(!SendColidoObjectsOneTime)
 							{
@@ -421,7 +420,7 @@ public class TakeObjectP4 : MonoBehaviour {
 							Player4Movement.IsTakeObjectP4 = true;
 							
 							BallsCheckStatus.BolaPraia2TemDono = true;
-							StartCoroutine(PegueObjetoCoroutine());
+							StartCoroutine("PegueObjetoCoroutine");
 							
 							if(!SendColidoObjectsOneTime)
 							{
@@ -440,7 +439,7 @@ public class TakeObjectP4 : MonoBehaviour {
 							Player4Movement.IsTakeObjectP4 = true;
 							
 							BallsCheckStatus.BolaPraia3TemDono = true;
-							StartCoroutine(PegueObjetoCoroutine());
+							StartCoroutine("PegueObjetoCoroutine");
 							
 							if(!SendColidoObjectsOneTime)
 							{
@@ -459,7 +458,7 @@ public class TakeObjectP4 : MonoBehaviour {
 							Player4Movement.IsTakeObjectP4 = true;
 							
 							BallsCheckStatus.BolaPraia4TemDono = true;
-							StartCoroutine(PegueObjetoCoroutine());
+							StartCoroutine("PegueObjetoCoroutine");
 							
 							if(!SendColidoObjectsOneTime)
 							{
@@ -478,7 +477,7 @@ public class TakeObjectP4 : MonoBehaviour {
 							Player4Movement.IsTakeObjectP4 = true;
 							
 							BallsCheckStatus.BolaPraia5TemDono = true;
-							StartCoroutine(PegueObjetoCoroutine());
+							StartCoroutine("PegueObjetoCoroutine");
 							
 							if(!SendColidoObjectsOneTime)
 							{
@@ -497,7 +496,7 @@ public class TakeObjectP4 : MonoBehaviour {
 							Player4Movement.IsTakeObjectP4 = true;
 							
 							BallsCheckStatus.BolaPraia6TemDono = true;
-							StartCoroutine(PegueObjetoCoroutine());
+							StartCoroutine("PegueObjetoCoroutine");
 							
 							if(!SendColidoObjectsOneTime)
 							{
@@ -516,7 +515,7 @@ public class TakeObjectP4 : MonoBehaviour {
 							Player4Movement.IsTakeObjectP4 = true;
 							
 							BallsCheckStatus.BolaPraia7TemDono = true;
-							StartCoroutine(PegueObjetoCoroutine());
+							StartCoroutine("PegueObjetoCoroutine");
 							
 							if(!SendColidoObjectsOneTime)
 							{
@@ -535,7 +534,7 @@ public class TakeObjectP4 : MonoBehaviour {
 							Player4Movement.IsTakeObjectP4 = true;
 							
 							BallsCheckStatus.BolaPraia8TemDono = true;
-							StartCoroutine(PegueObjetoCoroutine());
+							StartCoroutine("PegueObjetoCoroutine");
 							
 							if(!SendColidoObjectsOneTime)
 							{
@@ -554,7 +553,7 @@ public class TakeObjectP4 : MonoBehaviour {
 				{
 					// Respawn branch. Any pending or held ball is released and all pickup and
 					// throw state is reset to its starting values.
-					StopCoroutine(PegueObjetoCoroutine());
+					StopCoroutine("PegueObjetoCoroutine");
 					CanTakeAgain = false;
 					
 					// The flags are tested before the blocks below clear them. The no-ball restore
