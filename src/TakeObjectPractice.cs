@@ -314,7 +314,7 @@ public class TakeObjectPractice : MonoBehaviour {
 						BallsCheckStatusPractice.BolaPraiaTemDono =true;
 						// StartCoroutine runs the coroutine at once up to its first yield, so
 						// CanTakeAgain is already false before the next raycast.
-						StartCoroutine(PegueObjetoCoroutine());
+						StartCoroutine("PegueObjetoCoroutine");
 						CheckTakeBolaPraia =true;
 						TimeBoolPegueObject =true;
 						// High drag slows the ball while the player turns toward it. Every path
@@ -327,7 +327,7 @@ public class TakeObjectPractice : MonoBehaviour {
 					if ( Colidido.transform.gameObject == BolaPraia2GO && !(bool)Pegou && PlayerMovementPractice.IsDown ==false && BallsCheckStatusPractice.BolaPraia2CauseDanos ==false && BallsCheckStatusPractice.BolaPraia2TemDono ==false && LifeP1IA.Respaw ==false) {
 						PlayerMovementPractice.IsTakeObject =true;
 						BallsCheckStatusPractice.BolaPraia2TemDono =true;
-						StartCoroutine(PegueObjetoCoroutine());
+						StartCoroutine("PegueObjetoCoroutine");
 						CheckTakeBolaPraia2 =true;
 						TimeBoolPegueObject =true;
 						BolaPraia2Rig.drag  =10;
@@ -337,7 +337,7 @@ public class TakeObjectPractice : MonoBehaviour {
 					if ( Colidido.transform.gameObject == BolaPraia3GO && !(bool)Pegou && PlayerMovementPractice.IsDown ==false && BallsCheckStatusPractice.BolaPraia3CauseDanos ==false && BallsCheckStatusPractice.BolaPraia3TemDono ==false && LifeP1IA.Respaw ==false) {
 						PlayerMovementPractice.IsTakeObject =true;
 						BallsCheckStatusPractice.BolaPraia3TemDono =true;
-						StartCoroutine(PegueObjetoCoroutine());
+						StartCoroutine("PegueObjetoCoroutine");
 						CheckTakeBolaPraia3 =true;
 						TimeBoolPegueObject =true;
 						BolaPraia3Rig.drag  =10;
@@ -347,7 +347,7 @@ public class TakeObjectPractice : MonoBehaviour {
 					if ( Colidido.transform.gameObject == BolaPraia4GO && !(bool)Pegou && PlayerMovementPractice.IsDown ==false && BallsCheckStatusPractice.BolaPraia4CauseDanos ==false && BallsCheckStatusPractice.BolaPraia4TemDono ==false && LifeP1IA.Respaw ==false) {
 						PlayerMovementPractice.IsTakeObject =true;
 						BallsCheckStatusPractice.BolaPraia4TemDono =true;
-						StartCoroutine(PegueObjetoCoroutine());
+						StartCoroutine("PegueObjetoCoroutine");
 						CheckTakeBolaPraia4 =true;
 						TimeBoolPegueObject =true;
 						BolaPraia4Rig.drag  =10;
@@ -357,7 +357,7 @@ public class TakeObjectPractice : MonoBehaviour {
 					if ( Colidido.transform.gameObject == BolaPraia5GO && !(bool)Pegou && PlayerMovementPractice.IsDown ==false && BallsCheckStatusPractice.BolaPraia5CauseDanos ==false && BallsCheckStatusPractice.BolaPraia5TemDono ==false && LifeP1IA.Respaw ==false) {
 						PlayerMovementPractice.IsTakeObject =true;
 						BallsCheckStatusPractice.BolaPraia5TemDono =true;
-						StartCoroutine(PegueObjetoCoroutine());
+						StartCoroutine("PegueObjetoCoroutine");
 						CheckTakeBolaPraia5 =true;
 						TimeBoolPegueObject =true;
 						BolaPraia5Rig.drag  =10;
@@ -367,7 +367,7 @@ public class TakeObjectPractice : MonoBehaviour {
 					if ( Colidido.transform.gameObject == BolaPraia6GO && !(bool)Pegou && PlayerMovementPractice.IsDown ==false && BallsCheckStatusPractice.BolaPraia6CauseDanos ==false && BallsCheckStatusPractice.BolaPraia6TemDono ==false && LifeP1IA.Respaw ==false) {
 						PlayerMovementPractice.IsTakeObject =true;
 						BallsCheckStatusPractice.BolaPraia6TemDono =true;
-						StartCoroutine(PegueObjetoCoroutine());
+						StartCoroutine("PegueObjetoCoroutine");
 						CheckTakeBolaPraia6 =true;
 						TimeBoolPegueObject =true;
 						BolaPraia6Rig.drag  =10;
@@ -377,7 +377,7 @@ public class TakeObjectPractice : MonoBehaviour {
 					if ( Colidido.transform.gameObject == BolaPraia7GO && !(bool)Pegou && PlayerMovementPractice.IsDown ==false && BallsCheckStatusPractice.BolaPraia7CauseDanos ==false && BallsCheckStatusPractice.BolaPraia7TemDono ==false && LifeP1IA.Respaw ==false) {
 						PlayerMovementPractice.IsTakeObject =true;
 						BallsCheckStatusPractice.BolaPraia7TemDono =true;
-						StartCoroutine(PegueObjetoCoroutine());
+						StartCoroutine("PegueObjetoCoroutine");
 						CheckTakeBolaPraia7 =true;
 						TimeBoolPegueObject =true;
 						BolaPraia7Rig.drag  =10;
@@ -387,7 +387,7 @@ public class TakeObjectPractice : MonoBehaviour {
 					if ( Colidido.transform.gameObject == BolaPraia8GO && !(bool)Pegou && PlayerMovementPractice.IsDown ==false && BallsCheckStatusPractice.BolaPraia8CauseDanos ==false && BallsCheckStatusPractice.BolaPraia8TemDono ==false && LifeP1IA.Respaw ==false) {
 						PlayerMovementPractice.IsTakeObject =true;
 						BallsCheckStatusPractice.BolaPraia8TemDono =true;
-						StartCoroutine(PegueObjetoCoroutine());
+						StartCoroutine("PegueObjetoCoroutine");
 						CheckTakeBolaPraia8 =true;
 						TimeBoolPegueObject =true;
 						BolaPraia8Rig.drag  =10;
@@ -396,7 +396,7 @@ public class TakeObjectPractice : MonoBehaviour {
 				}
 			}
 			else{ //Restaurar acoes caso dado respaw
-				StopCoroutine(PegueObjetoCoroutine()); //Better stop than send bola praia up.
+				StopCoroutine("PegueObjetoCoroutine"); //Better stop than send bola praia up.
 				// This is set on every step of the respawn. The restore coroutines turn it back on
 				// only after LifeP1IA.Respaw returns to false.
 				CanTakeAgain =false;
@@ -793,6 +793,7 @@ public class TakeObjectPractice : MonoBehaviour {
 			PlayerMovementPractice.IsTakeObject =false;
 			PlayerMovementPractice.CanTurn =true;
 			OlheBolaPraiaBool =false;
+			BolaPraiaRig.drag  =0.5f;
 			PlayerAnimationsPractice.AnimationEstado =21;
 			CheckTakeBolaPraia =false;
 			TimeBoolPegueObject =false;
@@ -815,6 +816,7 @@ public class TakeObjectPractice : MonoBehaviour {
 				PlayerMovementPractice.IsTakeObject =false;
 				PlayerMovementPractice.CanTurn =true;
 				OlheBolaPraiaBool =false;
+				BolaPraiaRig.drag  =0.5f;
 				PlayerAnimationsPractice.AnimationEstado =21;
 				CheckTakeBolaPraia =false;
 				TimeBoolPegueObject =false;
@@ -859,6 +861,7 @@ public class TakeObjectPractice : MonoBehaviour {
 			PlayerMovementPractice.IsTakeObject =false;
 			PlayerMovementPractice.CanTurn =true;
 			OlheBolaPraia2Bool =false;
+			BolaPraia2Rig.drag  =0.5f;
 			PlayerAnimationsPractice.AnimationEstado =21;
 			CheckTakeBolaPraia2 =false;
 			TimeBoolPegueObject =false;
@@ -876,6 +879,7 @@ public class TakeObjectPractice : MonoBehaviour {
 				PlayerMovementPractice.IsTakeObject =false;
 				PlayerMovementPractice.CanTurn =true;
 				OlheBolaPraia2Bool =false;
+				BolaPraia2Rig.drag  =0.5f;
 				PlayerAnimationsPractice.AnimationEstado =21;
 				CheckTakeBolaPraia2 =false;
 				TimeBoolPegueObject =false;
@@ -920,6 +924,7 @@ public class TakeObjectPractice : MonoBehaviour {
 			PlayerMovementPractice.IsTakeObject =false;
 			PlayerMovementPractice.CanTurn =true;
 			OlheBolaPraia3Bool =false;
+			BolaPraia3Rig.drag  =0.5f;
 			PlayerAnimationsPractice.AnimationEstado =21;
 			CheckTakeBolaPraia3 =false;
 			TimeBoolPegueObject =false;
@@ -937,6 +942,7 @@ public class TakeObjectPractice : MonoBehaviour {
 				PlayerMovementPractice.IsTakeObject =false;
 				PlayerMovementPractice.CanTurn =true;
 				OlheBolaPraia3Bool =false;
+				BolaPraia3Rig.drag  =0.5f;
 				PlayerAnimationsPractice.AnimationEstado =21;
 				CheckTakeBolaPraia3 =false;
 				TimeBoolPegueObject =false;
@@ -981,6 +987,7 @@ public class TakeObjectPractice : MonoBehaviour {
 			PlayerMovementPractice.IsTakeObject =false;
 			PlayerMovementPractice.CanTurn =true;
 			OlheBolaPraia4Bool =false;
+			BolaPraia4Rig.drag  =0.5f;
 			PlayerAnimationsPractice.AnimationEstado =21;
 			CheckTakeBolaPraia4 =false;
 			TimeBoolPegueObject =false;
@@ -998,6 +1005,7 @@ public class TakeObjectPractice : MonoBehaviour {
 				PlayerMovementPractice.IsTakeObject =false;
 				PlayerMovementPractice.CanTurn =true;
 				OlheBolaPraia4Bool =false;
+				BolaPraia4Rig.drag  =0.5f;
 				PlayerAnimationsPractice.AnimationEstado =21;
 				CheckTakeBolaPraia4 =false;
 				TimeBoolPegueObject =false;
@@ -1042,6 +1050,7 @@ public class TakeObjectPractice : MonoBehaviour {
 			PlayerMovementPractice.IsTakeObject =false;
 			PlayerMovementPractice.CanTurn =true;
 			OlheBolaPraia5Bool =false;
+			BolaPraia5Rig.drag  =0.5f;
 			PlayerAnimationsPractice.AnimationEstado =21;
 			CheckTakeBolaPraia5 =false;
 			TimeBoolPegueObject =false;
@@ -1059,6 +1068,7 @@ public class TakeObjectPractice : MonoBehaviour {
 				PlayerMovementPractice.IsTakeObject =false;
 				PlayerMovementPractice.CanTurn =true;
 				OlheBolaPraia5Bool =false;
+				BolaPraia5Rig.drag  =0.5f;
 				PlayerAnimationsPractice.AnimationEstado =21;
 				CheckTakeBolaPraia5 =false;
 				TimeBoolPegueObject =false;
@@ -1103,6 +1113,7 @@ public class TakeObjectPractice : MonoBehaviour {
 			PlayerMovementPractice.IsTakeObject =false;
 			PlayerMovementPractice.CanTurn =true;
 			OlheBolaPraia6Bool =false;
+			BolaPraia6Rig.drag  =0.5f;
 			PlayerAnimationsPractice.AnimationEstado =21;
 			CheckTakeBolaPraia6 =false;
 			TimeBoolPegueObject =false;
@@ -1120,6 +1131,7 @@ public class TakeObjectPractice : MonoBehaviour {
 				PlayerMovementPractice.IsTakeObject =false;
 				PlayerMovementPractice.CanTurn =true;
 				OlheBolaPraia6Bool =false;
+				BolaPraia6Rig.drag  =0.5f;
 				PlayerAnimationsPractice.AnimationEstado =21;
 				CheckTakeBolaPraia6 =false;
 				TimeBoolPegueObject =false;
@@ -1164,6 +1176,7 @@ public class TakeObjectPractice : MonoBehaviour {
 			PlayerMovementPractice.IsTakeObject =false;
 			PlayerMovementPractice.CanTurn =true;
 			OlheBolaPraia7Bool =false;
+			BolaPraia7Rig.drag  =0.5f;
 			PlayerAnimationsPractice.AnimationEstado =21;
 			CheckTakeBolaPraia7 =false;
 			TimeBoolPegueObject =false;
@@ -1181,6 +1194,7 @@ public class TakeObjectPractice : MonoBehaviour {
 				PlayerMovementPractice.IsTakeObject =false;
 				PlayerMovementPractice.CanTurn =true;
 				OlheBolaPraia7Bool =false;
+				BolaPraia7Rig.drag  =0.5f;
 				PlayerAnimationsPractice.AnimationEstado =21;
 				CheckTakeBolaPraia7 =false;
 				TimeBoolPegueObject =false;
@@ -1225,6 +1239,7 @@ public class TakeObjectPractice : MonoBehaviour {
 			PlayerMovementPractice.IsTakeObject =false;
 			PlayerMovementPractice.CanTurn =true;
 			OlheBolaPraia8Bool =false;
+			BolaPraia8Rig.drag  =0.5f;
 			PlayerAnimationsPractice.AnimationEstado =21;
 			CheckTakeBolaPraia8 =false;
 			TimeBoolPegueObject =false;
@@ -1242,6 +1257,7 @@ public class TakeObjectPractice : MonoBehaviour {
 				PlayerMovementPractice.IsTakeObject =false;
 				PlayerMovementPractice.CanTurn =true;
 				OlheBolaPraia8Bool =false;
+				BolaPraia8Rig.drag  =0.5f;
 				PlayerAnimationsPractice.AnimationEstado =21;
 				CheckTakeBolaPraia8 =false;
 				TimeBoolPegueObject =false;
