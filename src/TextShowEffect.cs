@@ -31,6 +31,10 @@ public class TextShowEffect : UnityEngine.MonoBehaviour
 		while (this.i < this.OriginalText.Length)
 		{
 			yield return new UnityEngine.WaitForSeconds(this.TimeDelay);
+			if (this.i >= this.OriginalText.Length)
+			{
+				yield break;
+			}
 			this.FinalText = RuntimeServices.op_Addition(this.FinalText, (object)this.OriginalText[this.i++]);
 			this.MyText.text = this.FinalText;
 		}
