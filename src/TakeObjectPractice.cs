@@ -182,12 +182,12 @@ public class TakeObjectPractice : MonoBehaviour {
 		if(GameControlOfflineGO.GetComponent<GameOffLineControl>().GameOffLineStarted && !GameControlOfflineGO.GetComponent<GameOffLineControl>().GameOffLineEnded){
 			//Lance Bola
 			if ((bool)LanceObjeto) {
+				// LanceObjetoCoroutine is started once, on the first step while TempoLancar is still 1.
+				if (TempoLancar ==1)
+					StartCoroutine( LanceObjetoCoroutine());
 				// This countdown drives the wait inside LanceObjetoCoroutine. It only moves while
 				// LanceObjeto is true.
 				TempoLancar-= Time.fixedDeltaTime;
-				// LanceObjetoCoroutine is started on every step while LanceObjeto is true, not
-				// just once.
-				StartCoroutine( LanceObjetoCoroutine());
 				PlayerMovementPractice.IsThrowObject =true;
 			}
 			else
