@@ -643,12 +643,13 @@ public class TakeObjectP2IA : MonoBehaviour
 			// that is not a boxed true counts as false.
 			if ((LanceObjeto as bool?) == true)
 			{
+				// The throw coroutine is started once, on the first physics step while TempoLancar
+				// is still 1.
+				if (TempoLancar == 1)
+					StartCoroutine (LanceObjetoCoroutine());
 				// TempoLancar counts down from 1 in fixed steps. The throw coroutine waits until
 				// it reaches 0.79, about 0.21 s after throwing begins.
 				TempoLancar = TempoLancar - Time.fixedDeltaTime;
-				// A new throw coroutine is started every physics step while LanceObjeto stays
-				// true. Each instance waits on the same shared TempoLancar countdown.
-				StartCoroutine (LanceObjetoCoroutine());
 				Player2MovementIA.IsThrowObject = true;
 			}
 			else Player2MovementIA.IsThrowObject = false;
@@ -2122,8 +2123,7 @@ public class TakeObjectP2IA : MonoBehaviour
 
 			yield return new WaitForSeconds (0.1f);
 
-			// LanceObjeto is cleared only after 0.1 s. Throw coroutines started in the meantime
-			// find no held ball and only repeat the bookkeeping.
+			// LanceObjeto is cleared only after 0.1 s.
 			LanceObjeto = false; // nao esta mais lançando obj
 			TempoPegar = 1; // zero as funçoes do botao
 			TempoLancar = 1;
