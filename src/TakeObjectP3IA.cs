@@ -426,11 +426,12 @@ public class TakeObjectP3IA : MonoBehaviour {
 			// LanceObjeto is declared as object, so the type test guards the cast. It is only ever
 			// assigned bool values in this file.
 			if(LanceObjeto is bool && (bool)LanceObjeto){
-				// TempoLancar counts down from 1 in fixed-step time. LanceObjetoCoroutine releases
-				// the ball once it reaches 0.79, which is about 0.21 s after this starts. A new
-				// coroutine is started on every fixed step while LanceObjeto stays true.
+				// TempoLancar counts down from 1 in fixed-step time. LanceObjetoCoroutine, started
+				// on the first fixed step while TempoLancar is still 1, releases the ball once it
+				// reaches 0.79, which is about 0.21 s after this starts.
+				if(TempoLancar == 1)
+					StartCoroutine(LanceObjetoCoroutine());
 				TempoLancar -= Time.fixedDeltaTime;
-				StartCoroutine(LanceObjetoCoroutine());
 				//libera para ele mudar a animação de runing para throw object porque como ta no update tem que forçar para ele não ficar a todo momento
 				//atualizando a animação e não conseguir tocar a animação de throw object que nem na versão anterior do PIN RIO.
 				Player3MovementIA.IsThrowObject = true;
