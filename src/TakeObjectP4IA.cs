@@ -598,13 +598,13 @@ public class TakeObjectP4IA : MonoBehaviour
 		// Take and throw only happen while the offline match is running.
 		if (GameControlOfflineGO.GetComponent<GameOffLineControl>().GameOffLineStarted && !GameControlOfflineGO.GetComponent<GameOffLineControl>().GameOffLineEnded)
 		{
-			// While LanceObjeto stays true, the throw countdown advances and LanceObjetoCoroutine
-			// is started again on every fixed step. Every copy waits on the same TempoLancar
-			// value.
+			// While LanceObjeto stays true, the throw countdown advances. LanceObjetoCoroutine
+			// is started once, on the first fixed step while TempoLancar is still 1.
 			if (Boo.Lang.Runtime.RuntimeServices.ToBool(LanceObjeto))
 			{
+				if (TempoLancar == 1f)
+					StartCoroutine(LanceObjetoCoroutine());
 				TempoLancar -= Time.fixedDeltaTime;
-				StartCoroutine(LanceObjetoCoroutine());
 				Player4MovementIA.IsThrowObject = true;
 			}
 			else
