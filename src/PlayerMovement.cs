@@ -65,6 +65,7 @@ public class PlayerMovement : MonoBehaviour {
 		IsTakeFlag = false;
 		IsDropFlag = false;
 		CanTurn = true;
+		IsDown = false;
 		// Half the collider height, so the ground ray reaches just past the feet.
 		distToGround = ThisCollider.bounds.extents.y;
 		EstaNoChao = true;
