@@ -75,6 +75,7 @@ public void Start () {
 	  IsTakeFlag = false;	
 	  IsDropFlag = false;	
 	  CanTurn = true;
+	  IsDown = false;
 	  // This is half the collider's height. The ground ray at 145 reaches 0.1 beyond it from the
 	  // transform position.
 	  distToGround = ThisCollider.bounds.extents.y;
