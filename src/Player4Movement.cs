@@ -64,6 +64,7 @@ public class Player4Movement : MonoBehaviour {
 		IsTakeFlag = false;
 		IsDropFlag = false;
 		CanTurn = true;	
+		IsDown = false;
 		// The ground ray reaches half the collider's height plus 0.1. For example, an extent of
 		// 0.5 gives a 0.6 ray from the centre.
 		distToGround = ThisCollider.bounds.extents.y;
