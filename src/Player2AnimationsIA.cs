@@ -130,12 +130,11 @@ public class Player2AnimationsIA : MonoBehaviour
 			PlayOneTime=true;
 			StartCoroutine(MyCoroutine());
 		}
-		// States 14 and 16 to 21 check PlayOneTime but never set it, so they start a new
-		// two-second coroutine and re-fire their trigger every fixed step while the state holds.
 		if((AnimationEstado==14)&&(PlayOneTime==false))
 		{
 			PlayerAnimator.SetTrigger("CAFTakeFlag");
 			PlayerAnimator.SetBool("Running",false);
+			PlayOneTime=true;
 			StartCoroutine(MyCoroutine());
 		}
 		if(AnimationEstado==15)
@@ -146,33 +145,39 @@ public class Player2AnimationsIA : MonoBehaviour
 		if((AnimationEstado==16)&&(PlayOneTime==false))
 		{
 			PlayerAnimator.SetTrigger("SucesfullFlag");
+			PlayOneTime=true;
 			StartCoroutine(MyCoroutine());
 		}
 		if((AnimationEstado==17)&&(PlayOneTime==false))
 		{
 			PlayerAnimator.SetBool("OLYRunning",true);
+			PlayOneTime=true;
 			StartCoroutine(MyCoroutine());
 		}
 		if((AnimationEstado==18)&&(PlayOneTime==false))
 		{
 			PlayerAnimator.SetBool("OLYRunning",false);
 			PlayerAnimator.SetBool("OLYRunning2",true);
+			PlayOneTime=true;
 			StartCoroutine(MyCoroutine());
 		}
 		if((AnimationEstado==19)&&(PlayOneTime==false))
 		{
 			PlayerAnimator.SetTrigger("BOMCreateBomb");
+			PlayOneTime=true;
 			StartCoroutine(MyCoroutine());
 		}
 		if((AnimationEstado==20)&&(PlayOneTime==false))
 		{
 			PlayerAnimator.SetTrigger("BOMKickBomb");
+			PlayOneTime=true;
 			StartCoroutine(MyCoroutine());
 		}
 		if((AnimationEstado==21)&&(PlayOneTime==false))
 		{
 			PlayerAnimator.SetTrigger("CancelTakeObject");
 			PlayerAnimator.ResetTrigger("TakeObject");
+			PlayOneTime=true;
 			StartCoroutine(MyCoroutine());
 		}
 		// Win and loss clear every movement parameter and pending trigger so no queued action
