@@ -127,12 +127,11 @@ public class Player2AnimationsOnline : MonoBehaviour
             PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
-        // From here on, these branches check PlayOneTime but do not set it. A new coroutine
-        // therefore starts on each step while the state lasts.
         if (AnimationEstado == 14 && !PlayOneTime)
         {
             PlayerAnimator.SetTrigger("CAFTakeFlag");
             PlayerAnimator.SetBool("Running", false);
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         if (AnimationEstado == 15)
@@ -143,28 +142,33 @@ public class Player2AnimationsOnline : MonoBehaviour
         if (AnimationEstado == 16 && !PlayOneTime)
         {
             PlayerAnimator.SetTrigger("SucesfullFlag");
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
 
         if (AnimationEstado == 17 && !PlayOneTime)
         {
             PlayerAnimator.SetBool("OLYRunning", true);
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         if (AnimationEstado == 18 && !PlayOneTime)
         {
             PlayerAnimator.SetBool("OLYRunning", false);
             PlayerAnimator.SetBool("OLYRunning2", true);
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         if (AnimationEstado == 19 && !PlayOneTime)
         {
             PlayerAnimator.SetTrigger("BOMCreateBomb");
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         if (AnimationEstado == 20 && !PlayOneTime)
         {
             PlayerAnimator.SetTrigger("BOMKickBomb");
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
     }
