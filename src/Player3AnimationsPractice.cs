@@ -124,13 +124,11 @@ public class Player3AnimationsPractice : MonoBehaviour
             PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
-        // States 14 and 16 to 20 never set PlayOneTime, so they start a new coroutine every
-        // physics step; at a 0.02 s step that is about 100 running coroutines by the time the
-        // first one finishes.
         if (AnimationEstado == 14 && !PlayOneTime)
         {
             PlayerAnimator.SetTrigger("CAFTakeFlag");
             PlayerAnimator.SetBool("Running", false);
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         if (AnimationEstado == 15)
@@ -141,27 +139,32 @@ public class Player3AnimationsPractice : MonoBehaviour
         if (AnimationEstado == 16 && !PlayOneTime)
         {
             PlayerAnimator.SetTrigger("SucesfullFlag");
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         if (AnimationEstado == 17 && !PlayOneTime)
         {
             PlayerAnimator.SetBool("OLYRunning", true);
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         if (AnimationEstado == 18 && !PlayOneTime)
         {
             PlayerAnimator.SetBool("OLYRunning", false);
             PlayerAnimator.SetBool("OLYRunning2", true);
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         if (AnimationEstado == 19 && !PlayOneTime)
         {
             PlayerAnimator.SetTrigger("BOMCreateBomb");
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         if (AnimationEstado == 20 && !PlayOneTime)
         {
             PlayerAnimator.SetTrigger("BOMKickBomb");
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
     }
