@@ -124,6 +124,7 @@ public class Player4AnimationsIA : MonoBehaviour
         {
             PlayerAnimator.SetTrigger("CAFTakeFlag");
             PlayerAnimator.SetBool("Running", false);
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         if (AnimationEstado == 15)
@@ -134,35 +135,40 @@ public class Player4AnimationsIA : MonoBehaviour
         if (AnimationEstado == 16 && !PlayOneTime)
         {
             PlayerAnimator.SetTrigger("SucesfullFlag");
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         if (AnimationEstado == 17 && !PlayOneTime)
         {
             PlayerAnimator.SetBool("OLYRunning", true);
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         if (AnimationEstado == 18 && !PlayOneTime)
         {
             PlayerAnimator.SetBool("OLYRunning", false);
             PlayerAnimator.SetBool("OLYRunning2", true);
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         if (AnimationEstado == 19 && !PlayOneTime)
         {
             PlayerAnimator.SetTrigger("BOMCreateBomb");
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         if (AnimationEstado == 20 && !PlayOneTime)
         {
             PlayerAnimator.SetTrigger("BOMKickBomb");
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
-        // Cancel clears the pending TakeObject trigger; this state does not latch PlayOneTime, so
-        // a new coroutine starts every step it holds.
+        // Cancel clears the pending TakeObject trigger.
         if (AnimationEstado == 21 && !PlayOneTime)
         {
             PlayerAnimator.SetTrigger("CancelTakeObject");
             PlayerAnimator.ResetTrigger("TakeObject");
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         // Win and loss set their trigger every step and clear all movement bools and the hit
@@ -209,7 +215,7 @@ public class Player4AnimationsIA : MonoBehaviour
     }
     
     /// <summary>
-    /// Two seconds in scaled time before one-shot states 11 to 13 can fire again.
+    /// Two seconds in scaled time before the one-shot states can fire again.
     /// </summary>
     public virtual IEnumerator MyCoroutine()
     {
