@@ -99,8 +99,6 @@ public class Player4AnimationsPractice : MonoBehaviour
             PlayerAnimator.SetBool("Walking", false);
             PlayerAnimator.SetBool("Running", false);
         }
-        // Only states 11 to 13 set PlayOneTime; the others below start a coroutine every step
-        // while active.
         if (AnimationEstado == 11 && !PlayOneTime)
         {
             PlayerAnimator.SetTrigger("HitFootRear");
@@ -123,6 +121,7 @@ public class Player4AnimationsPractice : MonoBehaviour
         {
             PlayerAnimator.SetTrigger("CAFTakeFlag");
             PlayerAnimator.SetBool("Running", false);
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         if (AnimationEstado == 15)
@@ -133,27 +132,32 @@ public class Player4AnimationsPractice : MonoBehaviour
         if (AnimationEstado == 16 && !PlayOneTime)
         {
             PlayerAnimator.SetTrigger("SucesfullFlag");
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         if (AnimationEstado == 17 && !PlayOneTime)
         {
             PlayerAnimator.SetBool("OLYRunning", true);
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         if (AnimationEstado == 18 && !PlayOneTime)
         {
             PlayerAnimator.SetBool("OLYRunning", false);
             PlayerAnimator.SetBool("OLYRunning2", true);
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         if (AnimationEstado == 19 && !PlayOneTime)
         {
             PlayerAnimator.SetTrigger("BOMCreateBomb");
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
         if (AnimationEstado == 20 && !PlayOneTime)
         {
             PlayerAnimator.SetTrigger("BOMKickBomb");
+            PlayOneTime = true;
             StartCoroutine(MyCoroutine());
         }
     }
