@@ -25,6 +25,7 @@ public static class Game
 		PlayerMovementIA.GoMoveIA = false;
 		LifeP1IA.Respaw = LifeP1IA.ContactAnim1 = LifeP1IA.ContactAnim2 = false;
 		LifeP1.Respaw = LifeP1.ContactAnim1 = LifeP1.ContactAnim2 = false;
+		StaminaP2.AtualStamina = 100;
 	}
 
 	public static void Open(string scene, Action build)
