@@ -57,19 +57,11 @@ public class FAMPVMultiplayerButtons : MonoBehaviour
 	}
 
 	/// <summary>
-	/// A room entry's button. The manager joins the first room of the list it polls, so the room picked is
-	/// put first in that list. It is acted on while the list is being refreshed.
+	/// A room entry's button: the manager joins the host of this entry's number.
 	/// </summary>
 	public void EntrarSala()
 	{
-		HostData[] hostList = MasterServer.PollHostList();
-		int picked = ThisRoom.ServerTypeMiniGame;
-		if (picked > 0 && picked < hostList.Length)
-		{
-			HostData first = hostList[0];
-			hostList[0] = hostList[picked];
-			hostList[picked] = first;
-		}
+		FAMPVMultiplayerManager.ServerNumber = ThisRoom.ServerTypeMiniGame;
 		FAMPVMultiplayerManager.CallJoinServer = true;
 	}
 

@@ -233,11 +233,11 @@ public class FAMPVMultiplayerManager : MonoBehaviour
                     {
                         StartCoroutine(InstantiateServer());
                     }
-                    // The join request is consumed on the first pass of the loop, so it always
-                    // connects to hostList[0], never to a later host.
+                    // The join request is consumed on the first pass of the loop and connects to
+                    // the host of the entry picked, whose number the entry's button leaves in ServerNumber.
                     if (CallJoinServer)
                     {
-                        JoinServer(hostList[i]);
+                        JoinServer(hostList[ServerNumber]);
                         CallJoinServer = false;
                     }
                 }

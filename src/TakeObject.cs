@@ -1363,7 +1363,7 @@ public class TakeObject : MonoBehaviour {
 		ThisAudioSource.PlayOneShot(AttackSound);
 
 		if(PegouBolaPraia){
-				NetView.RPC("ThrowBolaPraiaNetwork", RPCMode.Others);
+				NetView.RPC("ThrowBolaPraiaNetwork", RPCMode.Others, StaminaP1.AtualStamina);
 				BolaPraiaRig.freezeRotation = false;
 				BolaPraiaRig.constraints = RigidbodyConstraints.None;
 				// Throw speed along the throwing hand's forward axis is stamina/10 + 20. For
@@ -1381,7 +1381,7 @@ public class TakeObject : MonoBehaviour {
 		}
 
 		if(PegouBolaPraia2){
-				NetView.RPC("ThrowBolaPraia2Network", RPCMode.Others);
+				NetView.RPC("ThrowBolaPraia2Network", RPCMode.Others, StaminaP1.AtualStamina);
 				BolaPraia2Rig.freezeRotation = false;
 				BolaPraia2Rig.constraints = RigidbodyConstraints.None;
 				BolaPraia2Rig.velocity = MaoDireitaLanca.transform.forward * ((StaminaP1.AtualStamina*10/100)+20);
@@ -1394,7 +1394,7 @@ public class TakeObject : MonoBehaviour {
 		}
 
 		if(PegouBolaPraia3){
-				NetView.RPC("ThrowBolaPraia3Network", RPCMode.Others);
+				NetView.RPC("ThrowBolaPraia3Network", RPCMode.Others, StaminaP1.AtualStamina);
 				BolaPraia3Rig.freezeRotation = false;
 				BolaPraia3Rig.constraints = RigidbodyConstraints.None;
 				BolaPraia3Rig.velocity = MaoDireitaLanca.transform.forward * ((StaminaP1.AtualStamina*10/100)+20);
@@ -1407,7 +1407,7 @@ public class TakeObject : MonoBehaviour {
 		}
 
 		if(PegouBolaPraia4){
-				NetView.RPC("ThrowBolaPraia4Network", RPCMode.Others);
+				NetView.RPC("ThrowBolaPraia4Network", RPCMode.Others, StaminaP1.AtualStamina);
 				BolaPraia4Rig.freezeRotation = false;
 				BolaPraia4Rig.constraints = RigidbodyConstraints.None;
 				BolaPraia4Rig.velocity = MaoDireitaLanca.transform.forward * ((StaminaP1.AtualStamina*10/100)+20);
@@ -1420,7 +1420,7 @@ public class TakeObject : MonoBehaviour {
 		}
 
 		if(PegouBolaPraia5){
-				NetView.RPC("ThrowBolaPraia5Network", RPCMode.Others);
+				NetView.RPC("ThrowBolaPraia5Network", RPCMode.Others, StaminaP1.AtualStamina);
 				BolaPraia5Rig.freezeRotation = false;
 				BolaPraia5Rig.constraints = RigidbodyConstraints.None;
 				BolaPraia5Rig.velocity = MaoDireitaLanca.transform.forward * ((StaminaP1.AtualStamina*10/100)+20);
@@ -1433,7 +1433,7 @@ public class TakeObject : MonoBehaviour {
 		}
 
 		if(PegouBolaPraia6){
-				NetView.RPC("ThrowBolaPraia6Network", RPCMode.Others);
+				NetView.RPC("ThrowBolaPraia6Network", RPCMode.Others, StaminaP1.AtualStamina);
 				BolaPraia6Rig.freezeRotation = false;
 				BolaPraia6Rig.constraints = RigidbodyConstraints.None;
 				BolaPraia6Rig.velocity = MaoDireitaLanca.transform.forward * ((StaminaP1.AtualStamina*10/100)+20);
@@ -1446,7 +1446,7 @@ public class TakeObject : MonoBehaviour {
 		}
 
 		if(PegouBolaPraia7){
-				NetView.RPC("ThrowBolaPraia7Network", RPCMode.Others);
+				NetView.RPC("ThrowBolaPraia7Network", RPCMode.Others, StaminaP1.AtualStamina);
 				BolaPraia7Rig.freezeRotation = false;
 				BolaPraia7Rig.constraints = RigidbodyConstraints.None;
 				BolaPraia7Rig.velocity = MaoDireitaLanca.transform.forward * ((StaminaP1.AtualStamina*10/100)+20);
@@ -1459,7 +1459,7 @@ public class TakeObject : MonoBehaviour {
 		}
 
 		if(PegouBolaPraia8){
-				NetView.RPC("ThrowBolaPraia8Network", RPCMode.Others);
+				NetView.RPC("ThrowBolaPraia8Network", RPCMode.Others, StaminaP1.AtualStamina);
 				BolaPraia8Rig.freezeRotation = false;
 				BolaPraia8Rig.constraints = RigidbodyConstraints.None;
 				BolaPraia8Rig.velocity = MaoDireitaLanca.transform.forward * ((StaminaP1.AtualStamina*10/100)+20);
@@ -1911,13 +1911,13 @@ public class TakeObject : MonoBehaviour {
 	}
 
 	[RPC]
-	public void ThrowBolaPraiaNetwork(){
+	public void ThrowBolaPraiaNetwork(float ThrowerStamina){
 		// The owner already played the sound in LanceObjetoCoroutine.
 		if(!NetView.isMine)
 			ThisAudioSource.PlayOneShot(AttackSound);
 		BolaPraiaRig.freezeRotation = false;
 		BolaPraiaRig.constraints = RigidbodyConstraints.None;
-		BolaPraiaRig.velocity = MaoDireitaLanca.transform.forward * ((StaminaP1.AtualStamina*10/100)+20);
+		BolaPraiaRig.velocity = MaoDireitaLanca.transform.forward * ((ThrowerStamina*10/100)+20);
 		BallsCheckStatus.BolaPraiaTemDono = false;
 		StartCoroutine(ParentNullBolaPraia());
 		BolaPraiaRig.useGravity = true;
@@ -1926,12 +1926,12 @@ public class TakeObject : MonoBehaviour {
 	}
 
 	[RPC]
-	public void ThrowBolaPraia2Network(){
+	public void ThrowBolaPraia2Network(float ThrowerStamina){
 		if(!NetView.isMine)
 			ThisAudioSource.PlayOneShot(AttackSound);
 		BolaPraia2Rig.freezeRotation = false;
 		BolaPraia2Rig.constraints = RigidbodyConstraints.None;
-		BolaPraia2Rig.velocity = MaoDireitaLanca.transform.forward * ((StaminaP1.AtualStamina*10/100)+20);
+		BolaPraia2Rig.velocity = MaoDireitaLanca.transform.forward * ((ThrowerStamina*10/100)+20);
 		BallsCheckStatus.BolaPraia2TemDono = false;
 		StartCoroutine(ParentNullBolaPraia2());
 		BolaPraia2Rig.useGravity = true;
@@ -1940,12 +1940,12 @@ public class TakeObject : MonoBehaviour {
 	}
 
 	[RPC]
-	public void ThrowBolaPraia3Network(){
+	public void ThrowBolaPraia3Network(float ThrowerStamina){
 		if(!NetView.isMine)
 			ThisAudioSource.PlayOneShot(AttackSound);
 		BolaPraia3Rig.freezeRotation = false;
 		BolaPraia3Rig.constraints = RigidbodyConstraints.None;
-		BolaPraia3Rig.velocity = MaoDireitaLanca.transform.forward * ((StaminaP1.AtualStamina*10/100)+20);
+		BolaPraia3Rig.velocity = MaoDireitaLanca.transform.forward * ((ThrowerStamina*10/100)+20);
 		BallsCheckStatus.BolaPraia3TemDono = false;
 		StartCoroutine(ParentNullBolaPraia3());
 		BolaPraia3Rig.useGravity = true;
@@ -1954,12 +1954,12 @@ public class TakeObject : MonoBehaviour {
 	}
 
 	[RPC]
-	public void ThrowBolaPraia4Network(){
+	public void ThrowBolaPraia4Network(float ThrowerStamina){
 		if(!NetView.isMine)
 			ThisAudioSource.PlayOneShot(AttackSound);
 		BolaPraia4Rig.freezeRotation = false;
 		BolaPraia4Rig.constraints = RigidbodyConstraints.None;
-		BolaPraia4Rig.velocity = MaoDireitaLanca.transform.forward * ((StaminaP1.AtualStamina*10/100)+20);
+		BolaPraia4Rig.velocity = MaoDireitaLanca.transform.forward * ((ThrowerStamina*10/100)+20);
 		BallsCheckStatus.BolaPraia4TemDono = false;
 		StartCoroutine(ParentNullBolaPraia4());
 		BolaPraia4Rig.useGravity = true;
@@ -1968,12 +1968,12 @@ public class TakeObject : MonoBehaviour {
 	}
 
 	[RPC]
-	public void ThrowBolaPraia5Network(){
+	public void ThrowBolaPraia5Network(float ThrowerStamina){
 		if(!NetView.isMine)
 			ThisAudioSource.PlayOneShot(AttackSound);
 		BolaPraia5Rig.freezeRotation = false;
 		BolaPraia5Rig.constraints = RigidbodyConstraints.None;
-		BolaPraia5Rig.velocity = MaoDireitaLanca.transform.forward * ((StaminaP1.AtualStamina*10/100)+20);
+		BolaPraia5Rig.velocity = MaoDireitaLanca.transform.forward * ((ThrowerStamina*10/100)+20);
 		BallsCheckStatus.BolaPraia5TemDono = false;
 		StartCoroutine(ParentNullBolaPraia5());
 		BolaPraia5Rig.useGravity = true;
@@ -1982,12 +1982,12 @@ public class TakeObject : MonoBehaviour {
 	}
 
 	[RPC]
-	public void ThrowBolaPraia6Network(){
+	public void ThrowBolaPraia6Network(float ThrowerStamina){
 		if(!NetView.isMine)
 			ThisAudioSource.PlayOneShot(AttackSound);
 		BolaPraia6Rig.freezeRotation = false;
 		BolaPraia6Rig.constraints = RigidbodyConstraints.None;
-		BolaPraia6Rig.velocity = MaoDireitaLanca.transform.forward * ((StaminaP1.AtualStamina*10/100)+20);
+		BolaPraia6Rig.velocity = MaoDireitaLanca.transform.forward * ((ThrowerStamina*10/100)+20);
 		BallsCheckStatus.BolaPraia6TemDono = false;
 		StartCoroutine(ParentNullBolaPraia6());
 		BolaPraia6Rig.useGravity = true;
@@ -1996,12 +1996,12 @@ public class TakeObject : MonoBehaviour {
 	}
 
 	[RPC]
-	public void ThrowBolaPraia7Network(){
+	public void ThrowBolaPraia7Network(float ThrowerStamina){
 		if(!NetView.isMine)
 			ThisAudioSource.PlayOneShot(AttackSound);
 		BolaPraia7Rig.freezeRotation = false;
 		BolaPraia7Rig.constraints = RigidbodyConstraints.None;
-		BolaPraia7Rig.velocity = MaoDireitaLanca.transform.forward * ((StaminaP1.AtualStamina*10/100)+20);
+		BolaPraia7Rig.velocity = MaoDireitaLanca.transform.forward * ((ThrowerStamina*10/100)+20);
 		BallsCheckStatus.BolaPraia7TemDono = false;
 		StartCoroutine(ParentNullBolaPraia7());
 		BolaPraia7Rig.useGravity = true;
@@ -2010,12 +2010,12 @@ public class TakeObject : MonoBehaviour {
 	}
 
 	[RPC]
-	public void ThrowBolaPraia8Network(){
+	public void ThrowBolaPraia8Network(float ThrowerStamina){
 		if(!NetView.isMine)
 			ThisAudioSource.PlayOneShot(AttackSound);
 		BolaPraia8Rig.freezeRotation = false;
 		BolaPraia8Rig.constraints = RigidbodyConstraints.None;
-		BolaPraia8Rig.velocity = MaoDireitaLanca.transform.forward * ((StaminaP1.AtualStamina*10/100)+20);
+		BolaPraia8Rig.velocity = MaoDireitaLanca.transform.forward * ((ThrowerStamina*10/100)+20);
 		BallsCheckStatus.BolaPraia8TemDono = false;
 		StartCoroutine(ParentNullBolaPraia8());
 		BolaPraia8Rig.useGravity = true;

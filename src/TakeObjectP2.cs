@@ -1937,9 +1937,9 @@ public class TakeObjectP2 : MonoBehaviour
 
         if(PegouBolaPraia)
         {
-		   // Peers run ThrowBolaPraiaNetwork, which uses the same velocity formula with their own
-		   // copies of the inputs.
-		   NetView.RPC("ThrowBolaPraiaNetwork", RPCMode.Others);
+		   // Peers run ThrowBolaPraiaNetwork, which uses the same velocity formula with this
+		   // stamina and their own hand direction.
+		   NetView.RPC("ThrowBolaPraiaNetwork", RPCMode.Others, StaminaP2.AtualStamina);
 
           	BolaPraiaRig.freezeRotation = false;
             BolaPraiaRig.constraints = RigidbodyConstraints.None;
@@ -1961,7 +1961,7 @@ public class TakeObjectP2 : MonoBehaviour
         }
         if(PegouBolaPraia2)
         {
-		   NetView.RPC("ThrowBolaPraia2Network", RPCMode.Others);
+		   NetView.RPC("ThrowBolaPraia2Network", RPCMode.Others, StaminaP2.AtualStamina);
 
           	BolaPraia2Rig.freezeRotation = false;
             BolaPraia2Rig.constraints = RigidbodyConstraints.None;
@@ -1976,7 +1976,7 @@ public class TakeObjectP2 : MonoBehaviour
         }
 		if(PegouBolaPraia3)
         {
-		   NetView.RPC("ThrowBolaPraia3Network", RPCMode.Others);
+		   NetView.RPC("ThrowBolaPraia3Network", RPCMode.Others, StaminaP2.AtualStamina);
 
           	BolaPraia3Rig.freezeRotation = false;
             BolaPraia3Rig.constraints = RigidbodyConstraints.None;
@@ -1991,7 +1991,7 @@ public class TakeObjectP2 : MonoBehaviour
         }
 		if(PegouBolaPraia4)
         {
-		   NetView.RPC("ThrowBolaPraia4Network", RPCMode.Others);
+		   NetView.RPC("ThrowBolaPraia4Network", RPCMode.Others, StaminaP2.AtualStamina);
 
           	BolaPraia4Rig.freezeRotation = false;
             BolaPraia4Rig.constraints = RigidbodyConstraints.None;
@@ -2006,7 +2006,7 @@ public class TakeObjectP2 : MonoBehaviour
         }
         if(PegouBolaPraia5)
         {
-		   NetView.RPC("ThrowBolaPraia5Network", RPCMode.Others);
+		   NetView.RPC("ThrowBolaPraia5Network", RPCMode.Others, StaminaP2.AtualStamina);
 
           	BolaPraia5Rig.freezeRotation = false;
             BolaPraia5Rig.constraints = RigidbodyConstraints.None;
@@ -2021,7 +2021,7 @@ public class TakeObjectP2 : MonoBehaviour
         }
 		if(PegouBolaPraia6)
         {
-		   NetView.RPC("ThrowBolaPraia6Network", RPCMode.Others);
+		   NetView.RPC("ThrowBolaPraia6Network", RPCMode.Others, StaminaP2.AtualStamina);
 
           	BolaPraia6Rig.freezeRotation = false;
             BolaPraia6Rig.constraints = RigidbodyConstraints.None;
@@ -2036,7 +2036,7 @@ public class TakeObjectP2 : MonoBehaviour
         }
 		if(PegouBolaPraia7)
         {
-		   NetView.RPC("ThrowBolaPraia7Network", RPCMode.Others);
+		   NetView.RPC("ThrowBolaPraia7Network", RPCMode.Others, StaminaP2.AtualStamina);
 
           	BolaPraia7Rig.freezeRotation = false;
             BolaPraia7Rig.constraints = RigidbodyConstraints.None;
@@ -2051,7 +2051,7 @@ public class TakeObjectP2 : MonoBehaviour
         }
 		if(PegouBolaPraia8)
         {
-		   NetView.RPC("ThrowBolaPraia8Network", RPCMode.Others);
+		   NetView.RPC("ThrowBolaPraia8Network", RPCMode.Others, StaminaP2.AtualStamina);
 
           	BolaPraia8Rig.freezeRotation = false;
             BolaPraia8Rig.constraints = RigidbodyConstraints.None;
@@ -2608,16 +2608,16 @@ public class TakeObjectP2 : MonoBehaviour
 	  //********* Throw Network
 	  
       [RPC]
-	  public virtual void ThrowBolaPraiaNetwork()
+	  public virtual void ThrowBolaPraiaNetwork(float ThrowerStamina)
 	  {
 		  // The owner already played the sound in LanceObjetoCoroutine. Only other peers play it
 		  // here.
 		  if(!NetView.isMine) ThisAudioSource.PlayOneShot( AttackSound );
             BolaPraiaRig.freezeRotation = false;
             BolaPraiaRig.constraints = RigidbodyConstraints.None;
-	        // Computed from this peer's StaminaP2.AtualStamina and hand direction, so the throw
-	        // speed depends on those values being in sync.
-	        BolaPraiaRig.velocity = MaoDireitaLanca.transform.forward * (StaminaP2.AtualStamina * 10  / 100 + 20);
+	        // Computed from the thrower's stamina, sent with the RPC, and this peer's hand
+	        // direction.
+	        BolaPraiaRig.velocity = MaoDireitaLanca.transform.forward * (ThrowerStamina * 10  / 100 + 20);
 			
 			BallsCheckStatus.Player2ThrowedBolaPraia = true;
 			BallsCheckStatus.BolaPraiaTemDono = false;
@@ -2627,12 +2627,12 @@ public class TakeObjectP2 : MonoBehaviour
 			BolaPraiaGO.transform.parent = null;
 	  }
 	  [RPC]
-	  public virtual void ThrowBolaPraia2Network()
+	  public virtual void ThrowBolaPraia2Network(float ThrowerStamina)
 	  {
 		  if(!NetView.isMine) ThisAudioSource.PlayOneShot( AttackSound );
             BolaPraia2Rig.freezeRotation = false;
             BolaPraia2Rig.constraints = RigidbodyConstraints.None;
-	        BolaPraia2Rig.velocity = MaoDireitaLanca.transform.forward * (StaminaP2.AtualStamina  * 10 / 100 + 20);
+	        BolaPraia2Rig.velocity = MaoDireitaLanca.transform.forward * (ThrowerStamina  * 10 / 100 + 20);
 			
 			BallsCheckStatus.Player2ThrowedBolaPraia2 = true;
 			BallsCheckStatus.BolaPraia2TemDono = false;
@@ -2642,12 +2642,12 @@ public class TakeObjectP2 : MonoBehaviour
 			BolaPraia2GO.transform.parent = null;
 	  }
 	  [RPC]
-	  public virtual void ThrowBolaPraia3Network()
+	  public virtual void ThrowBolaPraia3Network(float ThrowerStamina)
 	  {
 		  if(!NetView.isMine) ThisAudioSource.PlayOneShot( AttackSound );
             BolaPraia3Rig.freezeRotation = false;
             BolaPraia3Rig.constraints = RigidbodyConstraints.None;
-	        BolaPraia3Rig.velocity = MaoDireitaLanca.transform.forward * (StaminaP2.AtualStamina  * 10 / 100 + 20);
+	        BolaPraia3Rig.velocity = MaoDireitaLanca.transform.forward * (ThrowerStamina  * 10 / 100 + 20);
 			
 			BallsCheckStatus.Player2ThrowedBolaPraia3 = true;
 			BallsCheckStatus.BolaPraia3TemDono = false;
@@ -2657,12 +2657,12 @@ public class TakeObjectP2 : MonoBehaviour
 			BolaPraia3GO.transform.parent = null;
 	  }
 	  [RPC]
-	  public virtual void ThrowBolaPraia4Network()
+	  public virtual void ThrowBolaPraia4Network(float ThrowerStamina)
 	  {
 		  if(!NetView.isMine) ThisAudioSource.PlayOneShot( AttackSound );
             BolaPraia4Rig.freezeRotation = false;
             BolaPraia4Rig.constraints = RigidbodyConstraints.None;
-	        BolaPraia4Rig.velocity = MaoDireitaLanca.transform.forward * (StaminaP2.AtualStamina  * 10 / 100 + 20);
+	        BolaPraia4Rig.velocity = MaoDireitaLanca.transform.forward * (ThrowerStamina  * 10 / 100 + 20);
 			
 			BallsCheckStatus.Player2ThrowedBolaPraia4 = true;
 			BallsCheckStatus.BolaPraia4TemDono = false;
@@ -2672,12 +2672,12 @@ public class TakeObjectP2 : MonoBehaviour
 			BolaPraia4GO.transform.parent = null;
 	  }
 	  [RPC]
-	  public virtual void ThrowBolaPraia5Network()
+	  public virtual void ThrowBolaPraia5Network(float ThrowerStamina)
 	  {
 		  if(!NetView.isMine) ThisAudioSource.PlayOneShot( AttackSound );
             BolaPraia5Rig.freezeRotation = false;
             BolaPraia5Rig.constraints = RigidbodyConstraints.None;
-	        BolaPraia5Rig.velocity = MaoDireitaLanca.transform.forward * (StaminaP2.AtualStamina  * 10 / 100 + 20);
+	        BolaPraia5Rig.velocity = MaoDireitaLanca.transform.forward * (ThrowerStamina  * 10 / 100 + 20);
 			
 			BallsCheckStatus.Player2ThrowedBolaPraia5 = true;
 			BallsCheckStatus.BolaPraia5TemDono = false;
@@ -2687,12 +2687,12 @@ public class TakeObjectP2 : MonoBehaviour
 			BolaPraia5GO.transform.parent = null;
 	  }
 	  [RPC]
-	  public virtual void ThrowBolaPraia6Network()
+	  public virtual void ThrowBolaPraia6Network(float ThrowerStamina)
 	  {
 		  if(!NetView.isMine) ThisAudioSource.PlayOneShot( AttackSound );
             BolaPraia6Rig.freezeRotation = false;
             BolaPraia6Rig.constraints = RigidbodyConstraints.None;
-	        BolaPraia6Rig.velocity = MaoDireitaLanca.transform.forward * (StaminaP2.AtualStamina  * 10 / 100 + 20);
+	        BolaPraia6Rig.velocity = MaoDireitaLanca.transform.forward * (ThrowerStamina  * 10 / 100 + 20);
 			
 			BallsCheckStatus.Player2ThrowedBolaPraia6 = true;
 			BallsCheckStatus.BolaPraia6TemDono = false;
@@ -2702,12 +2702,12 @@ public class TakeObjectP2 : MonoBehaviour
 			BolaPraia6GO.transform.parent = null;
 	  }
 	  [RPC]
-	  public virtual void ThrowBolaPraia7Network()
+	  public virtual void ThrowBolaPraia7Network(float ThrowerStamina)
 	  {
 		  if(!NetView.isMine) ThisAudioSource.PlayOneShot( AttackSound );
             BolaPraia7Rig.freezeRotation = false;
             BolaPraia7Rig.constraints = RigidbodyConstraints.None;
-	        BolaPraia7Rig.velocity = MaoDireitaLanca.transform.forward * (StaminaP2.AtualStamina  * 10 / 100 + 20);
+	        BolaPraia7Rig.velocity = MaoDireitaLanca.transform.forward * (ThrowerStamina  * 10 / 100 + 20);
 			
 			BallsCheckStatus.Player2ThrowedBolaPraia7 = true;
 			BallsCheckStatus.BolaPraia7TemDono = false;
@@ -2717,12 +2717,12 @@ public class TakeObjectP2 : MonoBehaviour
 			BolaPraia7GO.transform.parent = null;
 	  }
 	  [RPC]
-	  public virtual void ThrowBolaPraia8Network()
+	  public virtual void ThrowBolaPraia8Network(float ThrowerStamina)
 	  {
 		  if(!NetView.isMine) ThisAudioSource.PlayOneShot( AttackSound );
             BolaPraia8Rig.freezeRotation = false;
             BolaPraia8Rig.constraints = RigidbodyConstraints.None;
-	        BolaPraia8Rig.velocity = MaoDireitaLanca.transform.forward * (StaminaP2.AtualStamina  * 10 / 100 + 20);
+	        BolaPraia8Rig.velocity = MaoDireitaLanca.transform.forward * (ThrowerStamina  * 10 / 100 + 20);
 			
 			BallsCheckStatus.Player2ThrowedBolaPraia8 = true;
 			BallsCheckStatus.BolaPraia8TemDono = false;

@@ -1628,7 +1628,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 		ThisAudioSource.PlayOneShot(AttackSound);
 		if (PegouBolaPraia)
 		{
-			NetView.RPC("ThrowBolaPraiaNetwork", UnityEngine.RPCMode.Others);
+			NetView.RPC("ThrowBolaPraiaNetwork", UnityEngine.RPCMode.Others, StaminaP3.AtualStamina);
 			BolaPraiaRig.freezeRotation = false;
 			BolaPraiaRig.constraints = UnityEngine.RigidbodyConstraints.None;
 			// Throw speed is stamina / 10 + 20. For example, a stamina of 50 gives 25 units per
@@ -1647,7 +1647,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 		}
 		if (PegouBolaPraia2)
 		{
-			NetView.RPC("ThrowBolaPraia2Network", UnityEngine.RPCMode.Others);
+			NetView.RPC("ThrowBolaPraia2Network", UnityEngine.RPCMode.Others, StaminaP3.AtualStamina);
 			BolaPraia2Rig.freezeRotation = false;
 			BolaPraia2Rig.constraints = UnityEngine.RigidbodyConstraints.None;
 			BolaPraia2Rig.velocity = MaoDireitaLanca.transform.forward * (StaminaP3.AtualStamina * 10 / 100 + 20);
@@ -1660,7 +1660,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 		}
 		if (PegouBolaPraia3)
 		{
-			NetView.RPC("ThrowBolaPraia3Network", UnityEngine.RPCMode.Others);
+			NetView.RPC("ThrowBolaPraia3Network", UnityEngine.RPCMode.Others, StaminaP3.AtualStamina);
 			BolaPraia3Rig.freezeRotation = false;
 			BolaPraia3Rig.constraints = UnityEngine.RigidbodyConstraints.None;
 			BolaPraia3Rig.velocity = MaoDireitaLanca.transform.forward * (StaminaP3.AtualStamina * 10 / 100 + 20);
@@ -1673,7 +1673,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 		}
 		if (PegouBolaPraia4)
 		{
-			NetView.RPC("ThrowBolaPraia4Network", UnityEngine.RPCMode.Others);
+			NetView.RPC("ThrowBolaPraia4Network", UnityEngine.RPCMode.Others, StaminaP3.AtualStamina);
 			BolaPraia4Rig.freezeRotation = false;
 			BolaPraia4Rig.constraints = UnityEngine.RigidbodyConstraints.None;
 			BolaPraia4Rig.velocity = MaoDireitaLanca.transform.forward * (StaminaP3.AtualStamina * 10 / 100 + 20);
@@ -1686,7 +1686,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 		}
 		if (PegouBolaPraia5)
 		{
-			NetView.RPC("ThrowBolaPraia5Network", UnityEngine.RPCMode.Others);
+			NetView.RPC("ThrowBolaPraia5Network", UnityEngine.RPCMode.Others, StaminaP3.AtualStamina);
 			BolaPraia5Rig.freezeRotation = false;
 			BolaPraia5Rig.constraints = UnityEngine.RigidbodyConstraints.None;
 			BolaPraia5Rig.velocity = MaoDireitaLanca.transform.forward * (StaminaP3.AtualStamina * 10 / 100 + 20);
@@ -1699,7 +1699,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 		}
 		if (PegouBolaPraia6)
 		{
-			NetView.RPC("ThrowBolaPraia6Network", UnityEngine.RPCMode.Others);
+			NetView.RPC("ThrowBolaPraia6Network", UnityEngine.RPCMode.Others, StaminaP3.AtualStamina);
 			BolaPraia6Rig.freezeRotation = false;
 			BolaPraia6Rig.constraints = UnityEngine.RigidbodyConstraints.None;
 			BolaPraia6Rig.velocity = MaoDireitaLanca.transform.forward * (StaminaP3.AtualStamina * 10 / 100 + 20);
@@ -1712,7 +1712,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 		}
 		if (PegouBolaPraia7)
 		{
-			NetView.RPC("ThrowBolaPraia7Network", UnityEngine.RPCMode.Others);
+			NetView.RPC("ThrowBolaPraia7Network", UnityEngine.RPCMode.Others, StaminaP3.AtualStamina);
 			BolaPraia7Rig.freezeRotation = false;
 			BolaPraia7Rig.constraints = UnityEngine.RigidbodyConstraints.None;
 			BolaPraia7Rig.velocity = MaoDireitaLanca.transform.forward * (StaminaP3.AtualStamina * 10 / 100 + 20);
@@ -1725,7 +1725,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 		}
 		if (PegouBolaPraia8)
 		{
-			NetView.RPC("ThrowBolaPraia8Network", UnityEngine.RPCMode.Others);
+			NetView.RPC("ThrowBolaPraia8Network", UnityEngine.RPCMode.Others, StaminaP3.AtualStamina);
 			BolaPraia8Rig.freezeRotation = false;
 			BolaPraia8Rig.constraints = UnityEngine.RigidbodyConstraints.None;
 			BolaPraia8Rig.velocity = MaoDireitaLanca.transform.forward * (StaminaP3.AtualStamina * 10 / 100 + 20);
@@ -2225,10 +2225,10 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 
 	/// <summary>
 	/// Replays a throw. The velocity is worked out on each receiving client from its own
-	/// MaoDireitaLanca and from the static StaminaP3 value on that client.
+	/// MaoDireitaLanca and from the thrower's StaminaP3 value sent with the RPC.
 	/// </summary>
 	[UnityEngine.RPC]
-	public virtual void ThrowBolaPraiaNetwork()
+	public virtual void ThrowBolaPraiaNetwork(float ThrowerStamina)
 	{
 		if (!NetView.isMine)
 		{
@@ -2236,7 +2236,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 		}
 		BolaPraiaRig.freezeRotation = false;
 		BolaPraiaRig.constraints = UnityEngine.RigidbodyConstraints.None;
-		BolaPraiaRig.velocity = MaoDireitaLanca.transform.forward * (StaminaP3.AtualStamina * 10 / 100 + 20);
+		BolaPraiaRig.velocity = MaoDireitaLanca.transform.forward * (ThrowerStamina * 10 / 100 + 20);
 		BallsCheckStatus.Player3ThrowedBolaPraia = true;
 		BallsCheckStatus.BolaPraiaTemDono = false;
 		StartCoroutine(ParentNullBolaPraia());
@@ -2246,7 +2246,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 	}
 
 	[UnityEngine.RPC]
-	public virtual void ThrowBolaPraia2Network()
+	public virtual void ThrowBolaPraia2Network(float ThrowerStamina)
 	{
 		if (!NetView.isMine)
 		{
@@ -2254,7 +2254,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 		}
 		BolaPraia2Rig.freezeRotation = false;
 		BolaPraia2Rig.constraints = UnityEngine.RigidbodyConstraints.None;
-		BolaPraia2Rig.velocity = MaoDireitaLanca.transform.forward * (StaminaP3.AtualStamina * 10 / 100 + 20);
+		BolaPraia2Rig.velocity = MaoDireitaLanca.transform.forward * (ThrowerStamina * 10 / 100 + 20);
 		BallsCheckStatus.Player3ThrowedBolaPraia2 = true;
 		BallsCheckStatus.BolaPraia2TemDono = false;
 		StartCoroutine(ParentNullBolaPraia2());
@@ -2264,7 +2264,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 	}
 
 	[UnityEngine.RPC]
-	public virtual void ThrowBolaPraia3Network()
+	public virtual void ThrowBolaPraia3Network(float ThrowerStamina)
 	{
 		if (!NetView.isMine)
 		{
@@ -2272,7 +2272,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 		}
 		BolaPraia3Rig.freezeRotation = false;
 		BolaPraia3Rig.constraints = UnityEngine.RigidbodyConstraints.None;
-		BolaPraia3Rig.velocity = MaoDireitaLanca.transform.forward * (StaminaP3.AtualStamina * 10 / 100 + 20);
+		BolaPraia3Rig.velocity = MaoDireitaLanca.transform.forward * (ThrowerStamina * 10 / 100 + 20);
 		BallsCheckStatus.Player3ThrowedBolaPraia3 = true;
 		BallsCheckStatus.BolaPraia3TemDono = false;
 		StartCoroutine(ParentNullBolaPraia3());
@@ -2282,7 +2282,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 	}
 
 	[UnityEngine.RPC]
-	public virtual void ThrowBolaPraia4Network()
+	public virtual void ThrowBolaPraia4Network(float ThrowerStamina)
 	{
 		if (!NetView.isMine)
 		{
@@ -2290,7 +2290,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 		}
 		BolaPraia4Rig.freezeRotation = false;
 		BolaPraia4Rig.constraints = UnityEngine.RigidbodyConstraints.None;
-		BolaPraia4Rig.velocity = MaoDireitaLanca.transform.forward * (StaminaP3.AtualStamina * 10 / 100 + 20);
+		BolaPraia4Rig.velocity = MaoDireitaLanca.transform.forward * (ThrowerStamina * 10 / 100 + 20);
 		BallsCheckStatus.Player3ThrowedBolaPraia4 = true;
 		BallsCheckStatus.BolaPraia4TemDono = false;
 		StartCoroutine(ParentNullBolaPraia4());
@@ -2300,7 +2300,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 	}
 
 	[UnityEngine.RPC]
-	public virtual void ThrowBolaPraia5Network()
+	public virtual void ThrowBolaPraia5Network(float ThrowerStamina)
 	{
 		if (!NetView.isMine)
 		{
@@ -2308,7 +2308,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 		}
 		BolaPraia5Rig.freezeRotation = false;
 		BolaPraia5Rig.constraints = UnityEngine.RigidbodyConstraints.None;
-		BolaPraia5Rig.velocity = MaoDireitaLanca.transform.forward * (StaminaP3.AtualStamina * 10 / 100 + 20);
+		BolaPraia5Rig.velocity = MaoDireitaLanca.transform.forward * (ThrowerStamina * 10 / 100 + 20);
 		BallsCheckStatus.Player3ThrowedBolaPraia5 = true;
 		BallsCheckStatus.BolaPraia5TemDono = false;
 		StartCoroutine(ParentNullBolaPraia5());
@@ -2318,7 +2318,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 	}
 
 	[UnityEngine.RPC]
-	public virtual void ThrowBolaPraia6Network()
+	public virtual void ThrowBolaPraia6Network(float ThrowerStamina)
 	{
 		if (!NetView.isMine)
 		{
@@ -2326,7 +2326,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 		}
 		BolaPraia6Rig.freezeRotation = false;
 		BolaPraia6Rig.constraints = UnityEngine.RigidbodyConstraints.None;
-		BolaPraia6Rig.velocity = MaoDireitaLanca.transform.forward * (StaminaP3.AtualStamina * 10 / 100 + 20);
+		BolaPraia6Rig.velocity = MaoDireitaLanca.transform.forward * (ThrowerStamina * 10 / 100 + 20);
 		BallsCheckStatus.Player3ThrowedBolaPraia6 = true;
 		BallsCheckStatus.BolaPraia6TemDono = false;
 		StartCoroutine(ParentNullBolaPraia6());
@@ -2336,7 +2336,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 	}
 
 	[UnityEngine.RPC]
-	public virtual void ThrowBolaPraia7Network()
+	public virtual void ThrowBolaPraia7Network(float ThrowerStamina)
 	{
 		if (!NetView.isMine)
 		{
@@ -2344,7 +2344,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 		}
 		BolaPraia7Rig.freezeRotation = false;
 		BolaPraia7Rig.constraints = UnityEngine.RigidbodyConstraints.None;
-		BolaPraia7Rig.velocity = MaoDireitaLanca.transform.forward * (StaminaP3.AtualStamina * 10 / 100 + 20);
+		BolaPraia7Rig.velocity = MaoDireitaLanca.transform.forward * (ThrowerStamina * 10 / 100 + 20);
 		BallsCheckStatus.Player3ThrowedBolaPraia7 = true;
 		BallsCheckStatus.BolaPraia7TemDono = false;
 		StartCoroutine(ParentNullBolaPraia7());
@@ -2354,7 +2354,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 	}
 
 	[UnityEngine.RPC]
-	public virtual void ThrowBolaPraia8Network()
+	public virtual void ThrowBolaPraia8Network(float ThrowerStamina)
 	{
 		if (!NetView.isMine)
 		{
@@ -2362,7 +2362,7 @@ public class TakeObjectP3 : UnityEngine.MonoBehaviour
 		}
 		BolaPraia8Rig.freezeRotation = false;
 		BolaPraia8Rig.constraints = UnityEngine.RigidbodyConstraints.None;
-		BolaPraia8Rig.velocity = MaoDireitaLanca.transform.forward * (StaminaP3.AtualStamina * 10 / 100 + 20);
+		BolaPraia8Rig.velocity = MaoDireitaLanca.transform.forward * (ThrowerStamina * 10 / 100 + 20);
 		BallsCheckStatus.Player3ThrowedBolaPraia8 = true;
 		BallsCheckStatus.BolaPraia8TemDono = false;
 		StartCoroutine(ParentNullBolaPraia8());

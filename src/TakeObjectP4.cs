@@ -1774,7 +1774,7 @@ public class TakeObjectP4 : MonoBehaviour {
 		
 		if((bool)PegouBolaPraia)
 		{
-			NetView.RPC("ThrowBolaPraiaNetwork", RPCMode.Others);
+			NetView.RPC("ThrowBolaPraiaNetwork", RPCMode.Others, StaminaP4.AtualStamina);
 			
 			// The constraints are freed before the velocity is set, so that FreezePosition does
 			// not cancel the launch.
@@ -1797,7 +1797,7 @@ public class TakeObjectP4 : MonoBehaviour {
 		
 		if((bool)PegouBolaPraia2)
 		{
-			NetView.RPC("ThrowBolaPraia2Network", RPCMode.Others);
+			NetView.RPC("ThrowBolaPraia2Network", RPCMode.Others, StaminaP4.AtualStamina);
 			
 			BolaPraia2Rig.freezeRotation = false;
 			BolaPraia2Rig.constraints = RigidbodyConstraints.None;
@@ -1814,7 +1814,7 @@ public class TakeObjectP4 : MonoBehaviour {
 		
 		if((bool)PegouBolaPraia3)
 		{
-			NetView.RPC("ThrowBolaPraia3Network", RPCMode.Others);
+			NetView.RPC("ThrowBolaPraia3Network", RPCMode.Others, StaminaP4.AtualStamina);
 			
 			BolaPraia3Rig.freezeRotation = false;
 			BolaPraia3Rig.constraints = RigidbodyConstraints.None;
@@ -1831,7 +1831,7 @@ public class TakeObjectP4 : MonoBehaviour {
 		
 		if((bool)PegouBolaPraia4)
 		{
-			NetView.RPC("ThrowBolaPraia4Network", RPCMode.Others);
+			NetView.RPC("ThrowBolaPraia4Network", RPCMode.Others, StaminaP4.AtualStamina);
 			
 			BolaPraia4Rig.freezeRotation = false;
 			BolaPraia4Rig.constraints = RigidbodyConstraints.None;
@@ -1848,7 +1848,7 @@ public class TakeObjectP4 : MonoBehaviour {
 		
 		if((bool)PegouBolaPraia5)
 		{
-			NetView.RPC("ThrowBolaPraia5Network", RPCMode.Others);
+			NetView.RPC("ThrowBolaPraia5Network", RPCMode.Others, StaminaP4.AtualStamina);
 			
 			BolaPraia5Rig.freezeRotation = false;
 			BolaPraia5Rig.constraints = RigidbodyConstraints.None;
@@ -1865,7 +1865,7 @@ public class TakeObjectP4 : MonoBehaviour {
 		
 		if((bool)PegouBolaPraia6)
 		{
-			NetView.RPC("ThrowBolaPraia6Network", RPCMode.Others);
+			NetView.RPC("ThrowBolaPraia6Network", RPCMode.Others, StaminaP4.AtualStamina);
 			
 			BolaPraia6Rig.freezeRotation = false;
 			BolaPraia6Rig.constraints = RigidbodyConstraints.None;
@@ -1882,7 +1882,7 @@ public class TakeObjectP4 : MonoBehaviour {
 		
 		if((bool)PegouBolaPraia7)
 		{
-			NetView.RPC("ThrowBolaPraia7Network", RPCMode.Others);
+			NetView.RPC("ThrowBolaPraia7Network", RPCMode.Others, StaminaP4.AtualStamina);
 			
 			BolaPraia7Rig.freezeRotation = false;
 			BolaPraia7Rig.constraints = RigidbodyConstraints.None;
@@ -1899,7 +1899,7 @@ public class TakeObjectP4 : MonoBehaviour {
 		
 		if((bool)PegouBolaPraia8)
 		{
-			NetView.RPC("ThrowBolaPraia8Network", RPCMode.Others);
+			NetView.RPC("ThrowBolaPraia8Network", RPCMode.Others, StaminaP4.AtualStamina);
 			
 			BolaPraia8Rig.freezeRotation = false;
 			BolaPraia8Rig.constraints = RigidbodyConstraints.None;
@@ -2458,18 +2458,18 @@ public class TakeObjectP4 : MonoBehaviour {
 	
 	/// <summary>
 	/// Remote side of a throw. The sound plays only where this view is not owned, because the owner
-	/// has already played it in LanceObjetoCoroutine. The velocity uses this peer's StaminaP4 value
-	/// and hand direction, so the trajectory matches the owner's only when those values agree.
+	/// has already played it in LanceObjetoCoroutine. The velocity uses the owner's StaminaP4 value,
+	/// sent with the RPC, and this peer's hand direction.
 	/// </summary>
 	[RPC]
-	public virtual void ThrowBolaPraiaNetwork ()
+	public virtual void ThrowBolaPraiaNetwork (float ThrowerStamina)
 	{
 		if(!NetView.isMine) ThisAudioSource.PlayOneShot(AttackSound);
 		
 		BolaPraiaRig.freezeRotation = false;
 		BolaPraiaRig.constraints = RigidbodyConstraints.None;
 		
-		BolaPraiaRig.velocity = MaoDireitaLanca.transform.forward * ((StaminaP4.AtualStamina * 10 / 100) + 20);
+		BolaPraiaRig.velocity = MaoDireitaLanca.transform.forward * ((ThrowerStamina * 10 / 100) + 20);
 		
 		BallsCheckStatus.Player4ThrowedBolaPraia = true;
 		BallsCheckStatus.BolaPraiaTemDono = false; 
@@ -2482,14 +2482,14 @@ public class TakeObjectP4 : MonoBehaviour {
 	}
 	
 	[RPC]
-	public virtual void ThrowBolaPraia2Network ()
+	public virtual void ThrowBolaPraia2Network (float ThrowerStamina)
 	{
 		if(!NetView.isMine) ThisAudioSource.PlayOneShot(AttackSound);
 		
 		BolaPraia2Rig.freezeRotation = false;
 		BolaPraia2Rig.constraints = RigidbodyConstraints.None;
 		
-		BolaPraia2Rig.velocity = MaoDireitaLanca.transform.forward * ((StaminaP4.AtualStamina * 10 / 100) + 20);
+		BolaPraia2Rig.velocity = MaoDireitaLanca.transform.forward * ((ThrowerStamina * 10 / 100) + 20);
 		
 		BallsCheckStatus.Player4ThrowedBolaPraia2 = true;
 		BallsCheckStatus.BolaPraia2TemDono = false;
@@ -2500,14 +2500,14 @@ public class TakeObjectP4 : MonoBehaviour {
 	}
 	
 	[RPC]
-	public virtual void ThrowBolaPraia3Network ()
+	public virtual void ThrowBolaPraia3Network (float ThrowerStamina)
 	{
 		if(!NetView.isMine) ThisAudioSource.PlayOneShot(AttackSound);
 		
 		BolaPraia3Rig.freezeRotation = false;
 		BolaPraia3Rig.constraints = RigidbodyConstraints.None;
 		
-		BolaPraia3Rig.velocity = MaoDireitaLanca.transform.forward * ((StaminaP4.AtualStamina * 10 / 100) + 20);
+		BolaPraia3Rig.velocity = MaoDireitaLanca.transform.forward * ((ThrowerStamina * 10 / 100) + 20);
 		
 		BallsCheckStatus.Player4ThrowedBolaPraia3 = true;
 		BallsCheckStatus.BolaPraia3TemDono = false;
@@ -2518,14 +2518,14 @@ public class TakeObjectP4 : MonoBehaviour {
 	}
 	
 	[RPC]
-	public virtual void ThrowBolaPraia4Network ()
+	public virtual void ThrowBolaPraia4Network (float ThrowerStamina)
 	{
 		if(!NetView.isMine) ThisAudioSource.PlayOneShot(AttackSound);
 		
 		BolaPraia4Rig.freezeRotation = false;
 		BolaPraia4Rig.constraints = RigidbodyConstraints.None;
 		
-		BolaPraia4Rig.velocity = MaoDireitaLanca.transform.forward * ((StaminaP4.AtualStamina * 10 / 100) + 20);
+		BolaPraia4Rig.velocity = MaoDireitaLanca.transform.forward * ((ThrowerStamina * 10 / 100) + 20);
 		
 		BallsCheckStatus.Player4ThrowedBolaPraia4 = true;
 		BallsCheckStatus.BolaPraia4TemDono = false;
@@ -2536,14 +2536,14 @@ public class TakeObjectP4 : MonoBehaviour {
 	}
 	
 	[RPC]
-	public virtual void ThrowBolaPraia5Network ()
+	public virtual void ThrowBolaPraia5Network (float ThrowerStamina)
 	{
 		if(!NetView.isMine) ThisAudioSource.PlayOneShot(AttackSound);
 		
 		BolaPraia5Rig.freezeRotation = false;
 		BolaPraia5Rig.constraints = RigidbodyConstraints.None;
 		
-		BolaPraia5Rig.velocity = MaoDireitaLanca.transform.forward * ((StaminaP4.AtualStamina * 10 / 100) + 20);
+		BolaPraia5Rig.velocity = MaoDireitaLanca.transform.forward * ((ThrowerStamina * 10 / 100) + 20);
 		
 		BallsCheckStatus.Player4ThrowedBolaPraia5 = true;
 		BallsCheckStatus.BolaPraia5TemDono = false;
@@ -2554,14 +2554,14 @@ public class TakeObjectP4 : MonoBehaviour {
 	}
 	
 	[RPC]
-	public virtual void ThrowBolaPraia6Network ()
+	public virtual void ThrowBolaPraia6Network (float ThrowerStamina)
 	{
 		if(!NetView.isMine) ThisAudioSource.PlayOneShot(AttackSound);
 		
 		BolaPraia6Rig.freezeRotation = false;
 		BolaPraia6Rig.constraints = RigidbodyConstraints.None;
 		
-		BolaPraia6Rig.velocity = MaoDireitaLanca.transform.forward * ((StaminaP4.AtualStamina * 10 / 100) + 20);
+		BolaPraia6Rig.velocity = MaoDireitaLanca.transform.forward * ((ThrowerStamina * 10 / 100) + 20);
 		
 		BallsCheckStatus.Player4ThrowedBolaPraia6 = true;
 		BallsCheckStatus.BolaPraia6TemDono = false;
@@ -2572,14 +2572,14 @@ public class TakeObjectP4 : MonoBehaviour {
 	}
 	
 	[RPC]
-	public virtual void ThrowBolaPraia7Network ()
+	public virtual void ThrowBolaPraia7Network (float ThrowerStamina)
 	{
 		if(!NetView.isMine) ThisAudioSource.PlayOneShot(AttackSound);
 		
 		BolaPraia7Rig.freezeRotation = false;
 		BolaPraia7Rig.constraints = RigidbodyConstraints.None;
 		
-		BolaPraia7Rig.velocity = MaoDireitaLanca.transform.forward * ((StaminaP4.AtualStamina * 10 / 100) + 20);
+		BolaPraia7Rig.velocity = MaoDireitaLanca.transform.forward * ((ThrowerStamina * 10 / 100) + 20);
 		
 		BallsCheckStatus.Player4ThrowedBolaPraia7 = true;
 		BallsCheckStatus.BolaPraia7TemDono = false;
@@ -2590,14 +2590,14 @@ public class TakeObjectP4 : MonoBehaviour {
 	}
 	
 	[RPC]
-	public virtual void ThrowBolaPraia8Network ()
+	public virtual void ThrowBolaPraia8Network (float ThrowerStamina)
 	{
 		if(!NetView.isMine) ThisAudioSource.PlayOneShot(AttackSound);
 		
 		BolaPraia8Rig.freezeRotation = false;
 		BolaPraia8Rig.constraints = RigidbodyConstraints.None;
 		
-		BolaPraia8Rig.velocity = MaoDireitaLanca.transform.forward * ((StaminaP4.AtualStamina * 10 / 100) + 20);
+		BolaPraia8Rig.velocity = MaoDireitaLanca.transform.forward * ((ThrowerStamina * 10 / 100) + 20);
 		
 		BallsCheckStatus.Player4ThrowedBolaPraia8 = true;
 		BallsCheckStatus.BolaPraia8TemDono = false;

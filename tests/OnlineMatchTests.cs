@@ -83,12 +83,13 @@ public class OnlineMatchTests : IDisposable
 	{
 		using Peer bia = Match();
 		GameObject ball = GameObject.Find("BolaPraia4");
-		bia.Do("stick -0.707 -0.707", "wait 2.2", "stick 0 0", "wait 1");
+		bia.Do("hold 4", "wait 3", "release 4", "stick -0.707 -0.707", "wait 2.2", "stick 0 0", "wait 1");
 		Assert.True(Engine.RunUntil(() => ball.transform.parent != null && ball.transform.parent.name == "MaoDireita" && ball.transform.root == P(2).transform, 6), "the host sees the ball in bia's hand");
 		Assert.True(BallsCheckStatus.BolaPraia4TemDono);
 		bia.Do("touch 1");
 		Assert.True(Engine.RunUntil(() => ball.transform.parent == null, 3), "the throw takes the ball out of her hand");
-		Assert.True(ball.GetComponent<Rigidbody>().velocity.magnitude > 20);
+		// bia crouched for 3 s first: her stamina (about 70), not the host's full copy, sets the speed.
+		Assert.InRange(ball.GetComponent<Rigidbody>().velocity.magnitude, 20, 28);
 		while (Vector3.Distance(At(P(2)), At(ball)) < 1.75f)
 		{
 			Assert.False(BallsCheckStatus.BolaPraia4CauseDanos, "not harmful near the thrower");
