@@ -143,7 +143,7 @@ public class MultiPlayerCreateRoom : MonoBehaviour
 
         yield return new WaitForSeconds(.5f);
 
-        // The increment happens on the server, whose next Update broadcast gives this client the
+        // The increment happens on the server, whose answer to this client alone gives it the
         // number that picks its slot.
         GetComponent<NetworkView>().RPC("ServerNumberOfConnectedPlayers", RPCMode.Server, numOfConnectedPlayers);
 
@@ -169,23 +169,23 @@ public class MultiPlayerCreateRoom : MonoBehaviour
 
         if (Network.isClient)
         {
-            // A count outside 2 to 4, including a fifth connection, spawns nothing for this
+            // A number outside 2 to 4, including a fifth connection, spawns nothing for this
             // client.
-            if (numOfConnectedPlayers == 2)
+            if (MyClientNumber == 2)
             {
                 Network.Instantiate(player2Prefab, transform.position, transform.rotation, 0);
                 GameObject.Find("PlayerP2(Clone)").transform.position = new Vector3(-5.27f, 6.025f, 5.38f);
                 GameObject.Find("PlayerP2(Clone)").transform.eulerAngles = new Vector3(0f, 125f, 0f);
                 MyClientNumber = 2;
             }
-            if (numOfConnectedPlayers == 3)
+            if (MyClientNumber == 3)
             {
                 Network.Instantiate(player3Prefab, transform.position, transform.rotation, 0);
                 GameObject.Find("PlayerP3(Clone)").transform.position = new Vector3(3.42f, 6.025f, 4.8f);
                 GameObject.Find("PlayerP3(Clone)").transform.eulerAngles = new Vector3(0f, -180f, 0f);
                 MyClientNumber = 3;
             }
-            if (numOfConnectedPlayers == 4)
+            if (MyClientNumber == 4)
             {
                 Network.Instantiate(player4Prefab, transform.position, transform.rotation, 0);
                 GameObject.Find("PlayerP4(Clone)").transform.position = new Vector3(-3.42f, 6.025f, -4.8f);
@@ -202,9 +202,17 @@ public class MultiPlayerCreateRoom : MonoBehaviour
     }
 
     [RPC]
-    public virtual void ServerNumberOfConnectedPlayers(int NewServernumOfConnectedPlayers)
+    public virtual void ServerNumberOfConnectedPlayers(int NewServernumOfConnectedPlayers, NetworkMessageInfo info = default(NetworkMessageInfo))
     {
-        // Always adds one; the argument is ignored.
+        // Always adds one; the argument is ignored. The new count goes to the player who asked
+        // alone: the count broadcast each frame may already hold a client that joined just after.
         numOfConnectedPlayers = numOfConnectedPlayers + 1;
+        GetComponent<NetworkView>().RPC("MyNumberOfConnectedPlayers", info.sender, numOfConnectedPlayers);
+    }
+
+    [RPC]
+    public virtual void MyNumberOfConnectedPlayers(int NewMyClientNumber)
+    {
+        MyClientNumber = NewMyClientNumber;
     }
 }

@@ -193,7 +193,7 @@ public class LobbyTests
 	}
 
 	[Fact]
-	public void PrototypeLobby_StartServerSpawnsPlayer1InTheNamedRoom_AJoinerSpawnsPlayer2_AlsoAfterARefreshThatFoundNoHost()
+	public void PrototypeLobby_StartServerSpawnsPlayer1InTheNamedRoom_TwoJoinersAtOnceSpawnPlayers2And3_AlsoAfterARefreshThatFoundNoHost()
 	{
 		Server.Fresh();
 		GamesServer.rooms.Clear();
@@ -202,9 +202,14 @@ public class LobbyTests
 		bruno.Do("click Refresh Hosts", "wait 1");
 		using Peer ana = new Peer("MultiPlayerCreateRoom").Do("type InputFieldNomeSala Sala1", "click Start Server");
 		ana.Sees("player PlayerP1");
+		using Peer carla = new Peer("MultiPlayerCreateRoom");
+		carla.Sees("scene MultiPlayerCreateRoom loaded");
 		bruno.Do("click Refresh Hosts", "wait 1", "click Sala1", "wait 1");
+		carla.Do("click Refresh Hosts", "wait 1", "click Sala1", "wait 1");
 		bruno.Sees("player PlayerP1");
-		bruno.Sees("player PlayerP2");
 		ana.Sees("player PlayerP2");
+		ana.Sees("player PlayerP3");
+		bruno.Sees("player PlayerP3");
+		carla.Sees("player PlayerP2");
 	}
 }

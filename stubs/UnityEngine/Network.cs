@@ -67,6 +67,7 @@ namespace UnityEngine
 		public NetworkViewID viewID { get { return new NetworkViewID { key = Network.KeyOf(this) }; } }
 
 		public void RPC(string name, RPCMode mode, params object[] args) { Network.SendRPC(this, name, mode, args ?? new object[0]); }
+		public void RPC(string name, NetworkPlayer target, params object[] args) { Network.SendRPC(this, name, target, args ?? new object[0]); }
 	}
 
 	public class BitStream
@@ -274,14 +275,28 @@ namespace UnityEngine
 		{
 			if (!isServer && !isClient) return;
 			string key = KeyOf(view);
-			byte[] msg = Message(Call, w =>
+			byte[] msg = CallMessage(key, name, mode, args);
+			if (isClient) server.Send(msg);
+			else if (mode != RPCMode.Server) Relay(msg, -1, Buffers(mode) ? key : null, me);
+			if (mode == RPCMode.All || mode == RPCMode.AllBuffered || (isServer && mode == RPCMode.Server)) Invoke(view, name, args, me);
+		}
+
+		/// <summary>The call runs on that one player: here if it is this peer, else, from the server, on that client.</summary>
+		internal static void SendRPC(NetworkView view, string name, NetworkPlayer target, object[] args)
+		{
+			if (!isServer && !isClient) return;
+			if (target.index == me) { Invoke(view, name, args, me); return; }
+			byte[] msg = CallMessage(KeyOf(view), name, RPCMode.Server, args);
+			foreach (Conn c in clients.ToArray()) if (c.player == target.index) c.Send(msg);
+		}
+
+		static byte[] CallMessage(string key, string name, RPCMode mode, object[] args)
+		{
+			return Message(Call, w =>
 			{
 				w.Write(me); w.Write((byte)mode); w.Write(key); w.Write(name); w.Write(args.Length);
 				foreach (object a in args) WriteValue(w, a);
 			});
-			if (isClient) server.Send(msg);
-			else if (mode != RPCMode.Server) Relay(msg, -1, Buffers(mode) ? key : null, me);
-			if (mode == RPCMode.All || mode == RPCMode.AllBuffered || (isServer && mode == RPCMode.Server)) Invoke(view, name, args, me);
 		}
 
 		static bool Buffers(RPCMode mode) { return mode == RPCMode.AllBuffered || mode == RPCMode.OthersBuffered; }
