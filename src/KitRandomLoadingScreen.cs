@@ -43,6 +43,14 @@ public class KitRandomLoadingScreen : MonoBehaviour
 	 /// </summary>
 	 public int AutoLogin;
 
+	// "Ninja1" rolls in Awake, which runs before any character's Start, so the others never copy
+	// a kit not yet rolled.
+	public void Awake ()
+	{
+		if(gameObject.name == "Ninja1")//Atriz
+		KitOlympicRace = Random.Range(0, 13);
+	}
+
 	public void Start ()
 	{	
 		AutoLogin = PlayerPrefs.GetInt("AutoLogin");
@@ -51,9 +59,7 @@ public class KitRandomLoadingScreen : MonoBehaviour
 		if(AutoLogin == 0)
 	    KitOlympicRace = 0;	
 		else
-		if(gameObject.name == "Ninja1")//Atriz
-		KitOlympicRace = Random.Range(0, 13);
-		else
+		if(gameObject.name != "Ninja1")
 		KitOlympicRace = GameObject.Find("Ninja1").GetComponent<KitRandomLoadingScreen>().KitOlympicRace;
 		// Must come before the texture blocks below, because every branch writes through this
 		// renderer.
